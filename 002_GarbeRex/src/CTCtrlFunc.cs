@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+
+using gCore;
+using gTools;
+using gTools.Exceptions;
+using gdbAdapter;
+
+using GTS2D_adp;
+using GTS2D_db;
+using GarbeRex;
+
+using Syncfusion.GridHelperClasses;
+using Syncfusion.Windows.Forms.Grid;
+
+namespace GarbeRex
+{
+	/// <summary>
+	/// Function picker whose first entry is "None" (key 0), so a cell can hold no function.
+	/// </summary>
+	public class CTCtrlFunc : CellTypeDBConnectCtrl
+	{
+		public static CTCtrlFunc CreateInstance(GridStyleInfo style)
+		{
+			return new CTCtrlFunc(style);
+		}
+
+		public CTCtrlFunc(GridStyleInfo style) : base(style)
+		{
+		}
+
+		public override void Initialize()
+		{
+			_style.CellType = GridCellTypeName.ComboBox;
+			_style.ExclusiveChoiceList = true;
+			_style.ValueMember = DataTableHelper.ValueMember;
+			_style.DisplayMember = DataTableHelper.DisplayMember;
+			_dt = GetEmptyDataTable(typeof(UInt32), typeof(String));
+			_style.DataSource = _dt;
+
+			base.Initialize();
+		}
+
+		protected override void InitializeD_CMD()
+		{
+			_D_CMD_ADD = D_CMD.FUNT_ADD;
+			_D_CMD_MFD = D_CMD.FUNT_MFD;
+			_D_CMD_MFS = D_CMD.FUNT_MFS;
+			_D_CMD_DEL = D_CMD.FUNT_DEL;
+		}
+
+		protected override UInt32[] GetKeyList()
+		{
+			DBAdapter db = DBAdapter.GetDocPoint();
+			if (!db.isConnectDB())
+			{
+				return null;
+			}
+
+			UInt32[] ul32Keys;
+			db.bndrAdapter.GetFuntKeyList(out ul32Keys);
+
+			// Key 0 is placed first so that "None" heads the list; e.g. keys {5,7} become {0,5,7}.
+			UInt32[] ul32AllKeys = new UInt32[ul32Keys.Length+1];
+			ul32AllKeys[0] = 0;
+			Array.Copy(ul32Keys, 0, ul32AllKeys, 1, ul32Keys.Length);
+
+			return ul32AllKeys;
+		}
+
+		protected override DataRow GetDataRow(UInt32 key)
+		{
+			DBAdapter db = DBAdapter.GetDocPoint();
+			if (!db.isConnectDB())
+			{
+				return null;
+			}
+
+			DataRow row;
+			// Key 0 is not looked up in the database; it always gives the "None" row.
+			if (key == 0)
+			{
+				row = _dt.NewRow();
+				row[DataTableHelper.ValueMember] = key;
+				row[DataTableHelper.DisplayMember] = "None";
+			}
+			else
+			{
+				T_FUNT_CS funt_cs = new T_FUNT_CS();
+				// If a function cannot be read, no row is returned and it does not appear in the
+				// list.
+				if (!db.bndrAdapter.GetFunt(key, funt_cs))
+				{
+					return null;
+				}
+
+				row = _dt.NewRow();
+				row[DataTableHelper.ValueMember] = key;
+				row[DataTableHelper.DisplayMember] = funt_cs.strName;
+			}
+
+			return row;
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using MAF.UI.Forms.Grid;
+using MAF.UI.Forms.Grid.Controls;
+using Syncfusion.Windows.Forms.Grid;
+
+namespace GarbeRex
+{
+    /// <summary>
+    /// Chart dialog.
+    /// </summary>
+    public class PreChartDialog : ChartDialog
+    {
+        /// <summary>
+        /// Chart dialog that draws from the columns of a pre-processor grid.
+        /// </summary>
+        private GridPreManager _gridManager;
+        private PreTableSchema _schema;
+
+        public PreChartDialog(ITableForChart tableCtrl, GridPreManager gridManager, PreTableSchema schema)
+            : this(tableCtrl, gridManager, schema, null)
+        {
+        }
+
+        /// <summary>
+        /// The fields are set before Initialize, because Initialize may call the overrides below,
+        /// which use them.
+        /// </summary>
+        public PreChartDialog(ITableForChart tableCtrl, GridPreManager gridManager, PreTableSchema schema, GridRangeInfoList selectedColumns)
+            : base(tableCtrl)
+        {
+            _gridManager = gridManager;
+            _schema = schema;
+
+            Initialize(selectedColumns);
+        }
+
+        protected override GridModel GetGridModel()
+        {
+            return _gridManager.GetGridModel();
+        }
+
+        protected override ColumnSchema[] GetColumns()
+        {
+            return _schema.Columns;
+        }
+
+        protected override ColumnSchema GetColumnByName(string name)
+        {
+            return _schema[name];
+        }
+
+        /// <summary>
+        /// Finds a column by the name stored in its style tag, and returns -1 when no column
+        /// matches.
+        /// </summary>
+        protected override int ColNameToColIndex(string colName)
+        {
+            int last = _gridManager.GetColLastIndex();
+            GridModel gridModel = _gridManager.GetGridModel();
+            for(int i = _gridManager.GetColFirstIndex(); i <= last; ++i)
+            {
+                if(gridModel.ColStyles[i].Tag as string == colName)
+                    return i;
+            }
+
+            return -1;
+        }
+
+        /// <summary>
+        /// Chart 생성에 사용.
+        /// </summary>
+        protected override GridStyleInfo GetColumnStyleInfo(int i)
+        {
+            // The pre-processor grid style lookup is offset by one from the chart column index,
+            // unlike PostChartDialog.
+            return _gridManager.GetInternalColumnStyleInfo(i - 1);
+        }
+    }
+}
