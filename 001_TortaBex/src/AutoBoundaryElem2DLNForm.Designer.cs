@@ -158,7 +158,7 @@ namespace TortaBex
             this.SelBtnMeshSet.Name = "SelBtnMeshSet";
             this.SelBtnMeshSet.OrgText = "";
             this.SelBtnMeshSet.SelectMode = true;
-            this.SelBtnMeshSet.SelectType = GTS2D_adp.SelectType.MeshSet;
+            this.SelBtnMeshSet.SelectType = GTS2D_adp.SelectType._MESH;
             this.SelBtnMeshSet.Size = new System.Drawing.Size(392, 28);
             this.SelBtnMeshSet.TabIndex = 8;
             this.SelBtnMeshSet.TabStop = true;

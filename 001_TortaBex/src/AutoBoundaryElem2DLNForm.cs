@@ -79,13 +79,13 @@ namespace TortaBex
             //-----
 
             //기본값 UI 설정
-            EN_NATION_CODE nation = DBAdapter.GetNationCode();
+            gdbAdapter.EN_NATION_CODE nation = DBAdapter.GetNationCode();
 
             // Only the USA code keeps both bottom viscous options on and clears the DX restraint;
             // every other nation keeps DX and DZ restrained and clears both viscous options. The
             // designer leaves all checkboxes checked, so these lines alone set the per-nation
             // defaults.
-            if (nation == EN_NATION_CODE.USA)
+            if (nation == gdbAdapter.EN_NATION_CODE._US)
             {
                 this.chkBtmDX.Checked = false;
             }
@@ -174,27 +174,27 @@ namespace TortaBex
         private void InitHandler()
         {
             //폼 핸들러
-            this.Load += new EventHandler(OnLoadForm);
+            this.Load += new System.EventHandler(OnLoadForm);
 
             //요소망세트
-            this.btnMeshSet.Click += new EventHandler(btnMeshSet_Click);
+            this.btnMeshSet.Click += new System.EventHandler(btnMeshSet_Click);
 
             //일반
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
         }
         //핸들러 제거
         private void FreeHandler()
         {
             //폼 핸들러
-            this.Load -= new EventHandler(OnLoadForm);
+            this.Load -= new System.EventHandler(OnLoadForm);
 
             //요소망세트
-            this.btnMeshSet.Click -= new EventHandler(btnMeshSet_Click);
+            this.btnMeshSet.Click -= new System.EventHandler(btnMeshSet_Click);
 
             //일반
-            this.btnOK.Click -= new EventHandler(this.btnOK_Click);
-            this.btnCancel.Click -= new EventHandler(this.btnCancel_Click);
+            this.btnOK.Click -= new System.EventHandler(this.btnOK_Click);
+            this.btnCancel.Click -= new System.EventHandler(this.btnCancel_Click);
         }
         #endregion
 

@@ -76,7 +76,7 @@ namespace TortaBex
             this.selectButton1.Name = "selectButton1";
             this.selectButton1.OrgText = "";
             this.selectButton1.SelectMode = true;
-            this.selectButton1.SelectType = GTS2D_adp.SelectType.NODE;
+            this.selectButton1.SelectType = GTS2D_adp.SelectType._NODE;
             this.selectButton1.Size = new System.Drawing.Size(267, 22);
             this.selectButton1.TabIndex = 2;
             this.selectButton1.TabStop = true;
@@ -160,7 +160,7 @@ namespace TortaBex
             this.edtElastic.Text = "1";
             this.edtElastic.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtElastic.TransValue = false;
-            this.edtElastic.UnitType = GTS2D_adp.UnitTextType.UNITTEXT_NONE;
+            this.edtElastic.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtElastic.UnitValue = 1D;
             this.edtElastic.valueTypeDouble = true;
             // 

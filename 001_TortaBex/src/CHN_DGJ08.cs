@@ -240,7 +240,7 @@ namespace TortaBex {
             this.rdoIV.TabIndex = 1;
             this.rdoIV.Text = "IV";
             this.rdoIV.UseVisualStyleBackColor = true;
-            this.rdoIV.CheckedChanged += new EventHandler(this.OnCalculateTg);
+            this.rdoIV.CheckedChanged += new System.EventHandler(this.OnCalculateTg);
             this.rdoIII.AutoSize = true;
             this.rdoIII.Checked = true;
             this.rdoIII.Location = new Point(0x33, 0x15);
@@ -250,7 +250,7 @@ namespace TortaBex {
             this.rdoIII.TabStop = true;
             this.rdoIII.Text = "III";
             this.rdoIII.UseVisualStyleBackColor = true;
-            this.rdoIII.CheckedChanged += new EventHandler(this.OnCalculateTg);
+            this.rdoIII.CheckedChanged += new System.EventHandler(this.OnCalculateTg);
             this.grpEarth.Controls.Add(this.rdoScarce);
             this.grpEarth.Controls.Add(this.rdoFreq);
             this.grpEarth.Location = new Point(5, 0x6b);
@@ -266,7 +266,7 @@ namespace TortaBex {
             this.rdoScarce.TabIndex = 1;
             this.rdoScarce.Text = "Scarce";
             this.rdoScarce.UseVisualStyleBackColor = true;
-            this.rdoScarce.CheckedChanged += new EventHandler(this.OnCalculateTg);
+            this.rdoScarce.CheckedChanged += new System.EventHandler(this.OnCalculateTg);
             this.rdoFreq.AutoSize = true;
             this.rdoFreq.Checked = true;
             this.rdoFreq.Location = new Point(0x33, 20);
@@ -276,7 +276,7 @@ namespace TortaBex {
             this.rdoFreq.TabStop = true;
             this.rdoFreq.Text = "Frequent";
             this.rdoFreq.UseVisualStyleBackColor = true;
-            this.rdoFreq.CheckedChanged += new EventHandler(this.OnCalculateTg);
+            this.rdoFreq.CheckedChanged += new System.EventHandler(this.OnCalculateTg);
             this.edtTg.Location = new Point(0xbd, 160);
             this.edtTg.Name = "edtTg";
             this.edtTg.Size = new Size(0x5f, 0x15);
@@ -337,7 +337,7 @@ namespace TortaBex {
             base.Controls.Add(this.grpSeis);
             base.Name = "CHN_DGJ08";
             base.Size = new Size(0x122, 0xf6);
-            base.Load += new EventHandler(this.OnLoadForm);
+            base.Load += new System.EventHandler(this.OnLoadForm);
             this.grpSeis.ResumeLayout(false);
             this.grpSeis.PerformLayout();
             this.grpSite.ResumeLayout(false);

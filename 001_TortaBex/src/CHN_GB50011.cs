@@ -301,7 +301,7 @@ namespace TortaBex
             ((GTS2D_adp.UnitText)(this.edtTg)).Text = "0.25";
             this.edtTg.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtTg.TransValue = false;
-            this.edtTg.UnitType = ((GTS2D_adp.SysDef.D_UNIT)(0));
+            this.edtTg.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtTg.UnitValue = 0.25;
             this.edtTg.valueTypeDouble = true;
             // 
@@ -331,7 +331,7 @@ namespace TortaBex
             ((GTS2D_adp.UnitText)(this.edtDamp)).Text = "0.05";
             this.edtDamp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtDamp.TransValue = false;
-            this.edtDamp.UnitType = ((GTS2D_adp.SysDef.D_UNIT)(0));
+            this.edtDamp.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtDamp.UnitValue = 0.05;
             this.edtDamp.valueTypeDouble = true;
             // 
@@ -344,7 +344,7 @@ namespace TortaBex
             ((GTS2D_adp.UnitText)(this.edtMaxPeriod)).Text = "0.05";
             this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtMaxPeriod.TransValue = false;
-            this.edtMaxPeriod.UnitType = ((GTS2D_adp.SysDef.D_UNIT)(0));
+            this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtMaxPeriod.UnitValue = 6;
             this.edtMaxPeriod.valueTypeDouble = true;
             // 

@@ -201,7 +201,7 @@ namespace TortaBex {
                 this.edtTg.Text = "0.25";
                 this.edtTg.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
                 this.edtTg.TransValue = false;
-                this.edtTg.UnitType = GTS2D_adp.UNITTYPE._NONE;
+                this.edtTg.UnitType = gdbAdapter.D_UNITSYS._NONE;
                 this.edtTg.UnitValue = 0.25;
                 this.edtTg.valueTypeDouble = true;
                 // 
@@ -344,7 +344,7 @@ namespace TortaBex {
                 this.edtAlpha.Text = "0.05";
                 this.edtAlpha.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
                 this.edtAlpha.TransValue = false;
-                this.edtAlpha.UnitType = GTS2D_adp.UNITTYPE._NONE;
+                this.edtAlpha.UnitType = gdbAdapter.D_UNITSYS._NONE;
                 this.edtAlpha.UnitValue = 0.05;
                 this.edtAlpha.valueTypeDouble = true;
                 // 
@@ -384,7 +384,7 @@ namespace TortaBex {
                 this.edtMaxPeriod.Text = "10.0";
                 this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
                 this.edtMaxPeriod.TransValue = false;
-                this.edtMaxPeriod.UnitType = GTS2D_adp.UNITTYPE._NONE;
+                this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
                 this.edtMaxPeriod.UnitValue = 10D;
                 this.edtMaxPeriod.valueTypeDouble = true;
                 // 

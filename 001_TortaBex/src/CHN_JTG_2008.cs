@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using GTS2D_adp;
 using GTS2D_cmd;
-using GTS2D_db;
 
 namespace TortaBex
 {
@@ -246,7 +245,7 @@ namespace TortaBex
 			this.edtDamping.Text = "0";
 			this.edtDamping.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtDamping.TransValue = false;
-			this.edtDamping.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtDamping.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtDamping.UnitValue = 0D;
 			this.edtDamping.valueTypeDouble = true;
 			this.edtDamping.TextChanged += new System.EventHandler(this.OnChangeInputData);
@@ -618,7 +617,7 @@ namespace TortaBex
 			this.edtSmax.Text = "0";
 			this.edtSmax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtSmax.TransValue = false;
-			this.edtSmax.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtSmax.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtSmax.UnitValue = 0D;
 			this.edtSmax.valueTypeDouble = true;
 			this.edtSmax.TextChanged += new System.EventHandler(this.OnChangeOutputData);
@@ -632,7 +631,7 @@ namespace TortaBex
 			this.edtEPA.Text = "0";
 			this.edtEPA.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtEPA.TransValue = false;
-			this.edtEPA.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtEPA.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtEPA.UnitValue = 0D;
 			this.edtEPA.valueTypeDouble = true;
 			this.edtEPA.TextChanged += new System.EventHandler(this.OnChangeOutputData);
@@ -646,7 +645,7 @@ namespace TortaBex
 			this.edtCd.Text = "0";
 			this.edtCd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtCd.TransValue = false;
-			this.edtCd.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtCd.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtCd.UnitValue = 0D;
 			this.edtCd.valueTypeDouble = true;
 			this.edtCd.TextChanged += new System.EventHandler(this.OnChangeOutputData);
@@ -660,7 +659,7 @@ namespace TortaBex
 			this.edtCs.Text = "0";
 			this.edtCs.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtCs.TransValue = false;
-			this.edtCs.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtCs.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtCs.UnitValue = 0D;
 			this.edtCs.valueTypeDouble = true;
 			this.edtCs.TextChanged += new System.EventHandler(this.OnChangeOutputData);
@@ -674,7 +673,7 @@ namespace TortaBex
 			this.edtCi.Text = "0";
 			this.edtCi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtCi.TransValue = false;
-			this.edtCi.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtCi.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtCi.UnitValue = 0D;
 			this.edtCi.valueTypeDouble = true;
 			this.edtCi.TextChanged += new System.EventHandler(this.OnChangeOutputData);
@@ -688,7 +687,7 @@ namespace TortaBex
 			this.edtTg.Text = "0";
 			this.edtTg.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtTg.TransValue = false;
-			this.edtTg.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtTg.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtTg.UnitValue = 0D;
 			this.edtTg.valueTypeDouble = true;
 			this.edtTg.TextChanged += new System.EventHandler(this.OnChangeOutputData);
@@ -702,7 +701,7 @@ namespace TortaBex
 			this.edtPeriod.Text = "0";
 			this.edtPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtPeriod.TransValue = false;
-			this.edtPeriod.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtPeriod.UnitValue = 0D;
 			this.edtPeriod.valueTypeDouble = true;
 			this.edtPeriod.TextChanged += new System.EventHandler(this.OnChangeOutputData);

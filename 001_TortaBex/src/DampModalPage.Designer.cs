@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GTS2D_adp;
-using GTS2D_db;
 using gdbAdapter;
 
 namespace TortaBex

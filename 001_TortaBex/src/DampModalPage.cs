@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using GTS2D_adp;
-using GTS2D_db;
 using gdbAdapter;
 
 namespace TortaBex

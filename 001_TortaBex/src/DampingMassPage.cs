@@ -315,7 +315,7 @@ namespace TortaBex
             dlg._nFreqPeriod = _nFreqPeriod;
             dlg._dFrequency = _dFrequency;
             dlg._dPeriod    = _dPeriod;
-            dlg.SetInitPos(MLib.MFormBaseInitPos.InitPos_ParentCenter, 0, 0, false);
+            dlg.SetInitPos(MLib.MFormBaseInitPos._PARENT_CENTER, 0, 0, false);
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
                 _nFreqPeriod = dlg._nFreqPeriod;

@@ -279,15 +279,15 @@ namespace TortaBex
 
             // 초기값을 설정해준다.
             EN_NATION_CODE enNat = DBAdapter.GetNationCode();
-            if( enNat == EN_NATION_CODE.China )
+            if( enNat == EN_NATION_CODE._CH )
             {
                 DBID = D_SPDB.CHN_GB50011;
             }
-            else if( enNat == EN_NATION_CODE.Japan )
+            else if( enNat == EN_NATION_CODE._JP )
             {
                 DBID = D_SPDB.JPN_2000;
             }
-            else if( enNat == EN_NATION_CODE.Korea || enNat == EN_NATION_CODE.KoreaRailway )
+            else if( enNat == EN_NATION_CODE._KR )
             {
                 DBID = D_SPDB.EC8_1996D;
             }

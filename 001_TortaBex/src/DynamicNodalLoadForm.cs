@@ -302,8 +302,8 @@ namespace TortaBex
             this.grpSelect.Location = new System.Drawing.Point(12, 69);
             this.grpSelect.Name = "grpSelect";
             this.grpSelect.SelectedIndex = -1;
-            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType.eNode);
-            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType.eBeam);
+            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType._NODE);
+            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType._1D_ELEM);
             this.grpSelect.Size = new System.Drawing.Size(258, 76);
             this.grpSelect.TabIndex = 6;
             // 
@@ -413,7 +413,7 @@ namespace TortaBex
             _data.ThlcK = cmbThlc.GetCurKey();
             // Any selection type other than eNode is stored as 1, so a third entry added to
             // SelectTypeList would be saved as 1.
-            _data.nObjectType = grpSelect.SelectedType == SelectType.eNode ? 0 : 1;
+            _data.nObjectType = grpSelect.SelectedType == SelectType._NODE ? 0 : 1;
             _data.ThfcK = cmbThfc.GetCurKey();
             // Direction is 0 for X and 1 for Z; Data2Dlg reads the same encoding, so both methods
             // must change together.
@@ -469,14 +469,14 @@ namespace TortaBex
         {
             // Opened modally, so it must be closed before the user can return here.
             THLoadSetForm dlg = new THLoadSetForm();
-            dlg.SetInitPos(GTS2D_adp.Code.INITLOC_PARENTCENTER);
+            dlg.SetInitPos(MLib.MFormBaseInitPos._PARENT_CENTER);
             dlg.ShowDialog(this);
         }
 
         private void OnClickBtnThfc(object sender, System.EventArgs e)
         {
             THFunctionForm dlg = new THFunctionForm();
-            dlg.SetInitPos(GTS2D_adp.Code.INITLOC_PARENTCENTER);
+            dlg.SetInitPos(MLib.MFormBaseInitPos._PARENT_CENTER);
             dlg.ShowDialog(this);
         }
 

@@ -127,7 +127,7 @@ namespace TortaBex
             this.edtScale.Text = "1";
             this.edtScale.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtScale.TransValue = false;
-            this.edtScale.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.edtScale.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtScale.UnitValue = 1;
             this.edtScale.valueTypeDouble = true;
             // 
@@ -158,7 +158,7 @@ namespace TortaBex
             this.edtTime.Text = "0";
             this.edtTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtTime.TransValue = false;
-            this.edtTime.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.edtTime.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtTime.UnitValue = 0;
             this.edtTime.valueTypeDouble = true;
             // 
@@ -239,8 +239,8 @@ namespace TortaBex
             this.grpSelect.Location = new System.Drawing.Point(12, 69);
             this.grpSelect.Name = "grpSelect";
             this.grpSelect.SelectedIndex = -1;
-            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType.SLTYPE_SURFACE);
-            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType.SLTYPE_MEMBER);
+            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType._EDGE);
+            this.grpSelect.SelectTypeList.Add(GTS2D_adp.SelectType._1D_ELEM);
             this.grpSelect.Size = new System.Drawing.Size(258, 76);
             this.grpSelect.TabIndex = 1;
             // 

@@ -88,7 +88,7 @@ namespace TortaBex
 
             // Any type other than surface is stored as 1, so a new select type would be saved as a
             // member load.
-            _data.nObjectType = grpSelect.SelectedType == GTS2D_adp.SelectType.SLTYPE_SURFACE ? 0 : 1;
+            _data.nObjectType = grpSelect.SelectedType == GTS2D_adp.SelectType._EDGE ? 0 : 1;
 
             _data.ThfcK = this.cmbThfc.GetCurKey();
             _data.nDirection = this.cmbDir.SelectedIndex;
@@ -143,7 +143,7 @@ namespace TortaBex
         {
             THLoadSetForm form = new THLoadSetForm();
 
-            form.SetInitPos(MLib.MFormBaseInitPos.ePARENT, 0, 0, false);
+            form.SetInitPos(MLib.MFormBaseInitPos._PARENT_CENTER, 0, 0, false);
             form.ShowDialog(this);
         }
 
@@ -151,7 +151,7 @@ namespace TortaBex
         {
             THFunctionForm form = new THFunctionForm();
 
-            form.SetInitPos(MLib.MFormBaseInitPos.ePARENT, 0, 0, false);
+            form.SetInitPos(MLib.MFormBaseInitPos._PARENT_CENTER, 0, 0, false);
             form.ShowDialog(this);
         }
 

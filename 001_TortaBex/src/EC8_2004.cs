@@ -187,7 +187,7 @@ namespace TortaBex
             this.edtTd.Text = "2";
             this.edtTd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtTd.TransValue = false;
-            this.edtTd.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtTd.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtTd.UnitValue = 2D;
             this.edtTd.valueTypeDouble = true;
             // 
@@ -201,7 +201,7 @@ namespace TortaBex
             this.edtTc.Text = "0.5";
             this.edtTc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtTc.TransValue = false;
-            this.edtTc.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtTc.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtTc.UnitValue = 0.5D;
             this.edtTc.valueTypeDouble = true;
             // 
@@ -215,7 +215,7 @@ namespace TortaBex
             this.edtTb.Text = "0.15";
             this.edtTb.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtTb.TransValue = false;
-            this.edtTb.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtTb.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtTb.UnitValue = 0.15D;
             this.edtTb.valueTypeDouble = true;
             // 
@@ -229,7 +229,7 @@ namespace TortaBex
             this.edtSF.Text = "1.2";
             this.edtSF.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtSF.TransValue = false;
-            this.edtSF.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtSF.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtSF.UnitValue = 1.2D;
             this.edtSF.valueTypeDouble = true;
             // 
@@ -283,7 +283,7 @@ namespace TortaBex
             this.edtDamp.Text = "5";
             this.edtDamp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtDamp.TransValue = false;
-            this.edtDamp.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtDamp.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtDamp.UnitValue = 5D;
             this.edtDamp.valueTypeDouble = true;
             // 
@@ -305,7 +305,7 @@ namespace TortaBex
             this.edtMaxPeriod.Text = "10";
             this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtMaxPeriod.TransValue = false;
-            this.edtMaxPeriod.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtMaxPeriod.UnitValue = 10D;
             this.edtMaxPeriod.valueTypeDouble = true;
             // 
@@ -327,7 +327,7 @@ namespace TortaBex
             this.edtAg.Text = "0.08";
             this.edtAg.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtAg.TransValue = false;
-            this.edtAg.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtAg.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtAg.UnitValue = 0.08D;
             this.edtAg.valueTypeDouble = true;
             // 
@@ -349,7 +349,7 @@ namespace TortaBex
             this.edtQ.Text = "5";
             this.edtQ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtQ.TransValue = false;
-            this.edtQ.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtQ.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtQ.UnitValue = 5D;
             this.edtQ.valueTypeDouble = true;
             // 
@@ -371,7 +371,7 @@ namespace TortaBex
             this.edtB.Text = "5";
             this.edtB.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtB.TransValue = false;
-            this.edtB.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtB.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtB.UnitValue = 5D;
             this.edtB.valueTypeDouble = true;
             // 

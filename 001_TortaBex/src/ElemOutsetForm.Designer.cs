@@ -121,7 +121,7 @@ namespace TortaBex
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.OrgText = "";
             this.btnSelect.SelectMode = true;
-            this.btnSelect.SelectType = GTS2D_adp.SelectType.eFEM_TYPE_ALL;
+            this.btnSelect.SelectType = GTS2D_adp.SelectType._ELEMENT;
             this.btnSelect.Size = new System.Drawing.Size(256, 22);
             this.btnSelect.TabIndex = 4;
             this.btnSelect.TabStop = true;

@@ -346,20 +346,20 @@ namespace TortaBex
         protected void SetSelectMethod()
         {
             D_EOUT_ELTYP curType = (D_EOUT_ELTYP)cmbElemType.GetCurSelKey();
-            SelectType sType = SelectType.eFEM_TYPE_ALL;
+            SelectType sType = SelectType._ELEMENT;
             switch (curType)
             {
                 case D_EOUT_ELTYP.eEOUT_PLANE_TYPE:
                 case D_EOUT_ELTYP.eEOUT_MSPR_TYPE:
                 case D_EOUT_ELTYP.eEOUT_FLUID_TYPE:
                 case D_EOUT_ELTYP.eCTGLASS_TYPE:
-                    sType = SelectType.eFEM_TYPE_ELEM2D;
+                    sType = SelectType._2D_ELEM;
                     this.cmbSelectMethod.Enabled = true;
                     break;
                 case D_EOUT_ELTYP.eEOUT_BEAM_TYPE:
                 case D_EOUT_ELTYP.eEOUT_LSPR_TYPE:
                 case D_EOUT_ELTYP.eEOUT_NSPR_TYPE:
-                    sType = SelectType.eFEM_TYPE_ELEM1D;
+                    sType = SelectType._1D_ELEM;
                     this.cmbSelectMethod.Enabled = true;
                     break;
                 case D_EOUT_ELTYP.eGPILE_SPR_TYPE:
@@ -382,12 +382,12 @@ namespace TortaBex
                 case (uint)D_EOUT_SELMTHD.eEOUT_LIST_SEL:
                     this.btnSelect.Show();
                     this.cmbMeshSet.Hide();
-                    this.btnSelect.SelectType = SelectType.eFEM_TYPE_MESH;
+                    this.btnSelect.SelectType = SelectType._MESH;
                     break;
                 case (uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL:
                     this.btnSelect.Hide();
                     this.cmbMeshSet.Show();
-                    this.btnSelect.SelectType = SelectType.eFEM_TYPE_MESH;
+                    this.btnSelect.SelectType = SelectType._MESH;
                     break;
             }
         }

@@ -145,7 +145,7 @@ namespace TortaBex
             cmbMeshSet.Name = "cmbMeshSet";
             cmbMeshSet.Size = new System.Drawing.Size(256, 20);
             cmbMeshSet.TabIndex = 5;
-            cmbMeshSet.SelectedIndexChanged += new EventHandler(OnSelectedIndexChangedCmbMeshSet);
+            cmbMeshSet.SelectedIndexChanged += new System.EventHandler(OnSelectedIndexChangedCmbMeshSet);
 
             // 
             // btnSelect
@@ -162,7 +162,7 @@ namespace TortaBex
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.OrgText = "";
             this.btnSelect.SelectMode = true;
-            this.btnSelect.SelectType = ((GTS2D_adp.SelectType)((GTS2D_adp.SelectType.SELE_ELEM3 | GTS2D_adp.SelectType.SELE_ELEM2M)));
+            this.btnSelect.SelectType = ((GTS2D_adp.SelectType)((GTS2D_adp.SelectType._2D_ELEM | GTS2D_adp.SelectType._1D_ELEM)));
             this.btnSelect.Size = new System.Drawing.Size(256, 22);
             this.btnSelect.TabIndex = 4;
             this.btnSelect.TabStop = true;
@@ -450,15 +450,15 @@ namespace TortaBex
             cmbMeshSet.SetCurrentSelByKey(1);
 
             cmbElemType.ResetItem();
-            cmbElemType.AddItem((uint)D_EOUT_ELTYP.EOUT_PLANE_STRAIN, TM._LS("IDS_SWX_ELEMENT_PLANESTRAIN"));
-            cmbElemType.AddItem((uint)D_EOUT_ELTYP.EOUT_BEAM, TM._LS("IDS_BEAM_ELEM2"));
-            cmbElemType.AddItem((uint)D_EOUT_ELTYP.EOUT_JOINT, TM._LS("IDS_JOINT_ELEM"));
-            cmbElemType.AddItem((uint)D_EOUT_ELTYP.EOUT_JOINT_NSPRING, TM._LS("IDS_JOINT_NSPRING_ELEM"));
+            cmbElemType.AddItem((uint)D_EOUT_ELTYP.eEOUT_PLANE_TYPE, TM._LS("IDS_SWX_ELEMENT_PLANESTRAIN"));
+            cmbElemType.AddItem((uint)D_EOUT_ELTYP.eEOUT_BEAM_TYPE, TM._LS("IDS_BEAM_ELEM2"));
+            cmbElemType.AddItem((uint)D_EOUT_ELTYP.eEOUT_JOINT_TYPE, TM._LS("IDS_JOINT_ELEM"));
+            cmbElemType.AddItem((uint)D_EOUT_ELTYP.eEOUT_NSPR_TYPE, TM._LS("IDS_JOINT_NSPRING_ELEM"));
 
             cmbSelectMethod.ResetItem();
-            cmbSelectMethod.AddItem((uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_ELEM, TM._LS("IDS_DIRECT_SELECT_ELEM"));
-            cmbSelectMethod.AddItem((uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESH, TM._LS("IDS_DIRECT_SELECT_MSET"));
-            cmbSelectMethod.AddItem((uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESHSET, TM._LS("IDS_LIST_SELECT_MSET"));
+            cmbSelectMethod.AddItem((uint)D_EOUT_SELMTHD.eEOUT_SEL_ELEM, TM._LS("IDS_DIRECT_SELECT_ELEM"));
+            cmbSelectMethod.AddItem((uint)D_EOUT_SELMTHD.eEOUT_LIST_SEL, TM._LS("IDS_DIRECT_SELECT_MSET"));
+            cmbSelectMethod.AddItem((uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL, TM._LS("IDS_LIST_SELECT_MSET"));
 
             // 리스트뷰 구성
             InitList();
@@ -486,7 +486,7 @@ namespace TortaBex
             uint selKey = 1;
             switch (elemType)
             {
-                case D_EOUT_ELTYP.EOUT_PLANE_STRAIN:
+                case D_EOUT_ELTYP.eEOUT_PLANE_TYPE:
                     combo.AddItem(1, TM._LS("IDS_STRAIN_EX"));
                     combo.AddItem(2, TM._LS("IDS_STRAIN_EZ"));
                     combo.AddItem(3, TM._LS("IDS_STRAIN_EXZ"));
@@ -507,7 +507,7 @@ namespace TortaBex
                     combo.AddItem(17, TM._LS("IDS_SWX_LIQCA_RESULT_STRRAT"));
                     combo.AddItem(18, TM._LS("IDS_SWX_LIQCA_RESULT_SAFETY"));
                     break;
-                case D_EOUT_ELTYP.EOUT_BEAM:
+                case D_EOUT_ELTYP.eEOUT_BEAM_TYPE:
                     combo.AddItem(1, TM._LS("IDS_SWX_LIQCA_RESULT_ASTRAIN"));
                     combo.AddItem(2, TM._LS("IDS_SWX_LIQCA_RESULT_SHEARSTRAIN"));
                     combo.AddItem(3, TM._LS("IDS_SWX_LIQCA_RESULT_CURV"));
@@ -515,7 +515,7 @@ namespace TortaBex
                     combo.AddItem(5, TM._LS("IDS_SWX_LIQCA_RESULT_SHEAR"));
                     combo.AddItem(6, TM._LS("IDS_SWX_LIQCA_RESULT_MEMENT"));
                     break;
-                case D_EOUT_ELTYP.EOUT_JOINT:
+                case D_EOUT_ELTYP.eEOUT_JOINT_TYPE:
                     combo.AddItem(1, TM._LS("IDS_SWX_LIQCA_RESULT_ASTRRAT"));
                     combo.AddItem(2, TM._LS("IDS_SWX_LIQCA_RESULT_SHEARD"));
                     combo.AddItem(3, TM._LS("IDS_SWX_LIQCA_RESULT_CURV"));
@@ -525,7 +525,7 @@ namespace TortaBex
                     combo.AddItem(7, TM._LS("IDS_SWX_LIQCA_RESULT_STIFFS"));
                     combo.AddItem(8, TM._LS("IDS_SWX_LIQCA_RESULT_STIFFN"));
                     break;
-                case D_EOUT_ELTYP.EOUT_JOINT_NSPRING:
+                case D_EOUT_ELTYP.eEOUT_NSPR_TYPE:
                     combo.AddItem(1, TM._LS("IDS_SWX_LIQCA_RESULT_ASTRRAT"));
                     combo.AddItem(2, TM._LS("IDS_SWX_LIQCA_RESULT_SHEARD"));
                     combo.AddItem(3, TM._LS("IDS_SWX_LIQCA_RESULT_NORMALSTR"));
@@ -564,12 +564,12 @@ namespace TortaBex
 
             // The selection method is always reset to direct element selection, and then
             // SetSelectMethod may override it for joint types.
-            this.cmbSelectMethod.SetCurrentSelByKey((uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_ELEM);
+            this.cmbSelectMethod.SetCurrentSelByKey((uint)D_EOUT_SELMTHD.eEOUT_SEL_ELEM);
             this.SetSelectMethod();
             this.btnSelect.SetSelectedKeyList(_data.aElemK);
 
-            this.rdoTime.Checked = (_data.nXResultType == (uint)D_EOUT_TYPE.EOUT_XZ_TYP_TIME);
-            this.rdoStrain.Checked = (_data.nXResultType == (uint)D_EOUT_TYPE.EOUT_XZ_TYP_RS);
+            this.rdoTime.Checked = (_data.nXResultType == (uint)D_EOUT_TYPE.eTIME);
+            this.rdoStrain.Checked = (_data.nXResultType == (uint)D_EOUT_TYPE.eSTRAIN);
             this.cmbResultCompX.Enabled = this.rdoStrain.Checked;
             // Component keys are applied after SetResultCompXItems and SetResultCompYItems, which
             // reset the selection to key 1.
@@ -589,9 +589,9 @@ namespace TortaBex
             _data.strName = this.txtName.Text;
             _data.nElemType = this.cmbElemType.GetCurSelKey();
             _data.bOutResult = true;
-            _data.nXResultType = (uint)(this.rdoTime.Checked ? D_EOUT_TYPE.EOUT_XZ_TYP_TIME : D_EOUT_TYPE.EOUT_XZ_TYP_RS);
+            _data.nXResultType = (uint)(this.rdoTime.Checked ? D_EOUT_TYPE.eTIME : D_EOUT_TYPE.eSTRAIN);
             _data.nXResultComponent = this.cmbResultCompX.GetCurSelKey();
-            _data.nZResultType = (uint)D_EOUT_TYPE.EOUT_XZ_TYP_RS;
+            _data.nZResultType = (uint)D_EOUT_TYPE.eSTRAIN;
             _data.nZResultComponent = this.cmbResultCompY.GetCurSelKey();
 
             return true;
@@ -605,23 +605,23 @@ namespace TortaBex
         protected void SetSelectMethod()
         {
             D_EOUT_ELTYP elemType = (D_EOUT_ELTYP)cmbElemType.GetCurSelKey();
-            SelectType sType = (SelectType)(SelectType.SELE_ELEM3 | SelectType.SELE_ELEM2M);
+            SelectType sType = (SelectType)(SelectType._2D_ELEM | SelectType._1D_ELEM);
             switch (elemType)
             {
-                case D_EOUT_ELTYP.EOUT_PLANE_STRAIN:
-                    sType = (SelectType)(SelectType.SELE_ELEM3);
+                case D_EOUT_ELTYP.eEOUT_PLANE_TYPE:
+                    sType = (SelectType)(SelectType._2D_ELEM);
                     this.cmbSelectMethod.Enabled = true;
                     break;
-                case D_EOUT_ELTYP.EOUT_BEAM:
-                    sType = (SelectType)(SelectType.SELE_ELEM2M);
+                case D_EOUT_ELTYP.eEOUT_BEAM_TYPE:
+                    sType = (SelectType)(SelectType._1D_ELEM);
                     this.cmbSelectMethod.Enabled = true;
                     break;
-                case D_EOUT_ELTYP.EOUT_JOINT:
-                    this.cmbSelectMethod.SetCurrentSelByKey((uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESHSET);
+                case D_EOUT_ELTYP.eEOUT_JOINT_TYPE:
+                    this.cmbSelectMethod.SetCurrentSelByKey((uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL);
                     this.cmbSelectMethod.Enabled = false;
                     break;
-                case D_EOUT_ELTYP.EOUT_JOINT_NSPRING:
-                    this.cmbSelectMethod.SetCurrentSelByKey((uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESHSET);
+                case D_EOUT_ELTYP.eEOUT_NSPR_TYPE:
+                    this.cmbSelectMethod.SetCurrentSelByKey((uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL);
                     this.cmbSelectMethod.Enabled = false;
                     break;
                 default:
@@ -632,22 +632,22 @@ namespace TortaBex
             uint selKey = this.cmbSelectMethod.GetCurSelKey();
             switch (selKey)
             {
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_ELEM:
+                case (uint)D_EOUT_SELMTHD.eEOUT_SEL_ELEM:
                     this.btnSelect.Show();
                     this.cmbMeshSet.Hide();
                     this.btnSelect.SelectType = sType;
                     break;
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESH:
+                case (uint)D_EOUT_SELMTHD.eEOUT_LIST_SEL:
                     this.btnSelect.Show();
                     this.cmbMeshSet.Hide();
-                    this.btnSelect.SelectType = (SelectType.SELE_MESH);
+                    this.btnSelect.SelectType = (SelectType._MESH);
                     break;
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESHSET:
+                case (uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL:
                     this.btnSelect.Hide();
                     this.cmbMeshSet.Show();
                     // The pick button is hidden in this mode, so its mesh select type only matters
                     // if the method changes back.
-                    this.btnSelect.SelectType = (SelectType.SELE_MESH);
+                    this.btnSelect.SelectType = (SelectType._MESH);
                     break;
                 default:
                     break;
@@ -743,9 +743,9 @@ namespace TortaBex
             if (!_data.bOutResult) return "-";
             switch ((D_EOUT_TYPE)_data.nXResultType)
             {
-                case D_EOUT_TYPE.EOUT_XZ_TYP_TIME:
+                case D_EOUT_TYPE.eTIME:
                     return TM._LS("IDS_TIME");
-                case D_EOUT_TYPE.EOUT_XZ_TYP_RS:
+                case D_EOUT_TYPE.eSTRAIN:
                     return TM._LS("IDS_ANAL_RESULT");
                 default:
                     return "-";
@@ -917,18 +917,18 @@ namespace TortaBex
             uint method = this.cmbSelectMethod.GetCurSelKey();
             switch (method)
             {
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_ELEM:
+                case (uint)D_EOUT_SELMTHD.eEOUT_SEL_ELEM:
                     _data.aElemK = this.btnSelect.GetSelectedKeyList();
                     if (!CheckKeyList(method, _data.aElemK)) return;
                     bDone = db.stagAdapter.AddEout(_data);
                     break;
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESH:
+                case (uint)D_EOUT_SELMTHD.eEOUT_LIST_SEL:
                     List<uint> meshSetKeyList =
                         this.btnSelect.GetSelectedKeyList();
                     if (!CheckKeyList(method, meshSetKeyList)) return;
                     bDone = db.stagAdapter.AddEoutByMesh(meshSetKeyList.ToArray(), _data);
                     break;
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESHSET:
+                case (uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL:
                     List<uint> keyList = new List<uint>();
                     keyList.Add(this.cmbMeshSet.GetCurSelKey());
                     if (!CheckKeyList(method, keyList)) return;
@@ -949,7 +949,7 @@ namespace TortaBex
         {
             if (aKey.Count < 1)
             {
-                if (method == (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_ELEM)
+                if (method == (uint)D_EOUT_SELMTHD.eEOUT_SEL_ELEM)
                 {
                     MessageBox.Show(TM._LS("IDS_NOT_EXIST_SELECTED_ELEM"), DBAdapter.GetProductName());
                 }
@@ -985,18 +985,18 @@ namespace TortaBex
             uint method = this.cmbSelectMethod.GetCurSelKey();
             switch (method)
             {
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_ELEM:
+                case (uint)D_EOUT_SELMTHD.eEOUT_SEL_ELEM:
                     _data.aElemK = this.btnSelect.GetSelectedKeyList();
                     if (!CheckKeyList(method, _data.aElemK)) return;
                     bDone = db.stagAdapter.ModifyEout(this.SelKey, _data);
                     break;
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESH:
+                case (uint)D_EOUT_SELMTHD.eEOUT_LIST_SEL:
                     List<uint> meshSetKeyList =
                         this.btnSelect.GetSelectedKeyList();
                     if (!CheckKeyList(method, meshSetKeyList)) return;
                     bDone = db.stagAdapter.ModifyEoutByMesh(this.SelKey, meshSetKeyList.ToArray(), _data);
                     break;
-                case (uint)D_EOUT_METHOD1_TYPE.EOUT_METHOD1_MESHSET:
+                case (uint)D_EOUT_SELMTHD.eEOUT_MESH_SEL:
                     List<uint> keyList = new List<uint>();
                     keyList.Add(this.cmbMeshSet.GetCurSelKey());
                     if (!CheckKeyList(method, keyList)) return;

@@ -233,8 +233,8 @@ namespace TortaBex
                 case "THRESULTGRAPH":
                     if ((object)frm == null)
                     {
-                        THResultGraph ele = null;                        
-                        ele = new THResultGraph();
+                        FLIPTHResultGraph ele = null;                        
+                        ele = new FLIPTHResultGraph();
                         ele.Name = tag;
                         ele.SetInitPos(MFormBaseInitPos.RIGHT_TOP,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);

@@ -393,7 +393,7 @@ namespace TortaBex {
         /// </summary>
         private void OnClickedBtnFtfc(object sender, EventArgs e) {
             FLIPTHFunctionForm form = new FLIPTHFunctionForm();
-            form.SetInitPos(MLib.MFormBaseInitPos.CENTER_PARENT_FORM, 0, 0, false);
+            form.SetInitPos(MLib.MFormBaseInitPos._PARENT_CENTER, 0, 0, false);
             form.ShowDialog(this);
         }
 

@@ -67,10 +67,10 @@ namespace TortaBex
 				TM._LS("IDS_USER_FORMAT2"));
 
 			// 무시할 라인수
-			edtNSKIP.SetUnitType((int)eUnitType.NONE);
+			edtNSKIP.SetUnitType((int)gdbAdapter.D_UNITSYS._NONE);
 			edtNSKIP.SetValueType(false);
 			// 데이타 총개수
-			edtND.SetUnitType((int)eUnitType.NONE);
+			edtND.SetUnitType((int)gdbAdapter.D_UNITSYS._NONE);
 			edtND.SetValueType(false);
 		}
 
@@ -876,7 +876,7 @@ namespace TortaBex
 			this.edtNSKIP.Text = "7";
 			this.edtNSKIP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtNSKIP.TransValue = true;
-			this.edtNSKIP.UnitType = ((uint)(0));
+			this.edtNSKIP.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtNSKIP.UnitValue = 7;
 			this.edtNSKIP.valueTypeDouble = true;
 			// 
@@ -907,7 +907,7 @@ namespace TortaBex
 			this.edtND.Text = "1000";
 			this.edtND.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtND.TransValue = true;
-			this.edtND.UnitType = ((uint)(0));
+			this.edtND.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtND.UnitValue = 1000;
 			this.edtND.valueTypeDouble = true;
 			// 

@@ -977,7 +977,7 @@ namespace TortaBex
             {
 				// ReadTHEQData fills _data's lists. The grid and chart refresh only when it
 				// reports more than zero points.
-				if (CDynaAdapter.ReadTHEQData(frmEarthquake.FilePath, frmEarthquake.AMPLI, frmEarthquake.SCALE, _data.aTime, _data.aValue) > 0)
+				if (CDynaAdapter.ReadTHEQData(frmEarthquake.FilePath, frmEarthquake.SCALE, frmEarthquake.AMPLI, _data.aTime, _data.aValue) > 0)
 				{
 					Cursor.Current = Cursors.WaitCursor;
                     

@@ -48,7 +48,7 @@ namespace TortaBex
             this.lblGraphTitle = new System.Windows.Forms.Label();
             this.btnOutsetNode = new System.Windows.Forms.Button();
             this.panelGraph = new System.Windows.Forms.Panel();
-            this.norbeviaChart = new MAF.UI.Forms.Chart.NORBEVIAChartComponent();
+            this.norbeviaChart = new MAF.UI.Forms.Chart.MIDASChartComponent();
             this.grpGraphOption = new System.Windows.Forms.GroupBox();
             this.panelMinMax = new System.Windows.Forms.Panel();
             this.lblXAxis = new System.Windows.Forms.Label();
@@ -829,7 +829,7 @@ namespace TortaBex
 		private Button btnApply;
 		private CheckBox chkYExp;
 		private Button btnReset;
-		private MAF.UI.Forms.Chart.NORBEVIAChartComponent norbeviaChart;
+		private MAF.UI.Forms.Chart.MIDASChartComponent norbeviaChart;
 		private Button btnCapture;
 		private GroupBox grpGraphOption;
 		private Label lblYAxis;

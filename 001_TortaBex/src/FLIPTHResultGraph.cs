@@ -386,8 +386,8 @@ namespace TortaBex
 		
         private void InitHandler()
         {
-            this.Load += new EventHandler(OnLoadForm);
-            this.btnApply.Click += new EventHandler(btnApply_Click);
+            this.Load += new System.EventHandler(OnLoadForm);
+            this.btnApply.Click += new System.EventHandler(btnApply_Click);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
 		}
 
@@ -1171,7 +1171,7 @@ namespace TortaBex
 
 			this.Hide();
 			NodeOutSetForm newForm1Dlg = new NodeOutSetForm();
-			newForm1Dlg.SetInitPos( MLib.MFormBaseInitPos.ToLastPopup, 0, 0, true );
+			newForm1Dlg.SetInitPos( MLib.MFormBaseInitPos.Follow, 0, 0, true );
 			newForm1Dlg.FormClosed += new FormClosedEventHandler( OutsetForm_FormClosed );
 			newForm1Dlg.Show( this );
 		}
@@ -1184,7 +1184,7 @@ namespace TortaBex
 
 			this.Hide();
 			ElemOutsetForm newForm1Dlg = new ElemOutsetForm();
-			newForm1Dlg.SetInitPos( MLib.MFormBaseInitPos.ToLastPopup, 0, 0, true );
+			newForm1Dlg.SetInitPos( MLib.MFormBaseInitPos.Follow, 0, 0, true );
 			newForm1Dlg.FormClosed += new FormClosedEventHandler( OutsetForm_FormClosed );
 			newForm1Dlg.Show( this );
 		}

@@ -332,7 +332,7 @@ namespace TortaBex
             this.SelBtnNode.Name = "SelBtnNode";
             this.SelBtnNode.OrgText = "";
             this.SelBtnNode.SelectMode = true;
-            this.SelBtnNode.SelectType = GTS2D_adp.SelectType._node;
+            this.SelBtnNode.SelectType = GTS2D_adp.SelectType._NODE;
             this.SelBtnNode.Size = new System.Drawing.Size(227, 26);
             this.SelBtnNode.TabIndex = 2;
             this.SelBtnNode.TabStop = true;

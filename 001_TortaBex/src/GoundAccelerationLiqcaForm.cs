@@ -58,8 +58,8 @@ namespace TortaBex
             this.cmbZFtfc.Initialize();
             // Both time fields are plain values with no unit conversion. The labels next to them
             // show seconds.
-            edtXStartTime.SetUnitType(UnitKind._UC_NOUSE);
-            edtXEndTime.SetUnitType(UnitKind._UC_NOUSE);
+            edtXStartTime.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
+            edtXEndTime.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
         }
         public override void Data2Dlg()
         {
@@ -341,7 +341,7 @@ namespace TortaBex
         {
             // The same time-function dialog opens for both the horizontal and vertical buttons.
             THFunctionLiqcaForm ftfg = new THFunctionLiqcaForm();
-            ftfg.SetInitPos(MFormBaseInitPos._DIG_CENTER);
+            ftfg.SetInitPos(MFormBaseInitPos._PARENT_CENTER);
             ftfg.ShowDialog(this);
         }
         private void OnClickedBtnClose(object sender, EventArgs e)
@@ -546,7 +546,7 @@ namespace TortaBex
             this.edtXEndTime.Text = "0";
             this.edtXEndTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtXEndTime.TransValue = true;
-            this.edtXEndTime.UnitType = GTS2D_adp.UnitKind._UC_NOUSE;
+            this.edtXEndTime.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtXEndTime.UnitValue = 0;
             this.edtXEndTime.valueTypeDouble = true;
             // 
@@ -559,7 +559,7 @@ namespace TortaBex
             this.edtXStartTime.Text = "0";
             this.edtXStartTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtXStartTime.TransValue = true;
-            this.edtXStartTime.UnitType = GTS2D_adp.UnitKind._UC_NOUSE;
+            this.edtXStartTime.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtXStartTime.UnitValue = 0;
             this.edtXStartTime.valueTypeDouble = true;
             // 

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using GTS2D_adp;
-using gdbAdapter = gkdbInterface.GSGDBADAPTER;
+using gdbAdapter;
 
 namespace TortaBex
 {

@@ -156,7 +156,7 @@ namespace TortaBex
             this.edtCo.Text = "0.2";
             this.edtCo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtCo.TransValue = false;
-            this.edtCo.UnitType = DBAdapter.D_UNITSYS._NONE;
+            this.edtCo.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtCo.UnitValue = 0.2D;
             this.edtCo.valueTypeDouble = true;
             // 
@@ -187,7 +187,7 @@ namespace TortaBex
             this.edtMaxPeriod.Text = "10";
             this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtMaxPeriod.TransValue = false;
-            this.edtMaxPeriod.UnitType = GTS2D_adp.DBAdapter.D_UNITSYS._NONE;
+            this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtMaxPeriod.UnitValue = 10D;
             this.edtMaxPeriod.valueTypeDouble = true;
             // 

@@ -116,7 +116,7 @@ namespace TortaBex
             this.edtSd1.Text = "0.33649";
             this.edtSd1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtSd1.TransValue = false;
-            this.edtSd1.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtSd1.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtSd1.UnitValue = 0.33649D;
             this.edtSd1.valueTypeDouble = true;
             // 
@@ -129,7 +129,7 @@ namespace TortaBex
             this.edtSds.Text = "0.52668";
             this.edtSds.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtSds.TransValue = false;
-            this.edtSds.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtSds.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtSds.UnitValue = 0.52668D;
             this.edtSds.valueTypeDouble = true;
             // 
@@ -265,7 +265,7 @@ namespace TortaBex
             this.edtMaxPeriod.Text = "10";
             this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtMaxPeriod.TransValue = false;
-            this.edtMaxPeriod.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtMaxPeriod.UnitValue = 10D;
             this.edtMaxPeriod.valueTypeDouble = true;
             // 

@@ -1,4 +1,4 @@
-using VALTARIX_adp;
+using GTS2D_adp;
 namespace TortaBex {
     partial class KBC_2009 {
         /// <summary> 
@@ -31,10 +31,10 @@ namespace TortaBex {
             lblSds = new System.Windows.Forms.Label();
             lblFV = new System.Windows.Forms.Label();
             lblFA = new System.Windows.Forms.Label();
-            edtSd1 = new VALTARIX_adp.UnitText(components);
-            edtSds = new VALTARIX_adp.UnitText(components);
-            edtFV = new VALTARIX_adp.UnitText(components);
-            edtFA = new VALTARIX_adp.UnitText(components);
+            edtSd1 = new GTS2D_adp.UnitText(components);
+            edtSds = new GTS2D_adp.UnitText(components);
+            edtFV = new GTS2D_adp.UnitText(components);
+            edtFA = new GTS2D_adp.UnitText(components);
             lblSite = new System.Windows.Forms.Label();
             lblZF = new System.Windows.Forms.Label();
             lblZone = new System.Windows.Forms.Label();

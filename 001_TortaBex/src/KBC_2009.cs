@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VALTARIX_adp;
+using GTS2D_adp;
 
 namespace TortaBex {
     public partial class KBC_2009 : System.Windows.Forms.UserControl {

@@ -65,7 +65,7 @@ namespace TortaBex
             this.edtMaxPeriod.Text = "10";
             this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtMaxPeriod.TransValue = false;
-            this.edtMaxPeriod.UnitType = GTS2D_adp.DBAdapter.D_UNITSYS._NONE;
+            this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtMaxPeriod.UnitValue = 10D;
             this.edtMaxPeriod.valueTypeDouble = true;
             // 

@@ -29,7 +29,7 @@ namespace TortaBex
 
         private void InitCtrls()
         {
-            edtMaxPeriod.SetUnitType(DBAdapter.D_UNITSYS._NONE);
+            edtMaxPeriod.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
 
             cmbI.Items.Clear();
             cmbI.Items.AddRange(new object[] { "0.8", "1.0", "1.2", "1.5" });

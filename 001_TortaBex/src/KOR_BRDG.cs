@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GTS2D_adp;
-using gdb;
 
 namespace TortaBex
 {

@@ -102,7 +102,7 @@ namespace TortaBex
             this.btnSelectNode.Name = "btnSelectNode";
             this.btnSelectNode.OrgText = "";
             this.btnSelectNode.SelectMode = true;
-            this.btnSelectNode.SelectType = GTS2D_adp.SelectType.Node;
+            this.btnSelectNode.SelectType = GTS2D_adp.SelectType._NODE;
             this.btnSelectNode.Size = new System.Drawing.Size(256, 22);
             this.btnSelectNode.TabIndex = 0;
             this.btnSelectNode.TabStop = true;

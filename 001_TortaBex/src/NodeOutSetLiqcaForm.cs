@@ -109,7 +109,7 @@ namespace TortaBex
             this.btnSelectNode.Name = "btnSelectNode";
             this.btnSelectNode.OrgText = "";
             this.btnSelectNode.SelectMode = true;
-            this.btnSelectNode.SelectType = SelectType.Node;
+            this.btnSelectNode.SelectType = SelectType._NODE;
             this.btnSelectNode.Size = new Size(256, 22);
             this.btnSelectNode.TabIndex = 0;
             this.btnSelectNode.TabStop = true;
@@ -176,7 +176,7 @@ namespace TortaBex
             this.cmbResultType.Name = "cmbResultType";
             this.cmbResultType.Size = new Size(184, 20);
             this.cmbResultType.TabIndex = 2;
-            this.cmbResultType.SelectedIndexChanged += new EventHandler(this.OnSelectedIndexChangedResultType);
+            this.cmbResultType.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChangedResultType);
             // 
             // grpNodeOutset
             // 
@@ -206,7 +206,7 @@ namespace TortaBex
             this.lstOutset.TabIndex = 3;
             this.lstOutset.UseCompatibleStateImageBehavior = false;
             this.lstOutset.View = View.Details;
-            this.lstOutset.SelectedIndexChanged += new EventHandler(this.OnSelectedIndexChangedLsgOutset);
+            this.lstOutset.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChangedLsgOutset);
             // 
             // columnHeader1
             // 
@@ -226,7 +226,7 @@ namespace TortaBex
             this.btnDelete.TabIndex = 2;
             this.btnDelete.Text = "삭제";
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new EventHandler(this.OnClickedBtnDelete);
+            this.btnDelete.Click += new System.EventHandler(this.OnClickedBtnDelete);
             // 
             // btnModify
             // 
@@ -236,7 +236,7 @@ namespace TortaBex
             this.btnModify.TabIndex = 1;
             this.btnModify.Text = "수정";
             this.btnModify.UseVisualStyleBackColor = true;
-            this.btnModify.Click += new EventHandler(this.OnClickedBtnModify);
+            this.btnModify.Click += new System.EventHandler(this.OnClickedBtnModify);
             // 
             // btnAdd
             // 
@@ -246,7 +246,7 @@ namespace TortaBex
             this.btnAdd.TabIndex = 0;
             this.btnAdd.Text = "추가";
             this.btnAdd.UseVisualStyleBackColor = true;
-            this.btnAdd.Click += new EventHandler(this.OnClickedBtnAdd);
+            this.btnAdd.Click += new System.EventHandler(this.OnClickedBtnAdd);
             // 
             // btnClose
             // 
@@ -256,7 +256,7 @@ namespace TortaBex
             this.btnClose.TabIndex = 5;
             this.btnClose.Text = "닫기";
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new EventHandler(this.OnClickedBtnClose);
+            this.btnClose.Click += new System.EventHandler(this.OnClickedBtnClose);
             // 
             // NodeOutSetLiqcaForm
             // 
@@ -271,7 +271,7 @@ namespace TortaBex
             this.Controls.Add(this.lblName);
             this.Name = "NodeOutSetLiqcaForm";
             this.Text = "출력절점세트";
-            this.Load += new EventHandler(this.OnLoadForm);
+            this.Load += new System.EventHandler(this.OnLoadForm);
             this.grpGroup.ResumeLayout(false);
             this.grpTime.ResumeLayout(false);
             this.grpTime.PerformLayout();
@@ -306,9 +306,9 @@ namespace TortaBex
         {
             // 결과종류
             cmbResultType.ResetItem();
-            cmbResultType.AddItem((uint)D_NOUT_TYPE._RESULT_DEPEND_DISPLACEMENT, TM._LS("IDS_DYNA_THRESULTRS_RELADISP"));
-            cmbResultType.AddItem((uint)D_NOUT_TYPE._RESULT_DEPEND_V_RELATIVE, TM._LS("IDS_RELATIVE_VELOCITY"));
-            cmbResultType.AddItem((uint)D_NOUT_TYPE._RESULT_DEPEND_A_ABSOLUTE, TM._LS("IDS_DYNA_THRESULTRS_ABSACCEL"));
+            cmbResultType.AddItem((uint)D_NOUT_TYPE._NODE_RELA_DISP, TM._LS("IDS_DYNA_THRESULTRS_RELADISP"));
+            cmbResultType.AddItem((uint)D_NOUT_TYPE._NODE_RELA_VEL, TM._LS("IDS_RELATIVE_VELOCITY"));
+            cmbResultType.AddItem((uint)D_NOUT_TYPE._NODE_ABSO_ACCE, TM._LS("IDS_DYNA_THRESULTRS_ABSACCEL"));
 
             // 결과성분
             cmbResultComp.ResetItem();
@@ -450,9 +450,9 @@ namespace TortaBex
 
             switch ((D_NOUT_TYPE)_data.nResultType)
             {
-                case D_NOUT_TYPE._RESULT_DEPEND_DISPLACEMENT: { return TM._LS("IDS_DYNA_THRESULTRS_RELADISP"); }
-                case D_NOUT_TYPE._RESULT_DEPEND_V_RELATIVE: { return TM._LS("IDS_RELATIVE_VELOCITY"); }
-                case D_NOUT_TYPE._RESULT_DEPEND_A_ABSOLUTE: { return TM._LS("IDS_DYNA_THRESULTRS_ABSACCEL"); }
+                case D_NOUT_TYPE._NODE_RELA_DISP: { return TM._LS("IDS_DYNA_THRESULTRS_RELADISP"); }
+                case D_NOUT_TYPE._NODE_RELA_VEL: { return TM._LS("IDS_RELATIVE_VELOCITY"); }
+                case D_NOUT_TYPE._NODE_ABSO_ACCE: { return TM._LS("IDS_DYNA_THRESULTRS_ABSACCEL"); }
                 default: { return "-"; }
             }
         }
@@ -585,9 +585,9 @@ namespace TortaBex
 
             switch((D_NOUT_TYPE)nType)
             {
-                case D_NOUT_TYPE._RESULT_DEPEND_DISPLACEMENT:
-                case D_NOUT_TYPE._RESULT_DEPEND_V_RELATIVE:
-                case D_NOUT_TYPE._RESULT_DEPEND_A_ABSOLUTE:
+                case D_NOUT_TYPE._NODE_RELA_DISP:
+                case D_NOUT_TYPE._NODE_RELA_VEL:
+                case D_NOUT_TYPE._NODE_ABSO_ACCE:
                     cmbResultComp.AddItem((uint)D_NOUT_RES_COMP._X, "X");
                     cmbResultComp.AddItem((uint)D_NOUT_RES_COMP._Z, "Z");
                     break;

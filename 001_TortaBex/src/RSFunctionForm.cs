@@ -609,8 +609,8 @@ namespace TortaBex
                 return false;
             }
 
-            this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.valueNumber, this._chtMinMaxInfoX);
-            this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.valueNumber, this._chtMinMaxInfoY);
+            this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoX);
+            this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoY);
 
             ChartSeries cs = new ChartSeries();
             cs.Type = Syncfusion.Windows.Forms.Chart.ChartSeriesType.Line;
@@ -684,11 +684,11 @@ namespace TortaBex
             // range as linear ones.
             if (this.chkXLog.Checked)
             {
-                this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.valueLogarithm, this._chtMinMaxInfoX);
+                this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Logarithmic, this._chtMinMaxInfoX);
             }
             if (this.chkYLog.Checked)
             {
-                this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.valueLogarithm, this._chtMinMaxInfoY);
+                this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Logarithmic, this._chtMinMaxInfoY);
             }
 
             return true;
@@ -780,7 +780,7 @@ namespace TortaBex
         private void OnBtnImport(object sender, EventArgs e)
         {
             string fName = string.Empty;
-            if (CDynaAdapter.ImportRSPDData(fName, SelData.aPeriod, SelData.aValue) > 0)
+            if (CDynaAdapter.ImportRSPDData(ref fName, SelData.aPeriod, SelData.aValue) > 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 
@@ -911,17 +911,17 @@ namespace TortaBex
         private void OnChangeXLog(object sender, EventArgs e)
         {
             if (this.chkXLog.Checked)
-                this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.valueLogarithm, this._chtMinMaxInfoX);
+                this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Logarithmic, this._chtMinMaxInfoX);
             else
-                this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.valueNumber, this._chtMinMaxInfoX);
+                this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoX);
         }
 
         private void OnChangeYLog(object sender, EventArgs e)
         {
             if (this.chkYLog.Checked)
-                this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.valueLogarithm, this._chtMinMaxInfoY);
+                this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Logarithmic, this._chtMinMaxInfoY);
             else
-                this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.valueNumber, this._chtMinMaxInfoY);
+                this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoY);
         }
         #endregion /chart
 
@@ -1156,7 +1156,7 @@ namespace TortaBex
             this.txtDesc = new System.Windows.Forms.TextBox();
             this.lblDesc = new System.Windows.Forms.Label();
             this.edgFuncGrid = new NORBEVIAGridPreComponent();
-            this.chtFunc = new NORBEVIAChartComponent();
+            this.chtFunc = new MIDASChartComponent();
             this.panelExGrid = new BCGSoft.Controls.Shared.PanelEx();
             this.grpType.SuspendLayout();
             this.grpScale.SuspendLayout();
@@ -1736,7 +1736,7 @@ namespace TortaBex
         private System.Windows.Forms.Label lblDesc;
         private BCGSoft.Controls.Shared.PanelEx panelExGrid;
         private NORBEVIAGridPreComponent edgFuncGrid;
-        private NORBEVIAChartComponent chtFunc;
+        private MIDASChartComponent chtFunc;
         #endregion /Windows Form Designer generated code
     }
 }

@@ -56,7 +56,7 @@ namespace TortaBex
             this.lblName = new System.Windows.Forms.Label();
             this.lstFunction = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.chtFunc = new MAF.UI.Forms.Chart.NORBEVIAChartComponent();
+            this.chtFunc = new MAF.UI.Forms.Chart.MIDASChartComponent();
             this.grpLog.SuspendLayout();
             this.grpParam.SuspendLayout();
             this.grpScale.SuspendLayout();
@@ -621,7 +621,7 @@ namespace TortaBex
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.ListView lstFunction;
         private System.Windows.Forms.ColumnHeader columnHeader1;
-        private MAF.UI.Forms.Chart.NORBEVIAChartComponent chtFunc;
+        private MAF.UI.Forms.Chart.MIDASChartComponent chtFunc;
         private System.Windows.Forms.CheckBox chkFFT;
     }
 }

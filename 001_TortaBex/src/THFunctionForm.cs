@@ -725,11 +725,11 @@ namespace TortaBex
             // *Chart setting.
             if (chkXLog.Checked == true)
             {
-                _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double_Log10, _chtMinMaxInfoX);
+                _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Logarithmic, _chtMinMaxInfoX);
             }
             if (chkYLog.Checked == true)
             {
-                _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double_Log10, _chtMinMaxInfoY);
+                _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Logarithmic, _chtMinMaxInfoY);
             }
 
             return true;
@@ -970,7 +970,7 @@ namespace TortaBex
         {
             if (chkXLog.Checked == true)
             {
-                _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double_Log10, _chtMinMaxInfoX);
+                _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Logarithmic, _chtMinMaxInfoX);
             }
             else
             {
@@ -982,7 +982,7 @@ namespace TortaBex
         {
             if (chkYLog.Checked == true)
             {
-                _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double_Log10, _chtMinMaxInfoY);
+                _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Logarithmic, _chtMinMaxInfoY);
             }
             else
             {

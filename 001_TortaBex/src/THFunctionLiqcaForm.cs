@@ -1380,7 +1380,7 @@ namespace TortaBex
 			{
 				// ReadTHEQData fills _data.aTime and _data.aValue, and the grid and chart refresh
 				// only when it reports more than zero points.
-				if (gdbAdapter.CDynaAdapter.ReadTHEQData(frm.FilePath, frm.AMPLI, frm.SCALE, this._data.aTime, this._data.aValue) > 0)
+				if (gdbAdapter.CDynaAdapter.ReadTHEQData(frm.FilePath, frm.SCALE, frm.AMPLI, this._data.aTime, this._data.aValue) > 0)
 				{
 					Cursor.Current = Cursors.WaitCursor;
 
@@ -1782,8 +1782,8 @@ namespace TortaBex
 			int cntData = 500;
 			double step = (maxTime - minTime) / cntData;
 
-			this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.eDouble, _chtMinMaxInfoX);
-			this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.eDouble, _chtMinMaxInfoY);
+			this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+			this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
 			ChartSeries series = new ChartSeries();
 			series.Type = ChartSeriesType.Line;
@@ -1868,8 +1868,8 @@ namespace TortaBex
 				return false;
 			}
 
-			this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.eDouble, _chtMinMaxInfoX);
-			this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.eDouble, _chtMinMaxInfoY);
+			this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+			this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
 			ChartSeries series = new ChartSeries();
 			series.Type = ChartSeriesType.Line;

@@ -293,7 +293,7 @@ namespace TortaBex
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.OrgText = "";
             this.btnSelect.SelectMode = true;
-            this.btnSelect.SelectType = GTS2D_adp.SelectType.IDS_ADP_SELECBTN_TYPE_NODE;
+            this.btnSelect.SelectType = GTS2D_adp.SelectType._NODE;
             this.btnSelect.Size = new System.Drawing.Size(204, 26);
             this.btnSelect.TabIndex = 0;
             this.btnSelect.TabStop = true;

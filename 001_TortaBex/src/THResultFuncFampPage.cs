@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using VALTARIX_adp;
+using GTS2D_adp;
 
 namespace TortaBex {
   public partial class THResultFuncFampPage : UserControl, ObserverLanguage {

@@ -120,7 +120,7 @@ namespace TortaBex
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.OrgText = "";
             this.btnSelect.SelectMode = true;
-            this.btnSelect.SelectType = GTS2D_adp.SelectType.NODE;
+            this.btnSelect.SelectType = GTS2D_adp.SelectType._NODE;
             this.btnSelect.Size = new System.Drawing.Size(277, 22);
             this.btnSelect.TabIndex = 2;
             this.btnSelect.TabStop = true;

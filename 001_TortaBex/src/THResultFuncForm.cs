@@ -454,7 +454,7 @@ namespace TortaBex
 
                 this.btnSelect.Checked = true;
                 this.btnSelect.DeselectSelectedKeys();
-                this.btnSelect.SelectType = SelectType.NODE;
+                this.btnSelect.SelectType = SelectType._NODE;
                 this.txtSelID.Text = string.Empty;
             }
             else if (nType >= (uint)gdbAdapter.D_THRD_TYPE.TRUSS && nType <= (uint)gdbAdapter.D_THRD_TYPE.HIGH_GND)
@@ -471,11 +471,11 @@ namespace TortaBex
                 // select plate elements.
                 if (nType == (uint)gdbAdapter.D_THRD_TYPE.TRUSS || nType == (uint)gdbAdapter.D_THRD_TYPE.BEAM)
                 {
-                    this.btnSelect.SelectType = SelectType.ELEM;
+                    this.btnSelect.SelectType = SelectType._1D_ELEM;
                 }
                 else
                 {
-                    this.btnSelect.SelectType = SelectType.PLATE;
+                    this.btnSelect.SelectType = SelectType._2D_ELEM;
                 }
                 this.txtSelID.Text = string.Empty;
             }
@@ -492,7 +492,7 @@ namespace TortaBex
 
                 this.btnSelect.Checked = true;
                 this.btnSelect.DeselectSelectedKeys();
-                this.btnSelect.SelectType = SelectType.NODE;
+                this.btnSelect.SelectType = SelectType._NODE;
                 this.txtSelID.Text = string.Empty;
             }
             else if (nType == (uint)gdbAdapter.D_THRD_TYPE.FOURIER)
@@ -506,7 +506,7 @@ namespace TortaBex
 
                 this.btnSelect.Checked = true;
                 this.btnSelect.DeselectSelectedKeys();
-                this.btnSelect.SelectType = SelectType.NODE;
+                this.btnSelect.SelectType = SelectType._NODE;
                 this.txtSelID.Text = string.Empty;
             }
         }

@@ -57,11 +57,11 @@ namespace TortaBex
 
         private void InitHandler()
         {
-            this.Load += new EventHandler(OnLoadForm);
+            this.Load += new System.EventHandler(OnLoadForm);
 
             trvTSetTree.BeforeCheck += new TreeViewAdvBeforeCheckEventHandler(trvTSetTree_BeforeCheck);
             trvTSetTree.AfterCheck += new TreeNodeAdvEventHandler(trvTSetTree_AfterCheck);
-            trvTSetTree.AfterSelect += new EventHandler(trvTSetTree_AfterSelect);            
+            trvTSetTree.AfterSelect += new System.EventHandler(trvTSetTree_AfterSelect);            
         }
 
         public void InitCtrls()
@@ -180,9 +180,9 @@ namespace TortaBex
 
                     foreach (T_THRD_CS oneThrd in lstThrd)
                     {
-                        // Function types from FVAL to FLAG inclusive are labelled by element, and
+                        // Function types from TRUSS to HIGH_GND inclusive are labelled by element, and
                         // all others by node.
-                        if (oneThrd.nFunctionType >= (int)DYNOLOAD_TYPE.FVAL && oneThrd.nFunctionType <= (int)DYNOLOAD_TYPE.FLAG)
+                        if (oneThrd.nFunctionType >= (int)D_THRD_TYPE.TRUSS && oneThrd.nFunctionType <= (int)D_THRD_TYPE.HIGH_GND)
                         {
                             strTsetName = "Element" + " " + (oneThrd.SelKey).ToString(); //elemnt display
                         }

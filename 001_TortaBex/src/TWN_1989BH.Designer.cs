@@ -149,7 +149,7 @@ namespace TortaBex {
             this.edtDamp.Text = "0.05";
             this.edtDamp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtDamp.TransValue = false;
-            this.edtDamp.UnitType = GTS2D_adp.UnitText.E_UNITTEXT_TYPE.UNITTYPE;
+            this.edtDamp.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtDamp.UnitValue = 0.05;
             this.edtDamp.valueTypeDouble = true;
             this.lblDamp.AutoSize = true;
@@ -171,7 +171,7 @@ namespace TortaBex {
             this.edtMaxPeriod.Text = "10";
             this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtMaxPeriod.TransValue = false;
-            this.edtMaxPeriod.UnitType = GTS2D_adp.UnitText.E_UNITTEXT_TYPE.UNITTYPE;
+            this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtMaxPeriod.UnitValue = 10D;
             this.edtMaxPeriod.valueTypeDouble = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);

@@ -65,7 +65,7 @@ namespace TortaBex {
 			this.edtMaxPeriod.Text = "10";
 			this.edtMaxPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtMaxPeriod.TransValue = false;
-			this.edtMaxPeriod.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtMaxPeriod.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtMaxPeriod.UnitValue = 10;
 			this.edtMaxPeriod.valueTypeDouble = true;
 			// 
@@ -87,7 +87,7 @@ namespace TortaBex {
 			this.edtDamp.Text = "0.05";
 			this.edtDamp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtDamp.TransValue = false;
-			this.edtDamp.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+			this.edtDamp.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtDamp.UnitValue = 0.05;
 			this.edtDamp.valueTypeDouble = true;
 			// 

@@ -6,9 +6,7 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using GTS2D;
 using GTS2D_adp;
-using GTS2D_db;
 
 
 namespace TortaBex

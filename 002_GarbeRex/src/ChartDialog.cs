@@ -152,12 +152,12 @@ namespace GarbeRex
             _chartManager.SetShowSymbol(false);
             _chartManager.SetEnableToolbar(false);
             _chartManager.ShowLegend(true);
-            _chartManager.SetLegendAlignment(MAFChartAlignment.MAFChart_LeftTop);
-            _chartManager.SetLegendPosition(MAFChartDock.MAFChart_Dock_Top);
+            _chartManager.SetLegendAlignment(MAFChartAlignment.Center);
+            _chartManager.SetLegendPosition(MAFChartDock.Top);
             _chartManager.EnableTooltip(false);
             _chartManager.EnableZoom(true);
             _chartManager.EnableEffectAutoHighlight(false);
-            _chartManager.SetLegendRepresentationType(MAFChartLegendRepresentationType.NORBEVIAChart_LegendRepresentationType_Line);
+            _chartManager.SetLegendRepresentationType(MAFChartLegendRepresentationType.Line);
             _chartManager.SetLegendRepresentationSize( new Size(16, 16) );
 
             // Set Axes Font
@@ -1107,7 +1107,7 @@ namespace GarbeRex
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ChartDialog));
-            this.norbeviaChart = new MAF.UI.Forms.Chart.NORBEVIAChartComponent();
+            this.norbeviaChart = new MAF.UI.Forms.Chart.MIDASChartComponent();
             this.grpGraphType = new System.Windows.Forms.GroupBox();
             this.chkInvertAxis = new System.Windows.Forms.CheckBox();
             this.txtYDecimal = new MLib.MControl.MIntegerValueBox();
@@ -1751,7 +1751,7 @@ namespace GarbeRex
             this.PerformLayout();
         }
 
-        private MAF.UI.Forms.Chart.NORBEVIAChartComponent norbeviaChart;
+        private MAF.UI.Forms.Chart.MIDASChartComponent norbeviaChart;
         private System.Windows.Forms.GroupBox grpGraphType;
         private System.Windows.Forms.CheckBox chkYExp;
         private System.Windows.Forms.CheckBox chkXExp;

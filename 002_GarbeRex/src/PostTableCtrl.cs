@@ -1018,7 +1018,7 @@ namespace GarbeRex
         }
       }
       dialog.FormClosed += ComponentDialog_FormClosed;
-      dialog.SetInitPos( MLib.MFormBaseInitPos.LeftTopOfOwner, left, top,false );
+      dialog.SetInitPos( MLib.MFormBaseInitPos.eLeftTop, left, top,false );
       dialog.Show( activeTable );
     }
 

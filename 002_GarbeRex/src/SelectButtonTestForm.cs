@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VALTARIX_adp;
+using GTS2D_adp;
 using MLib;
 
 namespace GarbeRex

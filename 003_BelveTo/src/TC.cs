@@ -73,7 +73,7 @@ public class TC
 				
 				// File-based resources are read from the Resources folder beside the application,
 				// so the .resources files must ship there.
-				string path = di + @"\Resources\";
+				string path = Path.Combine(di.FullName, "Resources");
 				string lang = WordControl.mCulture;
 						
 						
@@ -125,7 +125,7 @@ public class TC
 	public void ChangeLanguage(string culture)
 	{
 		System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(Application.StartupPath);
-		string path = di + @"\Resources\";
+		string path = Path.Combine(di.FullName, "Resources");
 		_currentLanguage = culture;
 		switch(culture)
 				{

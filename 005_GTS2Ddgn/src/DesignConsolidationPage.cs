@@ -213,7 +213,7 @@ namespace GTS2D_dgn
     {
       // 허용잔류 침하량
       PermissionultimateSettlement dlg = new PermissionultimateSettlement();
-      dlg.SetInitPos(MFormBaseInitPos.CENTER_PARENT, 0, 0, false);
+      dlg.SetInitPos(MFormBaseInitPos._PARENT_CENTER, 0, 0, false);
       dlg.ShowDialog();
     }
 

@@ -490,7 +490,7 @@ namespace GTS2D_dgn
             // after names change. The member list is rebuilt because its rows show group names.
             uint DgrpKey = this.GetCurDesignGroupKey();
             DesignGroupForm dlg = new DesignGroupForm();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.eRightForm, 0, 0);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.RightMiddle, 0, 0);
             dlg.ShowDialog(this);
             this.Update_CmbDesignGroup(DgrpKey);
             this.Update_TunnelMemberList();

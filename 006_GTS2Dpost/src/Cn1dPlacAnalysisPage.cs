@@ -657,7 +657,7 @@ namespace GTS2D_post
 
             chartSettleManager.ChartComponent.Legend.ShowBorder = false;
             chartSettleManager.ChartComponent.Legend.ShowSymbol = true;
-            chartSettleManager.ChartComponent.Legend.RepresentationType = ChartLegendRepresentationType.Symbol;
+            chartSettleManager.ChartComponent.Legend.RepresentationType = ChartLegendRepresentationType.SeriesType;
             chartSettleManager.ChartComponent.Legend.Text = strLegend;
 
             // The X interval is the X span divided by the number of result series, not by the
@@ -763,7 +763,7 @@ namespace GTS2D_post
 
             chartResSettleManager.ChartComponent.Legend.ShowBorder = false;
             chartResSettleManager.ChartComponent.Legend.ShowSymbol = true;
-            chartResSettleManager.ChartComponent.Legend.RepresentationType = ChartLegendRepresentationType.Symbol;
+            chartResSettleManager.ChartComponent.Legend.RepresentationType = ChartLegendRepresentationType.SeriesType;
             chartResSettleManager.ChartComponent.Legend.Text = strLegend;
 
 
@@ -871,7 +871,7 @@ namespace GTS2D_post
 
             chartValueManager.ChartComponent.Legend.ShowBorder = false;
             chartValueManager.ChartComponent.Legend.ShowSymbol = true;
-            chartValueManager.ChartComponent.Legend.RepresentationType = ChartLegendRepresentationType.Symbol;
+            chartValueManager.ChartComponent.Legend.RepresentationType = ChartLegendRepresentationType.SeriesType;
             chartValueManager.ChartComponent.Legend.Text = strLegend;
 
             chtGap = Math.Abs(chtXMax - chtXMin) / aResult.Count;

@@ -6,7 +6,7 @@ using MAF.UI.Forms;
 
 using gdbAdapter;
 using GTS2D_adp;
-using NORBEVIA.CDS.PlaneDraw;
+using MIDAS.CDS.PlaneDraw;
 
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms.Grid;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MIDAS.CDS.BaseData;
 using MIDAS.CDS.PlaneDraw;
+using ChartData = MIDAS.CDS.PlaneDraw.ChartData;
 using MLib;
 using GTS2D_adp;
 using gdbAdapter;
@@ -154,14 +155,14 @@ namespace GTS2D_post
             this.chartDrawCtrl.AxisPrimaryX_AutoMin = true;
             this.chartDrawCtrl.AxisPrimaryX_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisPrimaryX_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisPrimaryX_CrossType = MIDAS.CDS.PlaneDraw.ChartData.AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisPrimaryX_CrossType = MIDAS.CDS.PlaneDraw.ChartData.AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisPrimaryX_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisPrimaryX_LabelFont = new System.Drawing.Font("Arial", 8F);
             this.chartDrawCtrl.AxisPrimaryX_LabelFontColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.AxisPrimaryX_LabelLocation = MIDAS.CDS.PlaneDraw.ChartData.TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisPrimaryX_LineColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.AxisPrimaryX_LineStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.AxisPrimaryX_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.LineOnly;
+            this.chartDrawCtrl.AxisPrimaryX_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             this.chartDrawCtrl.AxisPrimaryX_LineWidth = 1F;
             this.chartDrawCtrl.AxisPrimaryX_MajorTickType = MIDAS.CDS.PlaneDraw.ChartData.TickMarkType.Outside;
             this.chartDrawCtrl.AxisPrimaryX_Maximum = 10D;
@@ -179,14 +180,14 @@ namespace GTS2D_post
             this.chartDrawCtrl.AxisPrimaryY_AutoMin = true;
             this.chartDrawCtrl.AxisPrimaryY_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisPrimaryY_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisPrimaryY_CrossType = MIDAS.CDS.PlaneDraw.ChartData.AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisPrimaryY_CrossType = MIDAS.CDS.PlaneDraw.ChartData.AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisPrimaryY_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisPrimaryY_LabelFont = new System.Drawing.Font("Arial", 8F);
             this.chartDrawCtrl.AxisPrimaryY_LabelFontColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.AxisPrimaryY_LabelLocation = MIDAS.CDS.PlaneDraw.ChartData.TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisPrimaryY_LineColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.AxisPrimaryY_LineStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.AxisPrimaryY_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.LineOnly;
+            this.chartDrawCtrl.AxisPrimaryY_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             this.chartDrawCtrl.AxisPrimaryY_LineWidth = 1F;
             this.chartDrawCtrl.AxisPrimaryY_MajorTickType = MIDAS.CDS.PlaneDraw.ChartData.TickMarkType.Outside;
             this.chartDrawCtrl.AxisPrimaryY_Maximum = 10D;
@@ -204,7 +205,7 @@ namespace GTS2D_post
             this.chartDrawCtrl.AxisSecondaryX_AutoMin = true;
             this.chartDrawCtrl.AxisSecondaryX_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisSecondaryX_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisSecondaryX_CrossType = MIDAS.CDS.PlaneDraw.ChartData.AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisSecondaryX_CrossType = MIDAS.CDS.PlaneDraw.ChartData.AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisSecondaryX_IsPrivateRange = false;
             this.chartDrawCtrl.AxisSecondaryX_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisSecondaryX_LabelFont = new System.Drawing.Font("Arial", 8F);
@@ -212,7 +213,7 @@ namespace GTS2D_post
             this.chartDrawCtrl.AxisSecondaryX_LabelLocation = MIDAS.CDS.PlaneDraw.ChartData.TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisSecondaryX_LineColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.AxisSecondaryX_LineStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.AxisSecondaryX_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.LineOnly;
+            this.chartDrawCtrl.AxisSecondaryX_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             this.chartDrawCtrl.AxisSecondaryX_LineWidth = 1F;
             this.chartDrawCtrl.AxisSecondaryX_MajorTickType = MIDAS.CDS.PlaneDraw.ChartData.TickMarkType.Outside;
             this.chartDrawCtrl.AxisSecondaryX_Maximum = 10D;
@@ -240,7 +241,7 @@ namespace GTS2D_post
             this.chartDrawCtrl.AxisSecondaryY_LabelLocation = MIDAS.CDS.PlaneDraw.ChartData.TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisSecondaryY_LineColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.AxisSecondaryY_LineStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.AxisSecondaryY_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.LineOnly;
+            this.chartDrawCtrl.AxisSecondaryY_LineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             this.chartDrawCtrl.AxisSecondaryY_LineWidth = 1F;
             this.chartDrawCtrl.AxisSecondaryY_MajorTickType = MIDAS.CDS.PlaneDraw.ChartData.TickMarkType.Outside;
             this.chartDrawCtrl.AxisSecondaryY_Maximum = 10D;
@@ -259,24 +260,24 @@ namespace GTS2D_post
             this.chartDrawCtrl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.chartDrawCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chartDrawCtrl.Grid_XMajorColor = System.Drawing.Color.Gray;
-            this.chartDrawCtrl.Grid_XMajorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_XMajorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_XMajorStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.Grid_XMajorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_XMajorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_XMajorWidth = 0F;
             this.chartDrawCtrl.Grid_XMinorColor = System.Drawing.Color.Black;
-            this.chartDrawCtrl.Grid_XMinorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_XMinorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_XMinorStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.Grid_XMinorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_XMinorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_XMinorWidth = 1F;
             this.chartDrawCtrl.Grid_YMajorColor = System.Drawing.Color.Black;
-            this.chartDrawCtrl.Grid_YMajorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_YMajorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_YMajorStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.Grid_YMajorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_YMajorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_YMajorWidth = 1F;
             this.chartDrawCtrl.Grid_YMinorColor = System.Drawing.Color.Black;
-            this.chartDrawCtrl.Grid_YMinorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_YMinorSecondaryViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_YMinorStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.Grid_YMinorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.OnlyData;
+            this.chartDrawCtrl.Grid_YMinorViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.None;
             this.chartDrawCtrl.Grid_YMinorWidth = 1F;
             this.chartDrawCtrl.Location = new System.Drawing.Point(0, 0);
             this.chartDrawCtrl.Name = "chartDrawCtrl";
@@ -285,9 +286,9 @@ namespace GTS2D_post
             this.chartDrawCtrl.Option_LegendFontColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.Option_LegendLineColor = System.Drawing.Color.Black;
             this.chartDrawCtrl.Option_LegendLineStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.Option_LegendLineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.LineOnly;
+            this.chartDrawCtrl.Option_LegendLineViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             this.chartDrawCtrl.Option_LegendLineWidth = 1F;
-            this.chartDrawCtrl.Option_LegendLocation = MIDAS.CDS.PlaneDraw.ChartData.TitleLocationType.TopRight;
+            this.chartDrawCtrl.Option_LegendLocation = MIDAS.CDS.PlaneDraw.ChartData.TitleLocationType.Right;
             this.chartDrawCtrl.Option_LegendShow = false;
             this.chartDrawCtrl.Option_LegendSpace = new System.Drawing.Size(10, 10);
             this.chartDrawCtrl.Option_MajorTickSize = 6;
@@ -301,7 +302,7 @@ namespace GTS2D_post
             this.chartDrawCtrl.PlotArea_AreaColor = System.Drawing.Color.White;
             this.chartDrawCtrl.PlotArea_BorderColor = System.Drawing.Color.White;
             this.chartDrawCtrl.PlotArea_BorderStyle = MIDAS.CDS.BaseData.LType.Solid;
-            this.chartDrawCtrl.PlotArea_BorderViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.LineOnly;
+            this.chartDrawCtrl.PlotArea_BorderViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             this.chartDrawCtrl.PlotArea_BorderWidth = 1F;
             this.chartDrawCtrl.Size = new System.Drawing.Size(755, 273);
             this.chartDrawCtrl.TabIndex = 0;
@@ -570,19 +571,19 @@ namespace GTS2D_post
             GetLayerColorName();
 
             chartDrawCtrl.AxisPrimaryX_Title = TM._LS("IDS_POST_TIME_DAY");
-            chartDrawCtrl.AxisPrimaryX_TitleLocation = ChartData.TickMarkLabelType.Right;
+            chartDrawCtrl.AxisPrimaryX_TitleLocation = ChartData.TickMarkLabelType.Outside;
             chartDrawCtrl.AxisPrimaryX_AutoMax = false;
             // The compaction series uses the sample index as X (0 … Count-1), so the axis ends at
             // Count-1. For example, 31 samples give a maximum of 30.
             chartDrawCtrl.AxisPrimaryX_Maximum = _lstCompac.Count - 1;
 
             chartDrawCtrl.AxisPrimaryY_Title = string.Format(TM._LS("IDS_POST_LOAD_"), cAdapter.GetUnitSystem(D_UNITSYS._STRESS));
-            chartDrawCtrl.AxisPrimaryY_TitleLocation = ChartData.TickMarkLabelType.Right;
+            chartDrawCtrl.AxisPrimaryY_TitleLocation = ChartData.TickMarkLabelType.Outside;
             chartDrawCtrl.AxisPrimaryY_AutoMin = false;
             chartDrawCtrl.AxisPrimaryY_Minimum = 0;
 
             chartDrawCtrl.AxisSecondaryY_Title = TM._LS("IDS_POST_CONSOLDEGREE_PERCENT");
-            chartDrawCtrl.AxisSecondaryY_TitleLocation = ChartData.TickMarkLabelType.Right;
+            chartDrawCtrl.AxisSecondaryY_TitleLocation = ChartData.TickMarkLabelType.Outside;
             chartDrawCtrl.AxisSecondaryY_AutoMin = false;
             chartDrawCtrl.AxisSecondaryY_Minimum = 0;
             chartDrawCtrl.AxisSecondaryY_AutoMax = false;
@@ -598,7 +599,7 @@ namespace GTS2D_post
             seriesLoad.useYAxis = ChartData.UseAxis.Primary;
             {
                 ChartData.PatternLine line = seriesLoad.formatDataSeries.Line;
-                line.ViewType = ChartData.PatternViewType.LineOnly;
+                line.ViewType = ChartData.PatternViewType.Full;
                 line.Width = 2;
                 line.Color = Color.Blue;
                 seriesLoad.formatDataSeries.Line = line;
@@ -636,12 +637,12 @@ namespace GTS2D_post
             series.useYAxis = ChartData.UseAxis.Secondary;
             {
                 ChartData.PatternMarker marker = series.formatDataSeries.Marker;
-                marker.ViewType = ChartData.PatternViewType.OnlyData;
+                marker.ViewType = ChartData.PatternViewType.None;
                 series.formatDataSeries.Marker = marker;
             }
             {
                 ChartData.PatternLine line = series.formatDataSeries.Line;
-                line.ViewType = ChartData.PatternViewType.LineOnly;
+                line.ViewType = ChartData.PatternViewType.Full;
                 line.Width = 2;
                 line.Color = _colorLayer;
                 series.formatDataSeries.Line = line;
@@ -696,7 +697,7 @@ namespace GTS2D_post
                 assistPXText.useYAxis = ChartData.UseAxis.Primary;
                 assistPXText.font.Color = Color.Blue;
                 assistPXText.font.Size = 8;
-                assistPXText.locationType = ChartData.TitleLocationType.TopRight;
+                assistPXText.locationType = ChartData.TitleLocationType.Right;
                 assistPXText.SetValue(pStag.time, pStag.dDeltaP);
                 // Load labels pass 3 to GetSFormulaString, and the degree labels below pass 2.
                 assistPXText.name = string.Format("{0}", UtilFunction.Instance.GetSFormulaString(pStag.dDeltaP, 3, false));
@@ -721,7 +722,7 @@ namespace GTS2D_post
                 assistSXText.useYAxis = ChartData.UseAxis.Secondary;
                 assistSXText.font.Color = Color.Blue;
                 assistSXText.font.Size = 8;
-                assistSXText.locationType = ChartData.TitleLocationType.TopRight;
+                assistSXText.locationType = ChartData.TitleLocationType.Right;
                 assistSXText.SetValue(pStag.time, pStag.dCompac);
                 assistSXText.name = string.Format("{0}", UtilFunction.Instance.GetSFormulaString(pStag.dCompac, 2, false));
                 chartDrawCtrl.AddAssist(assistSXText);

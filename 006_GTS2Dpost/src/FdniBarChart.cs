@@ -322,7 +322,7 @@ namespace GTS2D_post
         private void AddStAllowVerF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("구조물 기초", "IDS_FDN_STRUCTURE");
-            ChartSeries P1 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P1 = new ChartSeries(str, ChartSeriesType.Bar);
 
             // The pile index picked in cmbPileNum is used in every case's result list. The pile
             // names come from the first case that has results, so each list is expected to have
@@ -337,7 +337,7 @@ namespace GTS2D_post
                     List<T_FPDGN_RES_CS> listRes = _dicPOsifResult[nPOsifK];
                     if (listRes[nPileIdx].bBearing[0])
                     {
-                        // A NaN result adds no point for this case, so the step line skips it.
+                        // A NaN result adds no point for this case, so no bar is drawn for it.
                         if (!Double.IsNaN(listRes[nPileIdx].dBearing[0]))
                         {
                             // Each point takes the case key as its first value and the result as
@@ -359,7 +359,7 @@ namespace GTS2D_post
         private void AddRaAllowVerF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("철도교", "IDS_POST_PILEDGN_VERT_RA");
-            ChartSeries P2 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P2 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -388,7 +388,7 @@ namespace GTS2D_post
         private void AddRoAllowVerF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("도로교", "IDS_POST_PILEDGN_VERT_RO");
-            ChartSeries P3 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P3 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -423,7 +423,7 @@ namespace GTS2D_post
             else
                 str = TM._LS("최대연직력", "IDS_SWX_COMM_FORCE_VERTICAL_MAX");
 
-            ChartSeries P4 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P4 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -449,7 +449,7 @@ namespace GTS2D_post
         private void AddPileBodyAllowVerF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("말뚝본체허용하중", "IDS_FDN_BODY_ALLOW_LOAD");
-            ChartSeries P5 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P5 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -475,7 +475,7 @@ namespace GTS2D_post
         private void AddPileHeadFixedAllowHorF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("말뚝머리구속", "IDS_POST_PILEDGN_HORIZ_HEADFIXED");
-            ChartSeries P6 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P6 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -503,7 +503,7 @@ namespace GTS2D_post
         private void AddPileHeadFreeAllowHorF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("말뚝머리자유", "IDS_POST_PILEDGN_HORIZ_HEADFREE");
-            ChartSeries P7 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P7 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -533,7 +533,7 @@ namespace GTS2D_post
         private void AddAllowShearF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("IDS_POST_PILEDGN_HORIZ_BEARFORCE");
-            ChartSeries P1 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P1 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -564,7 +564,7 @@ namespace GTS2D_post
         private void AddMaxAllowHorF(ref List<ChartSeries> aSeries)
         {
             string str = TM._LS("최대수평작용력", "IDS_FDN_HOR_FORCE_MAX");
-            ChartSeries P1 = new ChartSeries(str, ChartSeriesType.StepLine);
+            ChartSeries P1 = new ChartSeries(str, ChartSeriesType.Bar);
 
             int nPileIdx = (int)cmbPileNum.GetCurSelKey();
             var keyPOsif = _dicPOsif.Keys;
@@ -610,7 +610,7 @@ namespace GTS2D_post
                         {
                             // Each case gets its own series named after the case, so every case
                             // appears with its own legend entry and colour.
-                            ChartSeries P = new ChartSeries(_dicPOsif[nPOsifK], ChartSeriesType.StepLine);
+                            ChartSeries P = new ChartSeries(_dicPOsif[nPOsifK], ChartSeriesType.Bar);
                             P.Points.Add(nPOsifK, listRes[nPileIdx].dCodeSettle_max);
                             P.Style.DisplayText = true;
                             aSeries.Add(P);
@@ -630,7 +630,7 @@ namespace GTS2D_post
             // The allowable point sits on the extra key that ChartRedraw added in _dicPOsif.
             if (_nMaxPOsifKOver != 0)
             {
-                ChartSeries P = new ChartSeries(TM._LS("허용침하량", "IDS_DGN_FDNOPTION_SETTLE"), ChartSeriesType.StepLine);
+                ChartSeries P = new ChartSeries(TM._LS("허용침하량", "IDS_DGN_FDNOPTION_SETTLE"), ChartSeriesType.Bar);
                 P.Points.Add(_nMaxPOsifKOver, dMaxSettle);
                 P.Style.DisplayText = true;
                 aSeries.Add(P);

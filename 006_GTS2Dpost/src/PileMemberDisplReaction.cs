@@ -661,7 +661,7 @@ namespace GTS2D_post
                 if (nRow > 0)
                 {
                     var dlg = new PYCurve(CurPOsifKey,(int)PileID,_lstNodeK[nRow-1],nRow);
-                    dlg.SetInitPos(MFormBaseInitPos._ParentCenter, 0, 0, false);
+                    dlg.SetInitPos(MFormBaseInitPos._PARENT_CENTER, 0, 0, false);
                     dlg.ShowDialog(this);
                 }
             }

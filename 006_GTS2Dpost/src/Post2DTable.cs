@@ -86,7 +86,7 @@ namespace GTS2D_post
 			// pane to redraw or close.
 			GTS2D_adp.NotifyCtrl.connect(this);
 
-			GTS2D_cmd.DockingPaneManager.GetInstance().AttachDockingPane(BCGSoft.ControlBars.DockingPaneState.AS_BOTTOM, new_pane);
+			GTS2D_cmd.DockingPaneManager.GetInstance().AttachDockingPane(BCGSoft.ControlBars.DockingPaneState.Bottom, new_pane);
 		}
 		void ShowTable(BCGSoft.ControlBars.DockingPane pane)
 		{

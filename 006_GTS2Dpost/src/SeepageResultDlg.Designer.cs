@@ -401,7 +401,7 @@ namespace GTS2D_post
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnReset);
             this.Name = "SeepageResultDlg";
-            this.NDlgType = MLib.MFormBaseType._DLG_CLOSE_BUTTON;
+            this.NDlgType = MLib.MFormBaseType.Modeless;
             this.Text = "유 량";
             this.Load += new System.EventHandler(this.SeepageResultDlg_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SeepageResultDlg_Closed);

@@ -327,7 +327,7 @@ namespace GTS2D_post
             // Connected only when a new pane is created; reusing a pane keeps the existing
             // connection.
             NotifyCtrl.connect(this);
-            DockingPaneManager.GetInstance().AttachDockingPane(DockingPaneState.DOCKED_BOTTOM, pane);
+            DockingPaneManager.GetInstance().AttachDockingPane(DockingPaneState.Bottom, pane);
         }
 
         private void ShowTable(DockingPane pane)

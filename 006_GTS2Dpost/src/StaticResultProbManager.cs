@@ -1392,7 +1392,7 @@ namespace GTS2D_post
                 ChtManager.SetShowSymbol(false);
                 ChtManager.SetEnableToolbar(false);
                 ChtManager.ShowLegend(false);
-                ChtManager.SetLegendAlignment(MAFChartAlignment.Middle);
+                ChtManager.SetLegendAlignment(MAFChartAlignment.Center);
                 ChtManager.SetLegendPosition(MAFChartDock.Automatic);
                 ChtManager.EnableTooltip(false);
                 ChtManager.EnableZoom(true);
@@ -2022,18 +2022,18 @@ namespace GTS2D_post
                 // The MAF enum name is parsed into the Syncfusion enum. This relies on both enums
                 // having matching member names for Log and Numeric.
                 Syncfusion.Windows.Forms.Chart.ChartValueType eVT = new Syncfusion.Windows.Forms.Chart.ChartValueType();
-                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Log.ToString(), true);
+                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Logarithmic.ToString(), true);
 
                 if (axis.ValueType != eVT)
-                    ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Log, _chtMinMaxInfoX);
+                    ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Logarithmic, _chtMinMaxInfoX);
             }
             else
             {
                 Syncfusion.Windows.Forms.Chart.ChartValueType eVT = new Syncfusion.Windows.Forms.Chart.ChartValueType();
-                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Numeric.ToString(), true);
+                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Double.ToString(), true);
 
                 if (axis.ValueType != eVT)
-                    ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoX);
+                    ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
             }
 
             // A null sender marks a call from a draw routine. That routine applies the axis format
@@ -2048,18 +2048,18 @@ namespace GTS2D_post
             if (chkYLog.Checked)
             {
                 Syncfusion.Windows.Forms.Chart.ChartValueType eVT = new Syncfusion.Windows.Forms.Chart.ChartValueType();
-                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Log.ToString(), true);
+                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Logarithmic.ToString(), true);
 
                 if (axis.ValueType != eVT)
-                    ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Log, _chtMinMaxInfoY);
+                    ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Logarithmic, _chtMinMaxInfoY);
             }
             else
             {
                 Syncfusion.Windows.Forms.Chart.ChartValueType eVT = new Syncfusion.Windows.Forms.Chart.ChartValueType();
-                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Numeric.ToString(), true);
+                eVT = (Syncfusion.Windows.Forms.Chart.ChartValueType)Enum.Parse(typeof(MAFChartValueType), MAFChartValueType.Double.ToString(), true);
 
                 if (axis.ValueType != eVT)
-                    ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoY);
+                    ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
             }
 
             if (sender != null) SetAxisFormat(ChtManager.GetXAxisDisplayExponents(), ChtManager.GetYAxisDisplayExponents());
@@ -2416,8 +2416,8 @@ namespace GTS2D_post
             _chtMinMaxInfoY.Interval = (_chtMinMaxInfoY.Max - _chtMinMaxInfoY.Min) / 5;
 
             ChtManager.SetChartAxisTitleName(_strXAxisTitle, _strYAxisTitle);
-            ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoX);
-            ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoY);
+            ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+            ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
             if (!ChtManager.SetSeriesData(chtSeriesList)) return false;
 
@@ -2521,8 +2521,8 @@ namespace GTS2D_post
             _chtMinMaxInfoY.Interval = (_chtMinMaxInfoY.Max - _chtMinMaxInfoY.Min) / 5;
 
             ChtManager.SetChartAxisTitleName(_strXAxisTitle, _strYAxisTitle);
-            ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoX);
-            ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoY);
+            ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+            ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
             if (!ChtManager.SetSeriesData(series)) return false;
 
@@ -2638,8 +2638,8 @@ namespace GTS2D_post
                 // This passes the range left over from the previous draw, which is
                 // zero-initialised on first use. The convergence range is computed only after
                 // SetSeriesData.
-                ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoX);
-                ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Numeric, _chtMinMaxInfoY);
+                ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+                ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
                 if (!ChtManager.SetSeriesData(series)) return false;
 

@@ -676,8 +676,8 @@ namespace GTS2D_post
                 ChtManager.SetChartTitleName( strTitle );
                 ChtManager.SetChartAxisTitleName( _strXAxisTitle, _strYAxisTitle );
 
-                ChtManager.SetPrimaryXAxisValueType( MAFChartValueType.Linear, _chtMinMaxInfoX );
-                ChtManager.SetPrimaryYAxisValueType( MAFChartValueType.Linear, _chtMinMaxInfoY );
+                ChtManager.SetPrimaryXAxisValueType( MAFChartValueType.Double, _chtMinMaxInfoX );
+                ChtManager.SetPrimaryYAxisValueType( MAFChartValueType.Double, _chtMinMaxInfoY );
 
                 if ( !ChtManager.SetSeriesData(lsSeries) )
                     return false;
@@ -1304,10 +1304,10 @@ namespace GTS2D_post
             else
             {
                 ChartValueType valueType = new ChartValueType();
-                valueType = (ChartValueType)Enum.Parse(typeof(MAFChartValueType), (MAFChartValueType.Linear).ToString(), true);
+                valueType = (ChartValueType)Enum.Parse(typeof(MAFChartValueType), (MAFChartValueType.Double).ToString(), true);
                 if (axis.ValueType != valueType)
                 {
-					ChtManager.SetPrimaryXAxisValueType( MAFChartValueType.Linear, _chtMinMaxInfoX );
+					ChtManager.SetPrimaryXAxisValueType( MAFChartValueType.Double, _chtMinMaxInfoX );
                 }
             }
             // A null sender marks an internal call from DrawChart, which applies the axis format
@@ -1332,11 +1332,11 @@ namespace GTS2D_post
             else
             {
                 ChartValueType valueType = new ChartValueType();
-                valueType = (ChartValueType)Enum.Parse(typeof(MAFChartValueType), (MAFChartValueType.Linear).ToString(), true);
+                valueType = (ChartValueType)Enum.Parse(typeof(MAFChartValueType), (MAFChartValueType.Double).ToString(), true);
 
                 if ( axis.ValueType != valueType )
                 {
-                    ChtManager.SetPrimaryYAxisValueType( MAFChartValueType.Linear, _chtMinMaxInfoY );
+                    ChtManager.SetPrimaryYAxisValueType( MAFChartValueType.Double, _chtMinMaxInfoY );
                 }
 
             }

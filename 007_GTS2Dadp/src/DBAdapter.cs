@@ -203,21 +203,18 @@ namespace GTS2D_adp
         #endregion
         //------------------------------------------------------------------
         
-        [DllImport("SWX_db.dll")]
-        public static extern void SetNotifyFunc(DelegateUpdateFromDB func);
+        public static void SetNotifyFunc(DelegateUpdateFromDB func) => GdbDocument.NotifyFunc = func == null ? null : new Action<int, int, int, bool>(func);
         /// <summary>
         /// Not called from this class; UpdateFromDB reads the buffer through
         /// cAdapter.GetUpdateBuffer instead.
         /// </summary>
-        [DllImport("SWX_db.dll")]
-        public static extern bool FillUpdateBufferArray(int nCount, int[] pArCmd, int[] pArKey);
+        public static bool FillUpdateBufferArray(int nCount, int[] pArCmd, int[] pArKey) => GdbDocument.Current != null && GdbDocument.Current.FillUpdateBuffer(nCount, pArCmd, pArKey);
 
         /// <summary>
         /// 구조체 생성하는 함수
         /// </summary>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbCreateDocumentOnly();
+        public static bool _gdbCreateDocumentOnly() => GdbDocument.New(0, 0) != null;
         
         /// <summary>
         ///  새프로젝트 만드는 함수
@@ -225,16 +222,14 @@ namespace GTS2D_adp
         /// <param name="nProjModule"></param>
         /// <param name="nProjSubModule"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbNewDocumentOnly(uint nProjModule, uint nProjSubModule);
+        public static bool _gdbNewDocumentOnly(uint nProjModule, uint nProjSubModule) => GdbDocument.New(nProjModule, nProjSubModule) != null;
 
         /// <summary>
         /// geb 파일을 열어 새 모델을 만드는 함수
         /// </summary>
         /// <param name="lpwszGEBFilePath"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbNewDocumentWithGEB(IntPtr lpwszGEBFilePath);
+        public static bool _gdbNewDocumentWithGEB(IntPtr lpwszGEBFilePath) => false; // the database reads no GEB files
 
         /// <summary>
         /// 파일에서 읽어서 GDB에 데이터를 넣어주는 함수
@@ -242,76 +237,87 @@ namespace GTS2D_adp
         /// <param name="lpwszFilePath"></param>
         /// <param name="bPostAfter"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbOpenDocumentOnly(IntPtr lpwszFilePath, bool bPostAfter);
+        public static bool _gdbOpenDocumentOnly(IntPtr lpwszFilePath, bool bPostAfter) => GdbDocument.TryOpen(Marshal.PtrToStringUni(lpwszFilePath)); // results are part of the document
 
         /// <summary>
         /// 프로젝트 닫아주는 함수
         /// </summary>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbCloseDocument();
+        public static bool _gdbCloseDocument() { GdbDocument.Close(); return true; }
 
         /// <summary>
         /// 현재 문서의 경로에 문서를 저장하는 함수
         /// </summary>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbSaveDocument();
+        public static bool _gdbSaveDocument() => GdbDocument.Current != null && (GdbDocument.Current.FilePath == null ? _gdbSaveAsDocument() : GdbDocument.Current.TrySave(GdbDocument.Current.FilePath));
         
         /// <summary>
         /// 새이름으로 저장하는 함수
         /// </summary>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbSaveAsDocument();
+        public static bool _gdbSaveAsDocument() => GdbDocument.Current != null && SaveAsDialog(GdbDocument.Current);
 
         /// <summary>
         /// 메세지 리소스를 변환해서 GDB에 넣어주는 함수
         /// </summary>
         /// <param name="lpwszNation"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbChangeMessageResource(IntPtr lpwszNation);
+        public static bool _gdbChangeMessageResource(IntPtr lpwszNation) => true;
 
         /// <summary>
         /// MAFCAD 메세지 리소스를 변환해서 GDB에 넣어주는 함수
         /// </summary>
         /// <param name="lpwszNation"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbChangeMAFCADMessageResource(IntPtr lpwszNation);
+        public static bool _gdbChangeMAFCADMessageResource(IntPtr lpwszNation) => true;
 
         /// <summary>
         /// Moving 타입을 가져오는 함수
         /// </summary>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern uint _gdbGetMovingType();
+        public static uint _gdbGetMovingType() => GdbDocument.Current == null ? 0 : GdbDocument.Current.MovingType;
 
         /// <summary>
         ///  MovingType이 맞으면 True
         /// </summary>
         /// <param name="nMovingType"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbIsMovingType(uint nMovingType);
+        public static bool _gdbIsMovingType(uint nMovingType) => _gdbGetMovingType() == nMovingType;
         
         /// <summary>
         /// FLIP인지 여부를 체크함.
         /// FLIP 인 경우 MDB/FDB 키가 한 값, 단면 yc=0 인 경우, MDB288자리/FDB180자리, 단면 좌표 2D->1D 하는 경우 등
         /// </summary>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbIsFLIP();
+        public static bool _gdbIsFLIP() => _gdbGetMovingType() == (uint)D_PRODUCT_MOVING._FLIP;
 
         /// <summary>
         /// 레지스트리 경로를 받아오는 함수
         /// </summary>
         /// <param name="lpwszRegisterKeyPath"></param>
         /// <returns></returns>
-        [DllImport("SWX_db.dll")]
-        public static extern bool _gdbRegister(IntPtr lpwszRegisterKeyPath);
+        public static bool _gdbRegister(IntPtr lpwszRegisterKeyPath) => false; // no licence key is made
+
+        /// <summary>
+        /// Asks where to save the document, with the file filter entry of its module picked, and saves
+        /// it there.
+        /// </summary>
+        private static bool SaveAsDialog(GdbDocument doc)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                string ext = cAdapter.GetModuleFileExt(doc.Module, doc.SubModule);
+                dlg.Filter = GetProductFileFilter();
+                dlg.FilterIndex = Array.IndexOf(dlg.Filter.Split('|'), "*." + ext) / 2 + 1;
+                dlg.DefaultExt = ext;
+                if (doc.FilePath != null)
+                {
+                    dlg.InitialDirectory = System.IO.Path.GetDirectoryName(doc.FilePath);
+                    dlg.FileName = System.IO.Path.GetFileName(doc.FilePath);
+                }
+                return dlg.ShowDialog() == DialogResult.OK && doc.TrySave(dlg.FileName);
+            }
+        }
 
 
         /// <summary>

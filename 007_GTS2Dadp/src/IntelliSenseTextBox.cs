@@ -414,19 +414,19 @@ namespace GTS2D_adp
                         vars.Add(it.Current.ToString().Trim(new Char[] { '[', ']' }), 0);
                     }
                 }
-                List<GTS2D_adp.gdbAdapter.RescToken> tokenArray = new List<GTS2D_adp.gdbAdapter.RescToken>();
-                GTS2D_adp.gdbAdapter.RescToken.ErrorCode errCode = default(GTS2D_adp.gdbAdapter.RescToken.ErrorCode);
+                List<gdbAdapter.RescToken> tokenArray = new List<gdbAdapter.RescToken>();
+                gdbAdapter.RescToken.ErrorCode errCode = default(gdbAdapter.RescToken.ErrorCode);
                 int errorPos = 0;
                 int errorLen = 0;
                 bool bParseExprResult = dbAdp.postAdapter.ParseExpression(TextBox.Text, vars, tokenArray, ref errCode, ref errorPos, ref errorLen);
                 // An empty expression is not shown as an error; any other parse failure tints the
                 // background before tokens are drawn.
                 if (!bParseExprResult) {
-                    if (errCode == GTS2D_adp.gdbAdapter.RescToken.ErrorCode.kEC_ExpressionEmpty)
+                    if (errCode == gdbAdapter.RescToken.ErrorCode.kEC_ExpressionEmpty)
                         return;
                     g.Clear(Color.MistyRose);
                 }
-                foreach (GTS2D_adp.gdbAdapter.RescToken token in tokenArray) {
+                foreach (gdbAdapter.RescToken token in tokenArray) {
                     Color coloToDraw = Color.Black;
                     if (token.IsFunction()) {
                         coloToDraw = Color.MediumBlue;
@@ -453,7 +453,7 @@ namespace GTS2D_adp
                     // For an unmatched parenthesis the rest of the text, from errorPos to the end,
                     // is redrawn in black and underlined; for 10 characters and errorPos 6,
                     // errorLen becomes 4.
-                    if (errCode == GTS2D_adp.gdbAdapter.RescToken.ErrorCode.kEC_MismatchedParen) {
+                    if (errCode == gdbAdapter.RescToken.ErrorCode.kEC_MismatchedParen) {
                         errorLen = TextBox.Text.Length - errorPos;
                         DrawSubText(g, errorPos, errorLen, Color.Black, Color.Transparent);
                     }

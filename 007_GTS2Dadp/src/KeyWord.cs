@@ -6,7 +6,7 @@ namespace GTS2D_adp
     /// <summary>
     /// Intellisense할 수 있는 텍스트의 정보
     /// </summary>
-    public class KeyWord
+    public partial class KeyWord
     {
         #region Constructor
         /// <summary>

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using MLib;
 using MAF;
+using gdbAdapter;
 namespace GTS2D_adp
 {
     /// <summary>

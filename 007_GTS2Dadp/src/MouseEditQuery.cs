@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SWX_db;
 using MLib;
-using MLib.UI;
 using gdbApi;
 using gdbAdapter;
 

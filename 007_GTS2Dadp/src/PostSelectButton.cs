@@ -190,7 +190,7 @@ namespace GTS2D_adp
                 return;
 
             // The group is created once and gets its filter, mode and current keys only then;
-            // later calls just make it current again. Single-select uses REPLACE so a new pick
+            // later calls just make it current again. Single-select uses Assign so a new pick
             // replaces the old key.
             if (m_nGroupID == -1)
             {
@@ -201,7 +201,7 @@ namespace GTS2D_adp
                 adapter.PostSelectControl.SetCurrentSelectFilter(_selectType);
                 adapter.PostSelectControl.SetMultiSelectMode(_multiSelectMode);
                 if (!_multiSelectMode)
-                    adapter.PostSelectControl.SetSelectBoolOp(PostSelectBoolOp.REPLACE);
+                    adapter.PostSelectControl.SetSelectBoolOp(PostSelectBoolOp.Assign);
 
                 // 선택값 지정 - selKey
                 adapter.PostSelectControl.SetSelectedKey(_selectType, _selectedKeyList.ToArray());
@@ -288,7 +288,7 @@ namespace GTS2D_adp
             string mainText = string.Empty;
 
             string strSelType;
-            if (_selectType == PostSelectType.NODE)
+            if (_selectType == PostSelectType.Node)
                 strSelType = TM._LS("IDS_OBJECT");
             else
                 strSelType = PostSelectInfo.ToString(_selectType);

@@ -1,6 +1,6 @@
 namespace GTS2D_adp
 {
-    using GTS2D_db;
+    using gdbAdapter;
     using GTS2D_adp.Resources;
     using System;
     using System.Collections.Generic;

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using MLib;
 using System.Xml;
+using gdbAdapter;
 
 namespace GTS2D_adp
 {
@@ -39,9 +40,9 @@ namespace GTS2D_adp
                     _instance._observers = new List<ObserverLanguage>();
 
                     string corePath = Application.StartupPath;
-                    // The verbatim prefix keeps both backslashes, so this path holds doubled
-                    // separators. ChangeLanguage builds its path with single separators.
-                    string strPath = corePath + @"\\" + "Resources\\\\";
+                    // The Resources folder next to the exe, joined with the platform's separator
+                    // (as in ChangeLanguage) so that the path also works under Mono.
+                    string strPath = System.IO.Path.Combine(corePath, "Resources");
                     string dllToLoad = string.Empty;
 
                     // The nation code is read once here. Later switches go through ChangeLanguage,
@@ -400,7 +401,7 @@ namespace GTS2D_adp
         public void ChangeLanguage(EN_NATION_CODE code)
         {
             string corePath = Application.StartupPath;
-            string strPath = corePath + @"\" +"Resources\\";
+            string strPath = System.IO.Path.Combine(corePath, "Resources");
 
             string strCode = string.Empty;
             EN_NATION_CODE enCode = code;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using GTS2D_adp;
 
-namespace GTS2D_post.Control
+namespace GTS2D_post
 {
 	public class PostMouseEditTestForm : System.Windows.Forms.Form
 	{
@@ -49,7 +49,7 @@ namespace GTS2D_post.Control
 			this.buttonElem2D = new System.Windows.Forms.Button();
 			this.buttonOK = new System.Windows.Forms.Button();
 			this.buttonClose = new System.Windows.Forms.Button();
-			this.postMouseEdit1 = new GTS2D_post.Control.PostMouseEdit();
+			this.postMouseEdit1 = new GTS2D_post.PostMouseEdit();
 			this.buttonElement = new System.Windows.Forms.Button();
 			this.buttonSortZ = new System.Windows.Forms.Button();
 			this.buttonSortX = new System.Windows.Forms.Button();
@@ -133,7 +133,7 @@ namespace GTS2D_post.Control
 			this.postMouseEdit1.Name = "postMouseEdit1";
 			this.postMouseEdit1.Size = new System.Drawing.Size(857, 21);
 			this.postMouseEdit1.TabIndex = 0;
-			this.postMouseEdit1.ValidationCheckFailed += new GTS2D_post.Control.PostMouseEdit.ValidationCheckFailEventHandler(this.postMouseEdit1_ValidationCheckFailed);
+			this.postMouseEdit1.ValidationCheckFailed += new GTS2D_post.PostMouseEdit.ValidationCheckFailEventHandler(this.postMouseEdit1_ValidationCheckFailed);
 			// 
 			// buttonElement
 			// 

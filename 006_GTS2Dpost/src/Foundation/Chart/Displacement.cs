@@ -81,15 +81,15 @@ namespace GTS2D_post.Foundation.Chart
             chartDrawCtrl.AxisPrimaryY_TitleFont = GTS2D_adp.CommonParam.postChartFont; 
             chartDrawCtrl.AxisPrimaryX_Title = string.Format(TM._LS("IDS_POST_DISPLACEMENT_HORIZ_"), cAdapter.GetCurLengthString());
             chartDrawCtrl.AxisPrimaryY_Title = string.Format(TM._LS("IDS_POST_POS_"), cAdapter.GetCurLengthString());
-            chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.TICKMARKLABEL_MIDDLE;
-            chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.TICKMARKLABEL_MIDDLE;
+            chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.Outside;
+            chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.Outside;
             chartDrawCtrl.AxisPrimaryX_LabelDecinalPlaces = 4;
 
             MIDAS.CDS.PlaneDraw.ChartData.DataSeries series = new MIDAS.CDS.PlaneDraw.ChartData.DataSeries();
             series.name = _nCurDir == (uint)0 ? TM._LS("IDS_POST_DISPLACEMENT_HORIZ_DX") : TM._LS("IDS_POST_DISPLACEMENT_HORIZ_DY");
 
             MIDAS.CDS.PlaneDraw.ChartData.PatternLine pLine = series.formatDataSeries.Line;
-            pLine.ViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.PATTERN_FULL;
+            pLine.ViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             pLine.Width = 2f;
             pLine.Color = Color.Blue;
             series.formatDataSeries.Line = pLine;

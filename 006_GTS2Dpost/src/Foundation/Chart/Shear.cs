@@ -97,8 +97,8 @@ namespace GTS2D_post.Foundation.Chart
                 GTS2D_adp.TM._LS("IDS_POST_SHEAR_"), gdbAdapter.cAdapter.GetCurForceString());
             chartDrawCtrl.AxisPrimaryY_Title = string.Format(
                 GTS2D_adp.TM._LS("IDS_POST_POS_"), gdbAdapter.cAdapter.GetCurLengthString());
-            chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.xlTickLabelPosition_Tbottom;
-            chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.xlTickLabelPosition_Tbottom;
+            chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.Outside;
+            chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.Outside;
 
             var dataSeries = new DataSeries();
 
@@ -153,11 +153,11 @@ namespace GTS2D_post.Foundation.Chart
             this.chartDrawCtrl.AxisPrimaryX_AutoMin = true;
             this.chartDrawCtrl.AxisPrimaryX_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisPrimaryX_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisPrimaryX_CrossType = AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisPrimaryX_CrossType = AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisPrimaryX_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisPrimaryX_LabelFont = new Font("Arial", 8F);
             this.chartDrawCtrl.AxisPrimaryX_LabelFontColor = Color.Black;
-            this.chartDrawCtrl.AxisPrimaryX_LabelLocation = TickMarkLabelType.xlTickLabelPosition_NextToAxis;
+            this.chartDrawCtrl.AxisPrimaryX_LabelLocation = TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisPrimaryX_LineColor = Color.Black;
             this.chartDrawCtrl.AxisPrimaryX_LineStyle = LType.Solid;
             this.chartDrawCtrl.AxisPrimaryX_LineViewType = PatternViewType.Full;
@@ -172,17 +172,17 @@ namespace GTS2D_post.Foundation.Chart
             this.chartDrawCtrl.AxisPrimaryX_Title = "";
             this.chartDrawCtrl.AxisPrimaryX_TitleColor = Color.Black;
             this.chartDrawCtrl.AxisPrimaryX_TitleFont = new Font("Arial", 10F);
-            this.chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.xlTickLabelPosition_None;
+            this.chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.None;
             this.chartDrawCtrl.AxisPrimaryY_AutoMajorUnit = true;
             this.chartDrawCtrl.AxisPrimaryY_AutoMax = true;
             this.chartDrawCtrl.AxisPrimaryY_AutoMin = false;
             this.chartDrawCtrl.AxisPrimaryY_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisPrimaryY_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisPrimaryY_CrossType = AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisPrimaryY_CrossType = AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisPrimaryY_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisPrimaryY_LabelFont = new Font("Arial", 8F);
             this.chartDrawCtrl.AxisPrimaryY_LabelFontColor = Color.Black;
-            this.chartDrawCtrl.AxisPrimaryY_LabelLocation = TickMarkLabelType.xlTickLabelPosition_NextToAxis;
+            this.chartDrawCtrl.AxisPrimaryY_LabelLocation = TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisPrimaryY_LineColor = Color.Black;
             this.chartDrawCtrl.AxisPrimaryY_LineStyle = LType.Solid;
             this.chartDrawCtrl.AxisPrimaryY_LineViewType = PatternViewType.Full;
@@ -197,18 +197,18 @@ namespace GTS2D_post.Foundation.Chart
             this.chartDrawCtrl.AxisPrimaryY_Title = "";
             this.chartDrawCtrl.AxisPrimaryY_TitleColor = Color.Black;
             this.chartDrawCtrl.AxisPrimaryY_TitleFont = new Font("Arial", 10F);
-            this.chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.xlTickLabelPosition_None;
+            this.chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.None;
             this.chartDrawCtrl.AxisSecondaryX_AutoMajorUnit = true;
             this.chartDrawCtrl.AxisSecondaryX_AutoMax = true;
             this.chartDrawCtrl.AxisSecondaryX_AutoMin = true;
             this.chartDrawCtrl.AxisSecondaryX_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisSecondaryX_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisSecondaryX_CrossType = AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisSecondaryX_CrossType = AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisSecondaryX_IsPrivateRange = false;
             this.chartDrawCtrl.AxisSecondaryX_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisSecondaryX_LabelFont = new Font("Arial", 8F);
             this.chartDrawCtrl.AxisSecondaryX_LabelFontColor = Color.Black;
-            this.chartDrawCtrl.AxisSecondaryX_LabelLocation = TickMarkLabelType.xlTickLabelPosition_NextToAxis;
+            this.chartDrawCtrl.AxisSecondaryX_LabelLocation = TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisSecondaryX_LineColor = Color.Black;
             this.chartDrawCtrl.AxisSecondaryX_LineStyle = LType.Solid;
             this.chartDrawCtrl.AxisSecondaryX_LineViewType = PatternViewType.Full;
@@ -225,18 +225,18 @@ namespace GTS2D_post.Foundation.Chart
             this.chartDrawCtrl.AxisSecondaryX_Title = "";
             this.chartDrawCtrl.AxisSecondaryX_TitleColor = Color.Black;
             this.chartDrawCtrl.AxisSecondaryX_TitleFont = new Font("Arial", 10F);
-            this.chartDrawCtrl.AxisSecondaryX_TitleLocation = TickMarkLabelType.xlTickLabelPosition_None;
+            this.chartDrawCtrl.AxisSecondaryX_TitleLocation = TickMarkLabelType.None;
             this.chartDrawCtrl.AxisSecondaryY_AutoMajorUnit = true;
             this.chartDrawCtrl.AxisSecondaryY_AutoMax = true;
             this.chartDrawCtrl.AxisSecondaryY_AutoMin = true;
             this.chartDrawCtrl.AxisSecondaryY_AutoMinorUnit = true;
             this.chartDrawCtrl.AxisSecondaryY_CrossesAt = 0D;
-            this.chartDrawCtrl.AxisSecondaryY_CrossType = AxisCrossType.Auto;
+            this.chartDrawCtrl.AxisSecondaryY_CrossType = AxisCrossType.Minimum;
             this.chartDrawCtrl.AxisSecondaryY_IsPrivateRange = false;
             this.chartDrawCtrl.AxisSecondaryY_LabelDecinalPlaces = 0;
             this.chartDrawCtrl.AxisSecondaryY_LabelFont = new Font("Arial", 8F);
             this.chartDrawCtrl.AxisSecondaryY_LabelFontColor = Color.Black;
-            this.chartDrawCtrl.AxisSecondaryY_LabelLocation = TickMarkLabelType.xlTickLabelPosition_NextToAxis;
+            this.chartDrawCtrl.AxisSecondaryY_LabelLocation = TickMarkLabelType.NextTo;
             this.chartDrawCtrl.AxisSecondaryY_LineColor = Color.Black;
             this.chartDrawCtrl.AxisSecondaryY_LineStyle = LType.Solid;
             this.chartDrawCtrl.AxisSecondaryY_LineViewType = PatternViewType.Full;
@@ -253,7 +253,7 @@ namespace GTS2D_post.Foundation.Chart
             this.chartDrawCtrl.AxisSecondaryY_Title = "";
             this.chartDrawCtrl.AxisSecondaryY_TitleColor = Color.Black;
             this.chartDrawCtrl.AxisSecondaryY_TitleFont = new Font("Arial", 10F);
-            this.chartDrawCtrl.AxisSecondaryY_TitleLocation = TickMarkLabelType.xlTickLabelPosition_None;
+            this.chartDrawCtrl.AxisSecondaryY_TitleLocation = TickMarkLabelType.None;
             this.chartDrawCtrl.BackColor = Color.White;
             this.chartDrawCtrl.Dock = DockStyle.Fill;
             this.chartDrawCtrl.Grid_XMajorColor = Color.Black;

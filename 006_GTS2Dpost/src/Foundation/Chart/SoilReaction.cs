@@ -102,15 +102,15 @@ namespace GTS2D_post.Foundation.Chart
             chartDrawCtrl.AxisPrimaryX_Title = string.Format(TM._LS("IDS_POST_SOILREACTION_"), cAdapter.GetUnitSystem(D_UNITSYS._UNITSPRING));
             chartDrawCtrl.AxisPrimaryY_Title = string.Format(TM._LS("IDS_POST_POS_"), cAdapter.GetCurLengthString());
 
-            chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.AXIS_INSIDE;
-            chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.AXIS_INSIDE;
+            chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.Outside;
+            chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.Outside;
 
             DataSeries data = new DataSeries();
             data.name = (_nCurDir == 0) ? TM._LS("IDS_POST_SOILREACTION_SX") : TM._LS("IDS_POST_SOILREACTION_SY");
 
             MIDAS.CDS.PlaneDraw.ChartData.PatternLine patLine = data.formatDataSeries.Line;
 
-            patLine.ViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.HAVE_INFO;
+            patLine.ViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
             patLine.Width    = 2.0f;
             patLine.Color    = Color.Blue;
 

@@ -29,7 +29,7 @@ namespace GTS2D_post.Foundation.Dialog
         private void InitializeComponent()
         {
             this.panelGrid = new System.Windows.Forms.Panel();
-            this.editGrid = new GTS2D_post.Foundation.Dialog.PostDlgGrid();
+            this.editGrid = new GTS2D_post.PostDlgGrid();
             this.panelGrid.SuspendLayout();
             this.SuspendLayout();
             // 

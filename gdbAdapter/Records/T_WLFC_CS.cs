@@ -1,0 +1,8 @@
+namespace gdbAdapter
+{
+    /// <summary>Water level function.</summary>
+    public class T_WLFC_CS
+    {
+        public string strName = "";
+    }
+}

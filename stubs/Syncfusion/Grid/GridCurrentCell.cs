@@ -1,0 +1,48 @@
+// Stand-in for Syncfusion's grid: the current cell of a grid control and its in-place editing.
+namespace Syncfusion.Windows.Forms.Grid
+{
+    public class GridCurrentCell
+    {
+        private readonly GridControl _grid;
+
+        internal GridCurrentCell(GridControl grid)
+        {
+            _grid = grid;
+        }
+
+        public int RowIndex { get { return _grid.Model.CurrentCellRowIndex; } }
+        public int ColIndex { get { return _grid.Model.CurrentCellColIndex; } }
+        public bool HasCurrentCell { get { return RowIndex >= 0 && ColIndex >= 0; } }
+        public bool IsEditing { get { return _grid.IsEditing; } }
+
+        public bool MoveTo(int rowIndex, int colIndex)
+        {
+            return _grid.MoveCurrentCell(rowIndex, colIndex);
+        }
+
+        public bool BeginEdit()
+        {
+            return _grid.BeginEdit(null);
+        }
+
+        /// <summary>Saves the edit in progress; false when the value was refused.</summary>
+        public bool EndEdit()
+        {
+            return _grid.EndEdit(true);
+        }
+
+        public void CancelEdit()
+        {
+            _grid.EndEdit(false);
+        }
+
+        /// <summary>Leaves the grid without a current cell.</summary>
+        public void Deactivate()
+        {
+            _grid.EndEdit(true);
+            _grid.Model.CurrentCellRowIndex = -1;
+            _grid.Model.CurrentCellColIndex = -1;
+            _grid.Invalidate();
+        }
+    }
+}
