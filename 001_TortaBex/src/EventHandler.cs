@@ -243,10 +243,23 @@ namespace TortaBex
                     else
                         frm.Activate();
                     break;
-                // Accepted tags with no action, so they return None like an unknown tag.
+                // The output-set windows: the LIQCA forms in module 3, the FLIP/dynamic ones otherwise.
                 case "NODEOUTSET":
-                    break;
                 case "ELEMENTOUTSET":
+                    if ((object)frm == null)
+                    {
+                        MFormBase outSet;
+                        if (tag == "NODEOUTSET")
+                            outSet = (curModule == 3u) ? (MFormBase)new NodeOutSetLiqcaForm() : new NodeOutSetForm();
+                        else
+                            outSet = (curModule == 3u) ? (MFormBase)new ElemOutsetLiqcaForm() : new ElemOutsetForm();
+                        outSet.Name = tag;
+                        outSet.SetInitPos(MFormBaseInitPos.RIGHT_TOP,
+                            -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        outSet.Show(Caller);
+                    }
+                    else
+                        frm.Activate();
                     break;
             }
 

@@ -38,7 +38,7 @@ namespace TortaBex
             this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblName = new System.Windows.Forms.Label();
-            this.edgFuncGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
+            this.edgFuncGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
             this.grpType = new System.Windows.Forms.GroupBox();
             this.rdoSine = new System.Windows.Forms.RadioButton();
             this.rdoAccel = new System.Windows.Forms.RadioButton();
@@ -189,7 +189,7 @@ namespace TortaBex
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.SAME_ROW;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT;
             this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.edgFuncGrid.Location = new System.Drawing.Point(220, 68);
             this.edgFuncGrid.Name = "edgFuncGrid";
@@ -699,7 +699,7 @@ namespace TortaBex
         private System.Windows.Forms.ListView lstFunction;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblName;
-        private MAF.UI.Forms.Grid.MIDASGridPreComponent edgFuncGrid;
+        private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent edgFuncGrid;
         private System.Windows.Forms.GroupBox grpType;
         private System.Windows.Forms.RadioButton rdoSine;
         private System.Windows.Forms.RadioButton rdoAccel;

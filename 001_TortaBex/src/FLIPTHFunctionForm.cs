@@ -1028,7 +1028,7 @@ namespace TortaBex
         private bool OnInsertRecord(int rowIndex)
         {
             GridValidateErrorInfo errorInfo = _gridManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != RetCode.NO_ERROR)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.enError.none)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, _gridManager);
                 return false;
@@ -1040,7 +1040,7 @@ namespace TortaBex
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo errorInfo = _gridManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != RetCode.NO_ERROR)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.enError.none)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, _gridManager);
                 return false;

@@ -933,7 +933,7 @@ namespace TortaBex
         private bool OnInsertRecord(int rowIndex)
         {
             GridValidateErrorInfo err = GManager.ValidateRowValues(rowIndex);
-            if ((int)err.ErrorCode != (int)EN_GRID_VALIDATE_RESULT.VALIDATE_SUCCESS)
+            if ((int)err.ErrorCode != (int)GridValidateErrorInfo.enError.none)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(err, GManager);
                 return false;
@@ -945,7 +945,7 @@ namespace TortaBex
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo err = GManager.ValidateRowValues(rowIndex);
-            if ((int)err.ErrorCode != (int)EN_GRID_VALIDATE_RESULT.VALIDATE_SUCCESS)
+            if ((int)err.ErrorCode != (int)GridValidateErrorInfo.enError.none)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(err, GManager);
                 return false;
@@ -1580,7 +1580,7 @@ namespace TortaBex
             new GridColWidth(0, 35),
             new GridColWidth(0, 35),
             new GridColWidth(0, 35)});
-            this.edgFuncGrid.CurrentCellMoving = EN_GRID_CELL_MOVING.MOVE_DOWN;
+            this.edgFuncGrid.CurrentCellMoving = EN_GRID_CELL_MOVING.DOWN;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = GridScrollbarMode.Automatic;
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

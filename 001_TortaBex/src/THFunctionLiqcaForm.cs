@@ -43,7 +43,7 @@ namespace TortaBex
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 		private System.Windows.Forms.TextBox txtName;
 		private System.Windows.Forms.Label lblName;
-		private MAF.UI.Forms.Grid.MIDASGridPreComponent edgFuncGrid;
+		private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent edgFuncGrid;
 		private System.Windows.Forms.GroupBox grpType;
 		private System.Windows.Forms.RadioButton rdoSine;
 		private System.Windows.Forms.RadioButton rdoAccel;
@@ -178,7 +178,7 @@ namespace TortaBex
 			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
 			this.txtName = new System.Windows.Forms.TextBox();
 			this.lblName = new System.Windows.Forms.Label();
-			this.edgFuncGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
+			this.edgFuncGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
 			this.grpType = new System.Windows.Forms.GroupBox();
 			this.rdoSine = new System.Windows.Forms.RadioButton();
 			this.rdoAccel = new System.Windows.Forms.RadioButton();

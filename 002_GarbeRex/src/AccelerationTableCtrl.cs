@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using gdbAdapter;
-using ShowInfo;
 
 using MAF.Controls.PropertyGrid;
 using MAF.UI.Forms.Grid.GridControl;
 
 using GTS2D_adp;
 using Syncfusion.Windows.Forms.Grid;
-using Grid;
 using MAF.UI.Forms.Grid;
 
 namespace GarbeRex
@@ -42,7 +40,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.UGD_ACCELERATION;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_ACCEL;
         }
 
         /// <summary>

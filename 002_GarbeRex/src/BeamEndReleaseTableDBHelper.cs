@@ -73,7 +73,7 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            uint[] aKeyElem = db.SelectControl.GetCurSelectKeyArray(SelectType.ELEM);
+            uint[] aKeyElem = db.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
             List<uint> listBEUNKeys = new List<uint>();
 
             foreach (uint Key in aKeyElem)

@@ -13,7 +13,7 @@ namespace GarbeRex
     public class BeamEndReleaseTableFECtrl : TabbedPreTableCtrl
     {
         #region Constructors
-        public BeamEndReleaseTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MIDASGridPreComponent table)
+        public BeamEndReleaseTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
         }

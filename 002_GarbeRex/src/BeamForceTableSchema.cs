@@ -31,7 +31,7 @@ public class BeamForceTableSchema : PostElemTableSchema {
         Name = NAME;
         CommandName = Name.ToUpper();
         Icon = null;
-        ResultGroup = UPFResultGroup.PF_RESULT_GROUP_BEAM_FORCE;
+        ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_BEAM_FORCE;
     }
 
     /// <summary>

@@ -57,7 +57,7 @@ namespace GarbeRex
             if (!gdb.isConnectDB())
                 throw new Exception("DB is not connected");
 
-            uint[] aSel = gdb.SelectControl.GetCurSelectKeyArray(SelectType.NODE_ELEMENT);
+            uint[] aSel = gdb.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
 
             List<uint> alBeamLoad = new List<uint>();
             uint[] aChunk;

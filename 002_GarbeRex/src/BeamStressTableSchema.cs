@@ -29,7 +29,7 @@ namespace GarbeRex
 			Name = NAME;
 			CommandName = Name.ToUpper( );
 			Icon = null;
-			ResultGroup = UPFResultGroup.ELEM_BEAM_STRESS;
+			ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_BEAM_STRESS;
 		}
 
 		/// <summary>

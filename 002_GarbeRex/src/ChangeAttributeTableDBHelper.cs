@@ -57,8 +57,8 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            uint[] aSelect1 = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType.ST_ELEM1D);
-            uint[] aSelect2 = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType.ST_ELEM2D);
+            uint[] aSelect1 = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType._1D_ELEM);
+            uint[] aSelect2 = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType._2D_ELEM);
             List<uint> keysFor1D = new List<uint>();
             List<uint> keysFor2D = new List<uint>();
 

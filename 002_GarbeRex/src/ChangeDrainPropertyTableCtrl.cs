@@ -12,7 +12,7 @@ namespace GarbeRex
     /// </summary>
     public class ChangeDrainPropertyTableCtrl : TabbedPreTableCtrl
     {
-        public ChangeDrainPropertyTableCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MIDASGridPreComponent table)
+        public ChangeDrainPropertyTableCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
             Initializ();

@@ -53,7 +53,7 @@ namespace GarbeRex
             }
             List<uint[]> aList = new List<uint[]>(1);
             // A single key array holds the current KEY_CHDP selection.
-            aList.Add(docpoint.SelectControl.GetCurSelectKeyArray(SelectType.KEY_CHDP));
+            aList.Add(docpoint.SelectControl.GetCurSelectKeyArray(SelectType._SURFACE));
             return aList;
         }
 

@@ -61,7 +61,7 @@ namespace GarbeRex
 			// holds exactly one array.
 			List< uint[] > listKeyArray = new List< uint[] >( 1 );
 
-			listKeyArray.Add( dba.SelectControl.GetCurSelectKeyArray( SelectType.CONSOLIDTAION_LOAD ) );
+			listKeyArray.Add( dba.SelectControl.GetCurSelectKeyArray( SelectType._CURVE ) );
 
 			return listKeyArray;
 		}

@@ -373,7 +373,7 @@ namespace GarbeRex
                 new ViscoplasticStrainHighTableSchema(this)
             };
             this.Icon = null;
-            this.ResultGroup = UPFResultGroup.UPF_R_PLSTRN_VPSTRN_EL2D;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_VISCO_PLASTICSTRAIN;
         }
 
         public override object Clone()
@@ -728,7 +728,7 @@ namespace GarbeRex
 
             this.CommandName = this.Name.ToUpper();
             this.Icon = null;
-            this.ResultGroup = UPFResultGroup.UPF_R_LIQCA_STRS_JNSPR_EL1D;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRESS_JNSPR;
         }
 
         public override object Clone()
@@ -877,7 +877,7 @@ namespace GarbeRex
 
             this.CommandName = this.Name.ToUpper();
             this.Icon = null;
-            this.ResultGroup = UPFResultGroup.UPF_R_FLIP_1D_JOINT_RSLT;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_JOINT;
         }
 
         public override object Clone()

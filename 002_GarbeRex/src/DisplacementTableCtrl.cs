@@ -18,7 +18,7 @@ namespace GarbeRex
         /// Fills the node displacement table from the results of each selected step.
         /// </summary>
         public DisplacementTableCtrl(
-            PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+            PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }

@@ -34,7 +34,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
             // Places this table in the displacement result group.
-            ResultGroup = UPFResultGroup.GROUP_DISP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_DISPLACEMENT;
         }
 
         /// <summary>

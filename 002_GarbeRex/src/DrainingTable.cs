@@ -56,8 +56,8 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            uint[] aNodeKeys = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType.ST_NODE);
-            uint[] nCurvKeys = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType.ST_CURV);
+            uint[] aNodeKeys = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+            uint[] nCurvKeys = pDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             // node keys
             System.Collections.Generic.List<uint> KeysForNodes = new System.Collections.Generic.List<uint>();

@@ -58,8 +58,8 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
 
 
-            uint[] aNodeInfo = docPoint.SelectControl.GetCurSelectKeyArray(SelectType.Node); ;
-            uint[] aCurvInfo = docPoint.SelectControl.GetCurSelectKeyArray(SelectType.Curv);
+            uint[] aNodeInfo = docPoint.SelectControl.GetCurSelectKeyArray(SelectType._NODE); ;
+            uint[] aCurvInfo = docPoint.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> keyLstNodeInfo = new List<uint>();
             uint[] aKey;

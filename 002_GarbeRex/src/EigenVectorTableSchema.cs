@@ -34,7 +34,7 @@ namespace GarbeRex
 			CommandName = Name.ToUpper();
 			Icon = null;
 
-			ResultGroup = UPFResultGroup.EigenVectors;
+			ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_EIGENVECTOR;
 		}
 		#endregion
 

@@ -27,7 +27,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPFGetElnkSepg;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_ELAS_CFORCE;
         }
 
         public override object Clone()

@@ -241,7 +241,7 @@ namespace GarbeRex
         {
             DBAdapter db = DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) { throw new System.Exception("DB is not connected"); }
-            uint[] aSelectedElemArr = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.SELM);
+            uint[] aSelectedElemArr = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._ELEMENT);
             List<uint> a1DList = new List<uint>();
             List<uint> a2DList = new List<uint>();
             List<uint> aJointList = new List<uint>();

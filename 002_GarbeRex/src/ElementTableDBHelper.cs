@@ -63,7 +63,7 @@ namespace GarbeRex
 				throw (new Exception("DB is not connected"));
 
 			// Selected line and surface keys are sorted into four lists, one per tab.
-			uint[] aKeys = aDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType.LINE2D | SelectType.LINE3D | SelectType.SURFACE2D | SelectType.SURFACE3D);
+			uint[] aKeys = aDBAdapter.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
 			List<uint> xListElem1D = new List<uint>(), xListElem2D = new List<uint>(), xListElemIntf = new List<uint>(), xListElemETC = new List<uint>();
 			foreach(uint key in aKeys)
 			{

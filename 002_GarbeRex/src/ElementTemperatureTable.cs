@@ -172,9 +172,9 @@ namespace GarbeRex
 			{
 				throw new Exception( "DB is not connected" );
 			}
-			uint[] curSelectKeyArray = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType.ALL );
-			uint[] curSelectKeyArray2 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType.NODE );
-			uint[] curSelectKeyArray3 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType.ELEM );
+			uint[] curSelectKeyArray = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._ELEMENT );
+			uint[] curSelectKeyArray2 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._NODE );
+			uint[] curSelectKeyArray3 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._ELEMENT );
 
 			List<uint> list = new List<uint>();
 

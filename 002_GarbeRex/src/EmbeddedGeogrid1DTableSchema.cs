@@ -28,7 +28,7 @@ namespace GarbeRex
 			CommandName = this.Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.DC_OPT_GET_TABLE_1DELEM_EG_GROUP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_EMBEDDED_GEOGRID;
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace GarbeRex
             this.Name = NAME;
             this.CommandName = Name.ToUpper();
             this.Icon = null;
-            this.ResultGroup = UPFResultGroup.UPF_EMBEDDEDINTERFACE;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_EMBEDDED_INTERFACE;
         }
 
         public override object Clone()

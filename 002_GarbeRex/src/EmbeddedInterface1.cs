@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MAF.UI.Forms.Grid;
 
 using GTS2D_adp;
-using gdbAdapter = mng.GDBCore.Adapter;
 
 namespace GarbeRex
 {
@@ -45,7 +44,7 @@ namespace GarbeRex
 			this.CommandName = this.Name.ToUpper();
 			this.Icon = null;
 
-			ResultGroup = gdbAdapter.UPFResultGroup.TABLE;
+			ResultGroup = gdbAdapter.UPFResultGroup.UPF_RESULT_GROUP_EMBEDDED_LINE_INTERFACE;
 		}
 		#endregion
 
@@ -108,7 +107,7 @@ namespace GarbeRex
 	public class EmbeddedInterface1DTableCtrl : PostElemTableCtrl
 	{
 		#region Constructor
-		public EmbeddedInterface1DTableCtrl(PostTableSchema schema, MIDASGridPostComponent table) :
+		public EmbeddedInterface1DTableCtrl(PostTableSchema schema, NORBEVIAGridPostComponent table) :
 			base(schema, table)
 		{
 

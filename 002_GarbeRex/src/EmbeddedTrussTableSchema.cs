@@ -34,7 +34,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.EmbedRod;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_EMBEDDED_TRUSS;
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace GarbeRex
 			CommandName = Name.ToUpper();
 			Icon = null;
 
-			ResultGroup = UPFResultGroup.Cocktail_Pore_Water_Pressure;
+			ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_GLASSPOREWATERPRESSURE;
 		}
 		#endregion
 

@@ -42,7 +42,7 @@ namespace GarbeRex
 
             this.Icon = null;
 
-            this.ResultGroup = UPFResultGroup.FLIP_HPRESS;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_HYDRODYNAMIC;
         }
 
         public override object Clone()

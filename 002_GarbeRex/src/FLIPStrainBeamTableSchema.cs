@@ -38,7 +38,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            this.ResultGroup = (UPFResultGroup)UPFResultGroup.FLIPPER;
+            this.ResultGroup = (UPFResultGroup)UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_BEAM;
         }
 
         /// <summary>

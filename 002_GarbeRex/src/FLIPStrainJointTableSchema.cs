@@ -34,7 +34,7 @@ namespace GarbeRex
             this.CommandName = Name.ToUpper();
             this.Icon = null;
 
-            this.ResultGroup = UPFResultGroup.UPF_FLIP_STRAIN_JOINT;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_JOINT;
         }
 
         public override object Clone()

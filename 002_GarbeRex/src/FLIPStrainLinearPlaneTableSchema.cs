@@ -35,7 +35,7 @@ namespace GarbeRex
             this.CommandName = Name.ToUpper();
             this.Icon = null;
 
-            this.ResultGroup = UPFResultGroup.UPF_FLIP_LINEAR_PLANE_STRAIN;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_LINEAR_PLANE;
         }
 
         public override object Clone()

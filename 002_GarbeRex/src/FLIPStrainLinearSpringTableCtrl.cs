@@ -12,7 +12,7 @@ namespace GarbeRex
     /// </summary>
     public class FLIPStrainLinearSpringTableCtrl : PostElemTableCtrl
     {
-        public FLIPStrainLinearSpringTableCtrl(PostTableSchema schema, MIDASGridPostComponent table)
+        public FLIPStrainLinearSpringTableCtrl(PostTableSchema schema, NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
             // none

@@ -24,7 +24,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_RESULT_FLIP_STRN_LSPR;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_LINEAR_SPRING;
         }
 
         public override object Clone()

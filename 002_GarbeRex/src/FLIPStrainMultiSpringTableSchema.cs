@@ -27,7 +27,7 @@ namespace GarbeRex
             this.Name = NAME;
             this.CommandName = base.Name.ToUpper();
             this.Icon = null;
-            this.ResultGroup = UPFResultGroup.P_STRN_MSPR;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_MULTISPRING;
         }
 
         public override object Clone()

@@ -25,7 +25,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_RESULT_FLIP_STRN_NLSPR;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_NONLINEAR_SPRING;
         }
 
         public override object Clone()

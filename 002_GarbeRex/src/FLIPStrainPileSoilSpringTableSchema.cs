@@ -45,7 +45,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_UPPER_FLIP_STRN_PILE;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_PILESOIL_SPRING;
         }
 
         public override object Clone()

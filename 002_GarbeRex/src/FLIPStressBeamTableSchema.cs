@@ -35,7 +35,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_GROUP_STRESS_FLIP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_BEAM;
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.e_rg_FLIP_STRS_PLAN;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_LINEAR_PLANE;
         }
 
         public override System.Object Clone()

@@ -15,7 +15,7 @@ namespace GarbeRex
     public class FLIPStressLinearSpringTableCtrl : PostElemTableCtrl
     {
         public FLIPStressLinearSpringTableCtrl(
-            PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+            PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }

@@ -35,7 +35,7 @@ namespace GarbeRex
 
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.GROUP_REAC;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_LINEAR_SPRING;
         }
 
         /// <summary>

@@ -98,7 +98,7 @@ namespace GarbeRex
 			}
 			// Columns are removed after the rows are added. For LTE, PWP is dropped; otherwise
 			// Deg, P1 and P3 are dropped.
-			if(solver_version == (uint)SolverVersion.LTE)
+			if(solver_version == (uint)UPFSolverCode.SC_FLIP_LTE)
 			{
 				this._schema.RemoveColumn(this._schema["PWP"]);
 			}

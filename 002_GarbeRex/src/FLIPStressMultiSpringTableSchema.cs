@@ -31,7 +31,7 @@ namespace GarbeRex
 			Name = NAME;
 			CommandName	= Name.ToUpper();
 			this.Icon = null;
-			ResultGroup	= UPFResultGroup.MULTI_SPRING;
+			ResultGroup	= UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_MULTISPRING;
 		}
 
 		/// <summary>

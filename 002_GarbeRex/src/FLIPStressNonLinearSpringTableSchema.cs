@@ -25,7 +25,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_RESULT_FLIP_STRS_NLSPR;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_NONLINEAR_SPRING;
         }
 
         public override object Clone()

@@ -43,7 +43,7 @@ namespace GarbeRex
             this.CommandName = this.Name.ToUpper();
             this.Icon = null;
 
-            ResultGroup = gdbAdapter.UPFResultGroup.STRESS_FE_FLIP_GPILE;
+            ResultGroup = gdbAdapter.UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRESS_PILESOIL_SPRING;
         }
 
         public override object Clone()

@@ -137,8 +137,8 @@ namespace GarbeRex
 			DBAdapter cDoc = DBAdapter.GetDocPoint();
 			if(!cDoc.isConnectDB()) throw new Exception("DB is not connected");
 
-			uint[] nElemKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType.V_ELEM);
-			uint[] nCurvKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType.V_CURV);
+			uint[] nElemKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
+			uint[] nCurvKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
 			System.Collections.Generic.List<uint> nElemFprsKeyList = new System.Collections.Generic.List<uint>();
 			uint[] nFprsKeyArray;
@@ -275,20 +275,17 @@ namespace GarbeRex
 			return cDoc.loadAdapter.ModifyFprs(aKey, aFPRS_CS);
 		}
 
-		/// <summary>
-		/// Deletion goes through DelPres rather than an Fprs-named call.
-		/// </summary>
 		public override bool DelDBDataFromDB(uint Key)
 		{
 			DBAdapter cDoc = DBAdapter.GetDocPoint();
 			if(!cDoc.isConnectDB()) return false;
-			return cDoc.loadAdapter.DelPres(Key);
+			return cDoc.loadAdapter.DelFprs(Key);
 		}		
 		public override bool DelDBDataFromDB(uint[] aKey)
 		{
 			DBAdapter cDoc = DBAdapter.GetDocPoint();
 			if(!cDoc.isConnectDB()) return false;
-			return cDoc.loadAdapter.DelPres(aKey);
+			return cDoc.loadAdapter.DelFprs(aKey);
 		}
 		#endregion
 	}

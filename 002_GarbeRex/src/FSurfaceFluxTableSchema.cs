@@ -226,8 +226,8 @@ namespace GarbeRex
 
             // The flags are OR-ed, so elements of any of these shapes count. A shape left out of
             // this mask is not picked up.
-            uint[] lElemKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType.E3 | SelectType.E6 | SelectType.Q4 | SelectType.Q8 | SelectType.T6 | SelectType.T8);
-            uint[] lCurvKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType.CURVE);
+            uint[] lElemKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType._2D_ELEM);
+            uint[] lCurvKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> lFEFSfflKeyList = new List<uint>();
 

@@ -31,7 +31,7 @@ namespace GarbeRex
 			CommandName = this.Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.DC_OPT_GET_TABLE_1DELEM_GGRD_GROUP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_GEOGRID;
         }
 
         /// <summary>

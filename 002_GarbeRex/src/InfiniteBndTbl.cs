@@ -235,8 +235,8 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            uint[] aSelFE = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType.ELEMENT_ALL);
-            uint[] aSelGeom = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType.CURVE);
+            uint[] aSelFE = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
+            uint[] aSelGeom = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             
             uint[] aKey;

@@ -161,7 +161,7 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            UInt32[] SelectedKeys = db.SelectControl.GetCurSelectKeyArray(SelectType._SELECT_ELEM);
+            UInt32[] SelectedKeys = db.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
 
             System.Collections.Generic.List<uint> KeyList = new System.Collections.Generic.List<uint>();
 

@@ -40,7 +40,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.UGD_INTERFACE_ZERO_D;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_INTERFACE;
         }
 
         public override object Clone()

@@ -44,7 +44,7 @@ namespace GarbeRex
       };
 
       Icon = null;
-      ResultGroup = UPFResultGroup.Interface1DSeepage;
+      ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LINE_INTERFACE_SEEP;
     }
 
     /// <summary>

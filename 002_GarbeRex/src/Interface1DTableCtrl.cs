@@ -22,7 +22,7 @@ namespace GarbeRex
 	{
 		#region constructor
 
-		public Interface1DTableLowCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+		public Interface1DTableLowCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
 			: base(schema, table)
 		{
 		}
@@ -112,7 +112,7 @@ namespace GarbeRex
 	{
 		#region constructor
 
-		public Interface1DTableHighCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+		public Interface1DTableHighCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
 			: base(schema, table)
 		{
 		}

@@ -38,7 +38,7 @@ namespace GarbeRex
             // Tab order follows this array: low-order first, high-order second.
             InnerTableSchema = new PostInnerTableSchema[] { new Interface1DLowTableSchema(this), new Interface1DHighTableSchema(this) };
             Icon = null;
-            ResultGroup = UPFResultGroup._200_DISP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LINE_INTERFACE;
         }
         #endregion
 

@@ -58,7 +58,7 @@ namespace GarbeRex
 
          // Selection is made by element: each selected element adds every drainage key on it. With
          // nothing selected, the result holds one empty array.
-         uint[] arrElemSelected = doc.SelectControl.GetCurSelectKeyArray(SelectType.SEL_ELEM);
+         uint[] arrElemSelected = doc.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
 
          List<uint> lstDrnlSelected = new List<uint>();
          uint[] arrDrnlofElem;

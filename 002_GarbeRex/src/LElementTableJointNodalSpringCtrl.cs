@@ -3,7 +3,6 @@ using System.Data;
 using Syncfusion.Windows.Forms.Grid;
 
 using MAF.UI.Forms.Grid;
-using PreTableSchema = MAF.UI.Forms.Tables.PreTableSchema;
 
 
 using gdbAdapter;

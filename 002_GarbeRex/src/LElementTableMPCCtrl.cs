@@ -7,7 +7,6 @@ using Syncfusion.Windows.Forms.Grid;
 using gdbAdapter;
 
 using MAF.UI.Forms.Grid;
-using PreTableSchema = MAF.UI.Forms.Tables.PreTableSchema;
 
 namespace GarbeRex
 {

@@ -43,7 +43,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.UGD_LNA_PORES_ALL_STRESS;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_ETC_LINEAR_PLANE;
         }
 
         public override object Clone()

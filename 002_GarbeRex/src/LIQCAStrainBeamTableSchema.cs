@@ -26,7 +26,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.e_rg_LIQC_LOC_FORCE;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRAIN_BEAM;
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace GarbeRex
             this.CommandName = Name.ToUpper();
             this.Icon = null;
 
-            this.ResultGroup = UPFResultGroup.UPF_LIQCA_STRAIN_JOINT;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRAIN_JNSPR;
 
         }
 

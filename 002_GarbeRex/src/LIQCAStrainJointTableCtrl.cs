@@ -15,7 +15,7 @@ namespace GarbeRex
     public class LIQCAStrainJointTableCtrl : PostElemTableCtrl
     {
         public LIQCAStrainJointTableCtrl(
-            PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+            PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }

@@ -36,7 +36,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
             // Places this table in the strain result group.
-            ResultGroup = UPFResultGroup.GROUP_STRN;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRAIN_JOINT;
         }
 
         public override object Clone()

@@ -31,7 +31,7 @@ public class LIQCAStrainLinearPlaneTableSchema : PostElemTableSchema {
         Name = NAME;
         CommandName = Name.ToUpper();
         Icon = null;
-        ResultGroup = UPFResultGroup.PF_RESULT_GROUP_LIQCA_STRAIN_PLANE;
+        ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRAIN_LINEAR_PLANE;
     }
 
     /// <summary>

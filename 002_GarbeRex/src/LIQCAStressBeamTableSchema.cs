@@ -35,7 +35,7 @@ namespace GarbeRex
 			CommandName = Name.ToUpper();
 			Icon = null;
 
-			ResultGroup = UPFResultGroup.StrsBeams;
+			ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRESS_BEAM;
 		}
 		#endregion
 

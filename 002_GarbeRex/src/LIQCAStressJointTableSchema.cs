@@ -24,7 +24,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_RESULT_LIQCA_STRS_JOIN;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRESS_JOINT;
         }
 
         public override object Clone()

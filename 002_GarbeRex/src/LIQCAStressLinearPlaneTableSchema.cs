@@ -29,7 +29,7 @@ namespace GarbeRex
             // Takes the command name from the Name set just above, in upper case.
             this.CommandName = base.Name.ToUpper();
             this.Icon = null;
-            this.ResultGroup = UPFResultGroup.P_LIQ_STRS;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQCA_STRESS_LINEAR_PLANE;
         }
 
         public override object Clone()

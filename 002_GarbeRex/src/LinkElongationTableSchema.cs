@@ -26,8 +26,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            // The table is bound to both the stress and the link elongation result groups.
-            ResultGroup = UPFResultGroup.e_rg_STRE | UPFResultGroup.e_rg_LINK_ELGN;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LINK_ELONGATION;
         }
 
         public override System.Object Clone()

@@ -16,7 +16,7 @@ namespace GarbeRex
     public class LinkForceTableCtrl : PostElemTableCtrl
     {
         public LinkForceTableCtrl(
-            PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+            PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }

@@ -35,7 +35,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
             // Places this table in the force result group.
-            ResultGroup = UPFResultGroup.GROUP_FORC;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LINK_FORCE;
         }
 
         public override object Clone()

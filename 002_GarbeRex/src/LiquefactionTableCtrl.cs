@@ -41,7 +41,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.UGD_LIQUEFACTION;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_LIQUEFACTION;
         }
 
         public override object Clone()

@@ -61,8 +61,8 @@ namespace GarbeRex
         {
             DBAdapter db = DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) throw new Exception("DB is not connected");
-            uint[] aNodeKey = db.SelectControl.GetCurSelectKeyArray(SelectType.NODE);
-            uint[] aGeomKey = db.SelectControl.GetCurSelectKeyArray(SelectType.CURV);
+            uint[] aNodeKey = db.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+            uint[] aGeomKey = db.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> NodeKeyList = new List<uint>();
             foreach (uint nodeK in aNodeKey)

@@ -61,9 +61,9 @@ namespace GarbeRex
             }
 
             //Node 선택시 해당 Key List(FE Table 대상)
-            uint[] aNodeKey = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType.NODE);
+            uint[] aNodeKey = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
             // Curv 선택시 해당 Key List(Geometry Table 대상)
-            uint[] aCurvKey = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType.CURVE);
+            uint[] aCurvKey = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> lKeyNode = new List<uint>();
             foreach (uint key in aNodeKey)

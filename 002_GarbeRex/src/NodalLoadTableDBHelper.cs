@@ -57,8 +57,8 @@ namespace GarbeRex
             DBAdapter docPoint = DBAdapter.GetDocPoint();
             if (!docPoint.isConnectDB()) throw new Exception("DB is not connected");
 
-            UInt32[] aSelectNodeKey = docPoint.SelectControl.GetCurSelectKeyArray(SelectType.ST_NODE);
-            UInt32[] aSelectCurvKey = docPoint.SelectControl.GetCurSelectKeyArray(SelectType.ST_CURV);
+            UInt32[] aSelectNodeKey = docPoint.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+            UInt32[] aSelectCurvKey = docPoint.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<UInt32> lstPnldKey = new List<UInt32>();
             foreach (UInt32 key in aSelectNodeKey)

@@ -8,7 +8,7 @@ namespace GarbeRex
 {
     public class NodalLoadTableFECtrl : TabbedPreTableCtrl
     {
-        public NodalLoadTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MIDASGridPreComponent table)
+        public NodalLoadTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
 

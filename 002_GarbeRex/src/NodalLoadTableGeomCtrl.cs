@@ -8,7 +8,7 @@ namespace GarbeRex
 {
     public class NodalLoadTableGeomCtrl : TabbedPreTableCtrl
     {
-        public NodalLoadTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MIDASGridPreComponent table) :
+        public NodalLoadTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, NORBEVIAGridPreComponent table) :
             base(tableCtrl, schema, table)
         {
         }

@@ -73,9 +73,9 @@ namespace GarbeRex
             if (!adapter.isConnectDB())
                 throw new Exception("DB is not connected");
 
-            uint[] lNodeKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType.POINT);
-            uint[] lCurvKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType.CURVE);
-            uint[] lSurfKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType.SURFACE);
+            uint[] lNodeKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType._POINT);
+            uint[] lCurvKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
+            uint[] lSurfKey = adapter.SelectControl.GetCurSelectKeyArray(SelectType._SURFACE);
 
             List<uint> lFENMASKeyList = new List<uint>();
             foreach (uint lNodeKeyValue in lNodeKey)

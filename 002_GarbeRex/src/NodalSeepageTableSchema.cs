@@ -26,7 +26,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPFGetNodalSeepage;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_NODE_SEEP_FLUX;
         }
 
         public override object Clone()

@@ -112,9 +112,9 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            uint[] aNodeKey = db.SelectControl.GetCurSelectKeyArray(SelectType.Node);
-            uint[] aCurvKey = db.SelectControl.GetCurSelectKeyArray(SelectType.Curv);
-            uint[] aSurfKey = db.SelectControl.GetCurSelectKeyArray(SelectType.Surface);
+            uint[] aNodeKey = db.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+            uint[] aCurvKey = db.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
+            uint[] aSurfKey = db.SelectControl.GetCurSelectKeyArray(SelectType._SURFACE);
 
             List<uint> lstNodeKey = new List<uint>();
             foreach (uint uiNodeKey in aNodeKey)
@@ -136,8 +136,7 @@ namespace GarbeRex
             foreach (uint uiSurfKey in aSurfKey)
             {
                 uint[] aKey;
-                // Surface keys are looked up with the curve query.
-                db.loadAdapter.GetNdtpKeyListOnCurv(uiSurfKey, out aKey);
+                db.loadAdapter.GetNdtpKeyListOnSurf(uiSurfKey, out aKey);
                 lstSurfKey.AddRange(aKey);
             }
 

@@ -51,7 +51,7 @@ namespace GarbeRex
 					new PlaneStrainPlasticStrainHighTableSchema(this)
 				};
 			this.Icon = null;
-			ResultGroup = gdbAdapter.UPFResultGroup.CHECK_ELEMENTSTRESSEXISTS;
+			ResultGroup = gdbAdapter.UPFResultGroup.UPF_RESULT_GROUP_PLANE_PLASTIC_STRAIN;
 		}
 
 		public override object Clone()

@@ -112,7 +112,7 @@ namespace GarbeRex
                 throw new System.Exception("DB is not connected");
 
             System.Collections.Generic.List<uint[]> aKey = new System.Collections.Generic.List<uint[]>(1);
-            aKey.Add(dbAd.SelectControl.GetCurSelectKeyArray(SelectType.NODE));
+            aKey.Add(dbAd.SelectControl.GetCurSelectKeyArray(SelectType._NODE));
 
             return aKey;
         }

@@ -138,8 +138,8 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
             }
 
-            uint[] aNodeKey = doc.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.NODE);
-            uint[] aCurvKey = doc.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.CURVE);//2D only
+            uint[] aNodeKey = doc.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._NODE);
+            uint[] aCurvKey = doc.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._CURVE);//2D only
 
             //Get Selected Key List
             List<uint> listKeyOfNode = new List<uint>();

@@ -38,7 +38,7 @@ namespace GarbeRex
 
             //Icon 
             Icon = null;
-            ResultGroup = UPFResultGroup.UPFGetForceS;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_INTERNAL_FORCE;
         }
 
         public override object Clone()

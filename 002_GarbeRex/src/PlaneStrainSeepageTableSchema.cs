@@ -49,7 +49,7 @@ namespace GarbeRex
                 new PlaneStrainSeepageHighTableSchema(this)
             };
             Icon = null;
-            ResultGroup = UPFResultGroup.OC_RESULT_GROUP_2D_PLANE_STRAIN_SEEPAGE;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_PLANE_SEEP_FORCE;
         }
         /// <summary>
         /// 복제!

@@ -45,7 +45,7 @@ namespace GarbeRex
       };
 
       Icon = null;
-      ResultGroup = UPFResultGroup.StrainInPlaneStrainBehavior;
+      ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_PLANE_STRAIN;
     }
 
     public override object Clone()

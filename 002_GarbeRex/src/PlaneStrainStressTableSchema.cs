@@ -33,7 +33,7 @@ namespace GarbeRex
                 new PlaneStrainStressHighTableSchema(this) };
             Icon = null;
 
-            ResultGroup = UPFResultGroup.DC_OPT_GET_TABLE_2DELEM_PLST_ST_GROUP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_PLANE_STRESS;
         }
 
         public override object Clone()

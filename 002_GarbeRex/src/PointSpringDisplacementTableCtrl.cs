@@ -12,7 +12,7 @@ namespace GarbeRex
     /// </summary>
     public class PointSpringDisplacementTableCtrl : PostNodeTableCtrl
     {
-        public PointSpringDisplacementTableCtrl(PostTableSchema schema, MIDASGridPostComponent table)
+        public PointSpringDisplacementTableCtrl(PostTableSchema schema, NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }

@@ -35,7 +35,7 @@ namespace GarbeRex
             this.CommandName = this.Name.ToUpper(); ;
             this.Icon = null;
 
-            this.ResultGroup = UPFResultGroup.PLANESTRAIN;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_SPRING_POINT_DISPLACEMENT;
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace GarbeRex
             this.Icon = null;
 
             // The result group selects which solver output the base class offers for this table.
-            ResultGroup = gdbAdapter.UPFResultGroup.FORCE_POINT_SPRING;
+            ResultGroup = gdbAdapter.UPFResultGroup.UPF_RESULT_GROUP_SPRING_POINT_FORCE;
         }
 
         /// <summary>

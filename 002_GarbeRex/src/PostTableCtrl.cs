@@ -35,7 +35,7 @@ namespace GarbeRex
     protected PostTableSchema _schema;
     protected ActiveDialog    _activeDialog;
     protected TabControlEx    _tabControl;
-    protected MIDASGridPostComponent _table;
+    protected NORBEVIAGridPostComponent _table;
     protected GridPostManager _gridManager;
     protected ActiveDialogControls _activeDialogControls;
 
@@ -72,7 +72,7 @@ namespace GarbeRex
     private PostTableCtrl ActiveTableCtrl {
       get {
         if( _schema.HasInnerTab ) {
-          MIDASGridPostComponent activeTable = this.ActiveTable;
+          NORBEVIAGridPostComponent activeTable = this.ActiveTable;
           if( activeTable == null ) {
             return null;
           }
@@ -88,14 +88,14 @@ namespace GarbeRex
       }
     }
 
-    private MIDASGridPostComponent ActiveTable {
+    private NORBEVIAGridPostComponent ActiveTable {
       get {
         if( _schema.HasInnerTab ) {
           TabbedPanel tabbedp = _tabControl.ActiveControl as TabbedPanel;
           if( tabbedp == null ) {
             return null;
           }
-          MIDASGridPostComponent table = tabbedp.Controls[0] as MIDASGridPostComponent;
+          NORBEVIAGridPostComponent table = tabbedp.Controls[0] as NORBEVIAGridPostComponent;
           if( table == null ) {
             return null;
           }
@@ -147,8 +147,8 @@ namespace GarbeRex
             as PostInnerTableCtrl;
           _innerTableCtrl[i].ParentTableCtrl = this;
         }
-      } else if( !_orgSchema.HasInnerTab && table is MIDASGridPostComponent ) {
-        _table = table as MIDASGridPostComponent;
+      } else if( !_orgSchema.HasInnerTab && table is NORBEVIAGridPostComponent ) {
+        _table = table as NORBEVIAGridPostComponent;
         _gridManager = _table.GetManager();
         if( _orgSchema.Parent == null ) {
           _table.Load += table_Load;
@@ -220,9 +220,9 @@ namespace GarbeRex
         }
       }
 
-      grid.MouseControllerDispatcher.Add( new MidasPostGridSelectCellsMouseController( grid ) );
-      grid.MouseControllerDispatcher.Add( new MidasPostGridResizeCellsMouseController( grid ) );
-      grid.MouseControllerDispatcher.Add( new MidasPostGridDragSelectMouseController( grid ) );
+      grid.MouseControllerDispatcher.Add( new GTSPostGridSelectCellsMouseController( grid ) );
+      grid.MouseControllerDispatcher.Add( new GTSPostGridResizeCellsMouseController( grid ) );
+      grid.MouseControllerDispatcher.Add( new GTSPostGridDragSelectMouseController( grid ) );
     }
 
 
@@ -512,7 +512,7 @@ namespace GarbeRex
       }
     }
 
-    public MIDASGridPostComponent Table { get { return _table; } }
+    public NORBEVIAGridPostComponent Table { get { return _table; } }
     public bool IsNodeTable { get { return ( this is PostNodeTableCtrl ); } }
     public bool IsElemTable { get { return ( this is PostElemTableCtrl || this is PostParentElemTableCtrl ); } }
     public bool IsModeTable { get { return ( this is EigenModeTableCtrl ); } }
@@ -612,7 +612,7 @@ namespace GarbeRex
         foreach( TabItem tabItem in _parentTableCtrl._tabControl.TabStripControl.TabCollection ) {
           var tabPanel = tabItem.RelatedControl as TabbedPanel;
           if( tabPanel != null ) {
-            var grid = tabPanel.Controls[0] as MIDASGridPostComponent;
+            var grid = tabPanel.Controls[0] as NORBEVIAGridPostComponent;
             if( grid == _table ) {
               tabItem.Visible = hide;
               break;
@@ -644,12 +644,12 @@ namespace GarbeRex
     /// Rows passed in always follow the full schema column order; AddRow drops the entries of
     /// removed columns so they line up with the DataTable built from the reduced schema.
     /// </summary>
-    protected void AddRow( object[] row ) {
+    protected void AddRow( params object[] row ) {
       AddRow( 0, row );
     }
 
 
-    protected void AddRow( int separatedIndex, object[] row ) {
+    protected void AddRow( int separatedIndex, params object[] row ) {
       if( _isAllColumnExist ) {
         _aDt[separatedIndex].Rows.Add( row );
       } else {
@@ -1003,7 +1003,7 @@ namespace GarbeRex
     }
 
     public override void ShowComponentDialog( int left, int top ) {
-      MIDASGridPostComponent activeTable = this.ActiveTable;
+      NORBEVIAGridPostComponent activeTable = this.ActiveTable;
       PostTableCtrl activeTableCtrl = this.ActiveTableCtrl;
       PostTableSchema schema = activeTableCtrl.Schema;
       GridPostManager gridManager = activeTableCtrl.GridPostManager;
@@ -1063,7 +1063,7 @@ namespace GarbeRex
     public override void ShowStyleDialog() {
       PostTableCtrl activeTableCtrl = this.ActiveTableCtrl;
       PostTableSchema schema = activeTableCtrl.Schema;
-      MIDASGridPostComponent activeTable = this.ActiveTable;
+      NORBEVIAGridPostComponent activeTable = this.ActiveTable;
       var dialog = new PostStyleDialog( this.ActiveTableCtrl.GridPostManager, schema );
       var ret = dialog.ShowDialog( activeTable );
       if( ret == DialogResult.OK ) {
@@ -1079,7 +1079,7 @@ namespace GarbeRex
     public override void ExportToGraph() {
       PostTableCtrl activeTableCtrl = this.ActiveTableCtrl;
       PostTableSchema schema = activeTableCtrl.Schema;
-      MIDASGridPostComponent activeTable = this.ActiveTable;
+      NORBEVIAGridPostComponent activeTable = this.ActiveTable;
       GridModelSelections selections = activeTableCtrl.GridPostManager.GetSelections();
       GridRangeInfoList list = selections.GetSelectedCols( true, false );
       PostChartDialog dialog = new PostChartDialog( activeTableCtrl, activeTableCtrl.GridPostManager, schema, list );

@@ -272,6 +272,11 @@ namespace GarbeRex
             GetActiveTableCtrl().ExportToGraph();
         }
 
+        public override System.Data.DataTable GetDataTable()
+        {
+            return GetActiveTableCtrl().GetDataTable();
+        }
+
         #endregion Methods 
 
         #region Delegates and Events (1) 

@@ -12,7 +12,7 @@ namespace GarbeRex
     /// </summary>
     public class PrescribedDisplacementTableFECtrl : TabbedPreTableCtrl
     {
-        public PrescribedDisplacementTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPreComponent table)
+        public PrescribedDisplacementTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
             // none
@@ -135,7 +135,7 @@ namespace GarbeRex
     /// </summary>
     public class PrescribedDisplacementTableGeomCtrl : TabbedPreTableCtrl
     {
-        public PrescribedDisplacementTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPreComponent table)
+        public PrescribedDisplacementTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
             // none

@@ -52,8 +52,8 @@ namespace GarbeRex
                 throw new Exception("DB is not connected");
 
             // get selected keys.
-            UInt32[] aSelectedVertex = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType.VERTEX);
-            UInt32[] aSelectedCurve = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType.CURVE);
+            UInt32[] aSelectedVertex = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+            UInt32[] aSelectedCurve = dbAdp.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<UInt32> nodeKeyList = new List<UInt32>();
             uint[] aKeys;

@@ -62,9 +62,9 @@ namespace GarbeRex
 
             // Element faces of both select types are gathered together.
             uint[] aElemKeys = dbAdp.SelectControl.GetCurSelectKeyArray(
-                GTS2D_adp.SelectType.POST_ELEMFACE | GTS2D_adp.SelectType.POST_ELEM2DFACE);
+                GTS2D_adp.SelectType._ELEMENT);
             uint[] aCurvKeys = dbAdp.SelectControl.GetCurSelectKeyArray(
-                GTS2D_adp.SelectType.POST_CURV);
+                GTS2D_adp.SelectType._CURVE);
 
             // Elem
             System.Collections.Generic.List<uint> lstElemPresKeys = 

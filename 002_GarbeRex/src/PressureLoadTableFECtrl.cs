@@ -9,7 +9,6 @@ using Syncfusion.Windows.Forms.Grid;
 using MAF.UI.Forms.Grid;
 
 using GTS2D_adp;
-using TabTable;
 
 namespace GarbeRex
 {

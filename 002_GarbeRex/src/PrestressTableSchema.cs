@@ -116,9 +116,9 @@ namespace GarbeRex
 
             // Nodes and elements are requested together, and every key that comes back is looked
             // up as an element.
-            var elems = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.sNODE | GTS2D_adp.SelectType.sELEM);
-            var curves = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.sCURV);
-            var surfs = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.sSURF);
+            var elems = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._NODE | GTS2D_adp.SelectType._ELEMENT);
+            var curves = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._CURVE);
+            var surfs = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._SURFACE);
 
             //elems
             System.Collections.Generic.List<uint> listKeysOnElems = new List<uint>();
@@ -325,7 +325,7 @@ namespace GarbeRex
 
     public class PrestressTableFECtrl : TabbedPreTableCtrl
     {
-        public PrestressTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPreComponent table)
+        public PrestressTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         { }
 
@@ -439,7 +439,7 @@ namespace GarbeRex
 
     public class PrestressTableGeomCtrl : TabbedPreTableCtrl
     {
-        public PrestressTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPreComponent table)
+        public PrestressTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         { }
 

@@ -51,7 +51,7 @@ namespace GarbeRex
                 new PropertiesHighTableSchema(this)
             };
             Icon = null;
-            ResultGroup = UPFResultGroup.OC_RESULT_GROUP_2D_PLASTICITY_PROP;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_STD_PROPERTY;
         }
         /// <summary>
         /// 복제!

@@ -24,7 +24,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
             SeparatedCount = 2;
-            ResultGroup = UPFResultGroup.UPF_RESULT_REACTION;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_REACTION;
         }
 
         public override object Clone()

@@ -117,7 +117,7 @@ namespace GarbeRex
             if (!db.isConnectDB()) throw new Exception("DB is not connected");
 
             List<uint> selRplcKeyList = new List<uint>();
-            uint[] selKeys = db.SelectControl.GetCurSelectKeyArray(SelectType.Surface);
+            uint[] selKeys = db.SelectControl.GetCurSelectKeyArray(SelectType._SURFACE);
             db.attrAdapter.GetRplcKeyBySurfKey(selKeys, selRplcKeyList);
 
             List<uint[]> retList = new List<uint[]>(1);

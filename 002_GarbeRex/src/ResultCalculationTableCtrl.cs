@@ -25,7 +25,7 @@ namespace GarbeRex
     public abstract class PostInnerNodeTableCtrl : PostInnerTableCtrl
     {
         #region Constructors
-        public PostInnerNodeTableCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+        public PostInnerNodeTableCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }
@@ -37,7 +37,7 @@ namespace GarbeRex
     public class ResultCalculationTableNodeSymbCtrl : PostInnerNodeTableCtrl
     {
         #region Constructors
-        public ResultCalculationTableNodeSymbCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+        public ResultCalculationTableNodeSymbCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }
@@ -82,7 +82,7 @@ namespace GarbeRex
     public class ResultCalculationTableNodePontCtrl : PostInnerNodeTableCtrl
     {
         #region Constructors
-        public ResultCalculationTableNodePontCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPostComponent table)
+        public ResultCalculationTableNodePontCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }

@@ -97,7 +97,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.ENTITY_CALC;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_CALCULATION;
         }
         #endregion
 

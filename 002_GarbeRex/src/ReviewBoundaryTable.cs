@@ -196,8 +196,8 @@ namespace GarbeRex
 			DBAdapter cDoc = DBAdapter.GetDocPoint();
 			if(!cDoc.isConnectDB()) throw new Exception("DB is not connected");
 
-			uint[] nNodeKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType.V_NODE);
-			uint[] nCurvKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType.V_CURV);
+			uint[] nNodeKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+			uint[] nCurvKeys = cDoc.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
 			System.Collections.Generic.List<uint> nNodeReleaseKeyList = new System.Collections.Generic.List<uint>();
 			uint[] nReleaseKeyArray;

@@ -11,7 +11,7 @@ namespace GarbeRex
     /// </summary>
     public class ReviewBoundaryTableFECtrl : TabbedPreTableCtrl
     {
-        public ReviewBoundaryTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MIDASGridPreComponent table)
+        public ReviewBoundaryTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
         }

@@ -12,7 +12,7 @@ namespace GarbeRex
     /// </summary>
     public class ReviewBoundaryTableGeomCtrl : TabbedPreTableCtrl
     {
-        public ReviewBoundaryTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MIDASGridPreComponent table)
+        public ReviewBoundaryTableGeomCtrl(PreTableCtrl tableCtrl, PreTableSchema schema, NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
         }

@@ -24,7 +24,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.UPF_RESULT_SLFK_DISPLACEEMENT;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_SLFK_DISPLACEMENT;
         }
 
         public override object Clone()

@@ -42,7 +42,7 @@ namespace GarbeRex
 
             Icon = null;
 
-            ResultGroup = UPFResultGroup.DEFORM;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_SAFETY_FACTOR;
         }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace GarbeRex
             if (!db.isConnectDB())
                 throw new Exception("DB is not connected");
 
-            uint[] aKeys = db.SelectControl.GetCurSelectKeyArray(SelectType.SELECT_ELEMENT);
+            uint[] aKeys = db.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
 
             List<uint> a0D = new List<uint>();
             List<uint> a1D = new List<uint>();

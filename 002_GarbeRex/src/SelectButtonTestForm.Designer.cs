@@ -123,7 +123,7 @@ namespace GarbeRex
             this.selectButton1_6.Name = "selectButton1_6";
             this.selectButton1_6.OrgText = "요소를 선택하세요(OrgTest사용)";
             this.selectButton1_6.SelectMode = true;
-            this.selectButton1_6.SelectType = GTS2D_adp.SelectType.Element1D | GTS2D_adp.SelectType.Element2D;
+            this.selectButton1_6.SelectType = GTS2D_adp.SelectType._1D_ELEM | GTS2D_adp.SelectType._2D_ELEM;
             this.selectButton1_6.Size = new System.Drawing.Size(235, 25);
             this.selectButton1_6.TabIndex = 19;
             this.selectButton1_6.TabStop = true;
@@ -145,7 +145,7 @@ namespace GarbeRex
             this.selectButton1_1.Name = "selectButton1_1";
             this.selectButton1_1.OrgText = "";
             this.selectButton1_1.SelectMode = true;
-            this.selectButton1_1.SelectType = GTS2D_adp.SelectType.Point;
+            this.selectButton1_1.SelectType = GTS2D_adp.SelectType._POINT;
             this.selectButton1_1.Size = new System.Drawing.Size(235, 22);
             this.selectButton1_1.TabIndex = 14;
             this.selectButton1_1.TabStop = true;
@@ -167,7 +167,7 @@ namespace GarbeRex
             this.selectButton1_3.Name = "selectButton1_3";
             this.selectButton1_3.OrgText = "";
             this.selectButton1_3.SelectMode = true;
-            this.selectButton1_3.SelectType = GTS2D_adp.SelectType.Surface;
+            this.selectButton1_3.SelectType = GTS2D_adp.SelectType._SURFACE;
             this.selectButton1_3.Size = new System.Drawing.Size(235, 25);
             this.selectButton1_3.TabIndex = 18;
             this.selectButton1_3.TabStop = true;
@@ -189,7 +189,7 @@ namespace GarbeRex
             this.selectButton1_2.Name = "selectButton1_2";
             this.selectButton1_2.OrgText = "";
             this.selectButton1_2.SelectMode = true;
-            this.selectButton1_2.SelectType = GTS2D_adp.SelectType.Curve;
+            this.selectButton1_2.SelectType = GTS2D_adp.SelectType._CURVE;
             this.selectButton1_2.Size = new System.Drawing.Size(235, 25);
             this.selectButton1_2.TabIndex = 15;
             this.selectButton1_2.TabStop = true;
@@ -211,7 +211,7 @@ namespace GarbeRex
             this.selectButton1_4.Name = "selectButton1_4";
             this.selectButton1_4.OrgText = "";
             this.selectButton1_4.SelectMode = true;
-            this.selectButton1_4.SelectType = GTS2D_adp.SelectType.Mesh;
+            this.selectButton1_4.SelectType = GTS2D_adp.SelectType._MESH;
             this.selectButton1_4.Size = new System.Drawing.Size(235, 25);
             this.selectButton1_4.TabIndex = 17;
             this.selectButton1_4.TabStop = true;
@@ -233,7 +233,7 @@ namespace GarbeRex
             this.selectButton1_5.Name = "selectButton1_5";
             this.selectButton1_5.OrgText = "";
             this.selectButton1_5.SelectMode = true;
-            this.selectButton1_5.SelectType = GTS2D_adp.SelectType.Node;
+            this.selectButton1_5.SelectType = GTS2D_adp.SelectType._NODE;
             this.selectButton1_5.Size = new System.Drawing.Size(235, 25);
             this.selectButton1_5.TabIndex = 16;
             this.selectButton1_5.TabStop = true;
@@ -302,7 +302,7 @@ namespace GarbeRex
             this.selectButton2_12.Name = "selectButton2_12";
             this.selectButton2_12.OrgText = "";
             this.selectButton2_12.SelectMode = true;
-            this.selectButton2_12.SelectType = GTS2D_adp.SelectType.Element1D | GTS2D_adp.SelectType.Element2D;
+            this.selectButton2_12.SelectType = GTS2D_adp.SelectType._1D_ELEM | GTS2D_adp.SelectType._2D_ELEM;
             this.selectButton2_12.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_12.TabIndex = 26;
             this.selectButton2_12.TabStop = true;
@@ -324,7 +324,7 @@ namespace GarbeRex
             this.selectButton2_9.Name = "selectButton2_9";
             this.selectButton2_9.OrgText = "";
             this.selectButton2_9.SelectMode = true;
-            this.selectButton2_9.SelectType = GTS2D_adp.SelectType.Surface;
+            this.selectButton2_9.SelectType = GTS2D_adp.SelectType._SURFACE;
             this.selectButton2_9.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_9.TabIndex = 25;
             this.selectButton2_9.TabStop = true;
@@ -346,7 +346,7 @@ namespace GarbeRex
             this.selectButton2_10.Name = "selectButton2_10";
             this.selectButton2_10.OrgText = "";
             this.selectButton2_10.SelectMode = true;
-            this.selectButton2_10.SelectType = GTS2D_adp.SelectType.Mesh;
+            this.selectButton2_10.SelectType = GTS2D_adp.SelectType._MESH;
             this.selectButton2_10.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_10.TabIndex = 24;
             this.selectButton2_10.TabStop = true;
@@ -368,7 +368,7 @@ namespace GarbeRex
             this.selectButton2_11.Name = "selectButton2_11";
             this.selectButton2_11.OrgText = "";
             this.selectButton2_11.SelectMode = true;
-            this.selectButton2_11.SelectType = GTS2D_adp.SelectType.Node;
+            this.selectButton2_11.SelectType = GTS2D_adp.SelectType._NODE;
             this.selectButton2_11.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_11.TabIndex = 23;
             this.selectButton2_11.TabStop = true;
@@ -390,7 +390,7 @@ namespace GarbeRex
             this.selectButton2_8.Name = "selectButton2_8";
             this.selectButton2_8.OrgText = "";
             this.selectButton2_8.SelectMode = true;
-            this.selectButton2_8.SelectType = GTS2D_adp.SelectType.Curve;
+            this.selectButton2_8.SelectType = GTS2D_adp.SelectType._CURVE;
             this.selectButton2_8.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_8.TabIndex = 22;
             this.selectButton2_8.TabStop = true;
@@ -412,7 +412,7 @@ namespace GarbeRex
             this.selectButton2_7.Name = "selectButton2_7";
             this.selectButton2_7.OrgText = "";
             this.selectButton2_7.SelectMode = true;
-            this.selectButton2_7.SelectType = GTS2D_adp.SelectType.Point;
+            this.selectButton2_7.SelectType = GTS2D_adp.SelectType._POINT;
             this.selectButton2_7.Size = new System.Drawing.Size(235, 22);
             this.selectButton2_7.TabIndex = 21;
             this.selectButton2_7.TabStop = true;
@@ -449,7 +449,7 @@ namespace GarbeRex
             this.selectButton2_6.Name = "selectButton2_6";
             this.selectButton2_6.OrgText = "";
             this.selectButton2_6.SelectMode = true;
-            this.selectButton2_6.SelectType = GTS2D_adp.SelectType.Element1D | GTS2D_adp.SelectType.Element2D;
+            this.selectButton2_6.SelectType = GTS2D_adp.SelectType._1D_ELEM | GTS2D_adp.SelectType._2D_ELEM;
             this.selectButton2_6.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_6.TabIndex = 19;
             this.selectButton2_6.TabStop = true;
@@ -471,7 +471,7 @@ namespace GarbeRex
             this.selectButton2_3.Name = "selectButton2_3";
             this.selectButton2_3.OrgText = "";
             this.selectButton2_3.SelectMode = true;
-            this.selectButton2_3.SelectType = GTS2D_adp.SelectType.Surface;
+            this.selectButton2_3.SelectType = GTS2D_adp.SelectType._SURFACE;
             this.selectButton2_3.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_3.TabIndex = 18;
             this.selectButton2_3.TabStop = true;
@@ -493,7 +493,7 @@ namespace GarbeRex
             this.selectButton2_4.Name = "selectButton2_4";
             this.selectButton2_4.OrgText = "";
             this.selectButton2_4.SelectMode = true;
-            this.selectButton2_4.SelectType = GTS2D_adp.SelectType.Mesh;
+            this.selectButton2_4.SelectType = GTS2D_adp.SelectType._MESH;
             this.selectButton2_4.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_4.TabIndex = 17;
             this.selectButton2_4.TabStop = true;
@@ -515,7 +515,7 @@ namespace GarbeRex
             this.selectButton2_5.Name = "selectButton2_5";
             this.selectButton2_5.OrgText = "";
             this.selectButton2_5.SelectMode = true;
-            this.selectButton2_5.SelectType = GTS2D_adp.SelectType.Node;
+            this.selectButton2_5.SelectType = GTS2D_adp.SelectType._NODE;
             this.selectButton2_5.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_5.TabIndex = 16;
             this.selectButton2_5.TabStop = true;
@@ -537,7 +537,7 @@ namespace GarbeRex
             this.selectButton2_2.Name = "selectButton2_2";
             this.selectButton2_2.OrgText = "";
             this.selectButton2_2.SelectMode = true;
-            this.selectButton2_2.SelectType = GTS2D_adp.SelectType.Curve;
+            this.selectButton2_2.SelectType = GTS2D_adp.SelectType._CURVE;
             this.selectButton2_2.Size = new System.Drawing.Size(235, 25);
             this.selectButton2_2.TabIndex = 15;
             this.selectButton2_2.TabStop = true;
@@ -559,7 +559,7 @@ namespace GarbeRex
             this.selectButton2_1.Name = "selectButton2_1";
             this.selectButton2_1.OrgText = "";
             this.selectButton2_1.SelectMode = true;
-            this.selectButton2_1.SelectType = GTS2D_adp.SelectType.Point;
+            this.selectButton2_1.SelectType = GTS2D_adp.SelectType._POINT;
             this.selectButton2_1.Size = new System.Drawing.Size(235, 22);
             this.selectButton2_1.TabIndex = 14;
             this.selectButton2_1.TabStop = true;
@@ -596,7 +596,7 @@ namespace GarbeRex
             this.selectButton3_6.Name = "selectButton3_6";
             this.selectButton3_6.OrgText = "";
             this.selectButton3_6.SelectMode = true;
-            this.selectButton3_6.SelectType = GTS2D_adp.SelectType.Element1D | GTS2D_adp.SelectType.Element2D;
+            this.selectButton3_6.SelectType = GTS2D_adp.SelectType._1D_ELEM | GTS2D_adp.SelectType._2D_ELEM;
             this.selectButton3_6.Size = new System.Drawing.Size(235, 25);
             this.selectButton3_6.TabIndex = 13;
             this.selectButton3_6.Text = "Select Element";
@@ -616,7 +616,7 @@ namespace GarbeRex
             this.selectButton3_3.Name = "selectButton3_3";
             this.selectButton3_3.OrgText = "";
             this.selectButton3_3.SelectMode = true;
-            this.selectButton3_3.SelectType = GTS2D_adp.SelectType.Surface;
+            this.selectButton3_3.SelectType = GTS2D_adp.SelectType._SURFACE;
             this.selectButton3_3.Size = new System.Drawing.Size(235, 25);
             this.selectButton3_3.TabIndex = 12;
             this.selectButton3_3.Text = "Select Surface";
@@ -636,7 +636,7 @@ namespace GarbeRex
             this.selectButton3_4.Name = "selectButton3_4";
             this.selectButton3_4.OrgText = "";
             this.selectButton3_4.SelectMode = true;
-            this.selectButton3_4.SelectType = GTS2D_adp.SelectType.Mesh;
+            this.selectButton3_4.SelectType = GTS2D_adp.SelectType._MESH;
             this.selectButton3_4.Size = new System.Drawing.Size(235, 25);
             this.selectButton3_4.TabIndex = 11;
             this.selectButton3_4.Text = "Select Mesh";
@@ -656,7 +656,7 @@ namespace GarbeRex
             this.selectButton3_5.Name = "selectButton3_5";
             this.selectButton3_5.OrgText = "";
             this.selectButton3_5.SelectMode = true;
-            this.selectButton3_5.SelectType = GTS2D_adp.SelectType.Node;
+            this.selectButton3_5.SelectType = GTS2D_adp.SelectType._NODE;
             this.selectButton3_5.Size = new System.Drawing.Size(235, 25);
             this.selectButton3_5.TabIndex = 10;
             this.selectButton3_5.Text = "Select Node";
@@ -676,7 +676,7 @@ namespace GarbeRex
             this.selectButton3_2.Name = "selectButton3_2";
             this.selectButton3_2.OrgText = "";
             this.selectButton3_2.SelectMode = true;
-            this.selectButton3_2.SelectType = GTS2D_adp.SelectType.Curve;
+            this.selectButton3_2.SelectType = GTS2D_adp.SelectType._CURVE;
             this.selectButton3_2.Size = new System.Drawing.Size(235, 25);
             this.selectButton3_2.TabIndex = 9;
             this.selectButton3_2.Text = "Select Curve";
@@ -697,7 +697,7 @@ namespace GarbeRex
             this.selectButton3_1.Name = "selectButton3_1";
             this.selectButton3_1.OrgText = "";
             this.selectButton3_1.SelectMode = true;
-            this.selectButton3_1.SelectType = GTS2D_adp.SelectType.Point;
+            this.selectButton3_1.SelectType = GTS2D_adp.SelectType._POINT;
             this.selectButton3_1.Size = new System.Drawing.Size(235, 22);
             this.selectButton3_1.TabIndex = 8;
             this.selectButton3_1.TabStop = true;
@@ -767,7 +767,7 @@ namespace GarbeRex
             this.tab6_sb9.Name = "tab6_sb9";
             this.tab6_sb9.OrgText = "";
             this.tab6_sb9.SelectMode = true;
-            this.tab6_sb9.SelectType = GTS2D_adp.SelectType.ElementEdge;
+            this.tab6_sb9.SelectType = GTS2D_adp.SelectType._EDGE;
             this.tab6_sb9.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb9.TabIndex = 8;
             this.tab6_sb9.TabStop = true;
@@ -790,7 +790,7 @@ namespace GarbeRex
             this.tab6_sb8.Name = "tab6_sb8";
             this.tab6_sb8.OrgText = "";
             this.tab6_sb8.SelectMode = true;
-            this.tab6_sb8.SelectType = GTS2D_adp.SelectType.Element1D | GTS2D_adp.SelectType.Element2D;
+            this.tab6_sb8.SelectType = GTS2D_adp.SelectType._1D_ELEM | GTS2D_adp.SelectType._2D_ELEM;
             this.tab6_sb8.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb8.TabIndex = 7;
             this.tab6_sb8.TabStop = true;
@@ -813,7 +813,7 @@ namespace GarbeRex
             this.tab6_sb7.Name = "tab6_sb7";
             this.tab6_sb7.OrgText = "";
             this.tab6_sb7.SelectMode = true;
-            this.tab6_sb7.SelectType = GTS2D_adp.SelectType.Element2D;
+            this.tab6_sb7.SelectType = GTS2D_adp.SelectType._2D_ELEM;
             this.tab6_sb7.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb7.TabIndex = 6;
             this.tab6_sb7.TabStop = true;
@@ -836,7 +836,7 @@ namespace GarbeRex
             this.tab6_sb6.Name = "tab6_sb6";
             this.tab6_sb6.OrgText = "";
             this.tab6_sb6.SelectMode = true;
-            this.tab6_sb6.SelectType = GTS2D_adp.SelectType.Element1D;
+            this.tab6_sb6.SelectType = GTS2D_adp.SelectType._1D_ELEM;
             this.tab6_sb6.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb6.TabIndex = 5;
             this.tab6_sb6.TabStop = true;
@@ -859,7 +859,7 @@ namespace GarbeRex
             this.tab6_sb5.Name = "tab6_sb5";
             this.tab6_sb5.OrgText = "";
             this.tab6_sb5.SelectMode = true;
-            this.tab6_sb5.SelectType = GTS2D_adp.SelectType.Node;
+            this.tab6_sb5.SelectType = GTS2D_adp.SelectType._NODE;
             this.tab6_sb5.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb5.TabIndex = 4;
             this.tab6_sb5.TabStop = true;
@@ -882,7 +882,7 @@ namespace GarbeRex
             this.tab6_sb4.Name = "tab6_sb4";
             this.tab6_sb4.OrgText = "";
             this.tab6_sb4.SelectMode = true;
-            this.tab6_sb4.SelectType = GTS2D_adp.SelectType.Mesh;
+            this.tab6_sb4.SelectType = GTS2D_adp.SelectType._MESH;
             this.tab6_sb4.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb4.TabIndex = 3;
             this.tab6_sb4.TabStop = true;
@@ -905,7 +905,7 @@ namespace GarbeRex
             this.tab6_sb3.Name = "tab6_sb3";
             this.tab6_sb3.OrgText = "";
             this.tab6_sb3.SelectMode = true;
-            this.tab6_sb3.SelectType = GTS2D_adp.SelectType.Surface;
+            this.tab6_sb3.SelectType = GTS2D_adp.SelectType._SURFACE;
             this.tab6_sb3.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb3.TabIndex = 2;
             this.tab6_sb3.TabStop = true;
@@ -928,7 +928,7 @@ namespace GarbeRex
             this.tab6_sb2.Name = "tab6_sb2";
             this.tab6_sb2.OrgText = "";
             this.tab6_sb2.SelectMode = true;
-            this.tab6_sb2.SelectType = GTS2D_adp.SelectType.Curve;
+            this.tab6_sb2.SelectType = GTS2D_adp.SelectType._CURVE;
             this.tab6_sb2.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb2.TabIndex = 1;
             this.tab6_sb2.TabStop = true;
@@ -951,7 +951,7 @@ namespace GarbeRex
             this.tab6_sb1.Name = "tab6_sb1";
             this.tab6_sb1.OrgText = "";
             this.tab6_sb1.SelectMode = true;
-            this.tab6_sb1.SelectType = GTS2D_adp.SelectType.Point;
+            this.tab6_sb1.SelectType = GTS2D_adp.SelectType._POINT;
             this.tab6_sb1.Size = new System.Drawing.Size(241, 22);
             this.tab6_sb1.TabIndex = 0;
             this.tab6_sb1.TabStop = true;

@@ -41,7 +41,7 @@ namespace GarbeRex {
 			this.selectButton1.Name = "selectButton1";
 			this.selectButton1.OrgText = "";
 			this.selectButton1.SelectMode = true;
-			this.selectButton1.SelectType = GTS2D_adp.SelectType.mathPoint;
+			this.selectButton1.SelectType = GTS2D_adp.SelectType._POINT;
 			this.selectButton1.Size = new System.Drawing.Size(149, 71);
 			this.selectButton1.TabIndex = 0;
 			this.selectButton1.TabStop = true;
@@ -61,7 +61,7 @@ namespace GarbeRex {
 			this.selectButton2.Name = "selectButton2";
 			this.selectButton2.OrgText = "";
 			this.selectButton2.SelectMode = true;
-			this.selectButton2.SelectType = GTS2D_adp.SelectType.mathLine;
+			this.selectButton2.SelectType = GTS2D_adp.SelectType._CURVE;
 			this.selectButton2.Size = new System.Drawing.Size(149, 63);
 			this.selectButton2.TabIndex = 1;
 			this.selectButton2.TabStop = true;

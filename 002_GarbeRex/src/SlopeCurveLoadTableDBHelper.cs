@@ -62,7 +62,7 @@ namespace GarbeRex
             }
             // Holds one array for the current CVLD selection, matching the single tab.
             List<uint[]> keyList = new List<uint[]>(1);
-            keyList.Add(dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType.CVLD));
+            keyList.Add(dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE));
             return keyList;
         }
         protected override void UpdateTable(uint key, DBHelperCMD cmd)

@@ -32,7 +32,7 @@ namespace GarbeRex
             CommandName = Name.ToUpper();
             Icon = null;
 
-            ResultGroup = UPFResultGroup.GRUPOP_SOILNODE;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_SOIL_SEISMIC_SF;
         }
 
         /// <summary>

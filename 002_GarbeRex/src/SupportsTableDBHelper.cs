@@ -78,8 +78,8 @@ namespace GarbeRex
             }
 
             // Select System으로부터 선택된 Node/Line 배열 정보 가져옴.
-            uint[] aNodeSelect = pDB.SelectControl.GetCurSelectKeyArray(SelectType.V_NODE);
-            uint[] aCurvSelect = pDB.SelectControl.GetCurSelectKeyArray(SelectType.V_CURV);
+            uint[] aNodeSelect = pDB.SelectControl.GetCurSelectKeyArray(SelectType._NODE);
+            uint[] aCurvSelect = pDB.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint[]> keyList = new List<uint[]>();
 

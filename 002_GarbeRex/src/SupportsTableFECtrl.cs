@@ -17,7 +17,7 @@ namespace GarbeRex
         /// <param name="tableCtrl"></param>
         public SupportsTableFECtrl(PreTableCtrl tableCtrl,
             PreTableSchema schema,
-            MIDASGridPreComponent table)
+            NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
         }

@@ -18,7 +18,7 @@ namespace GarbeRex
         /// <param name="tableCtrl"></param>
         public SupportsTableGeomCtrl(PreTableCtrl tableCtrl,
             PreTableSchema schema,
-            MIDASGridPreComponent table)
+            NORBEVIAGridPreComponent table)
             : base(tableCtrl, schema, table)
         {
         }

@@ -64,8 +64,8 @@ namespace GarbeRex
             if (db.isConnectDB() == false)
                 throw new Exception("DB is not connected");
 
-            uint[] aSel_ElemKey = db.SelectControl.GetCurSelectKeyArray(SelectType.ELEM);
-            uint[] aSel_CurvKey = db.SelectControl.GetCurSelectKeyArray(SelectType.CURV);
+            uint[] aSel_ElemKey = db.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
+            uint[] aSel_CurvKey = db.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> aTemp;
             //1. Selected Element

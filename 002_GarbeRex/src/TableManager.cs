@@ -396,11 +396,11 @@ namespace GarbeRex
 
             if (schema.HasInnerTab)
             {
-                MIDASGridPreComponent[] aTable = new MIDASGridPreComponent[schema.InnerTableSchema.Length];
+                NORBEVIAGridPreComponent[] aTable = new NORBEVIAGridPreComponent[schema.InnerTableSchema.Length];
 
                 for (int i = 0; i < schema.InnerTableSchema.Length; i++)
                 {
-                    aTable[i] = new MIDASGridPreComponent();
+                    aTable[i] = new NORBEVIAGridPreComponent();
                     aTable[i].Name = schema.InnerTableSchema[i].FullName;
                     aTable[i].Text = schema.InnerTableSchema[i].DisplayName;
                 }
@@ -426,7 +426,7 @@ namespace GarbeRex
             }
             else
             {
-                control = new MIDASGridPreComponent();
+                control = new NORBEVIAGridPreComponent();
                 control.Name = schema.Name;
                 control.Text = schema.DisplayName;
 
@@ -479,10 +479,10 @@ namespace GarbeRex
 
             if (schema.HasInnerTab)
             {
-                MIDASGridPostComponent[] aTable = new MIDASGridPostComponent[schema.InnerTableSchema.Length];
+                NORBEVIAGridPostComponent[] aTable = new NORBEVIAGridPostComponent[schema.InnerTableSchema.Length];
                 for (int i = 0; i < schema.InnerTableSchema.Length; i++)
                 {
-                    aTable[i] = new MIDASGridPostComponent();
+                    aTable[i] = new NORBEVIAGridPostComponent();
                     aTable[i].Name = schema.InnerTableSchema[i].FullName;
                     aTable[i].Text = schema.InnerTableSchema[i].DisplayName;
                 }
@@ -492,7 +492,7 @@ namespace GarbeRex
             }
             else
             {
-                control = new MIDASGridPostComponent();
+                control = new NORBEVIAGridPostComponent();
                 control.Name = key;
                 control.Text = schema.DisplayName;
 

@@ -228,7 +228,7 @@ namespace GarbeRex
 
 			// The selection covers both elements and nodes, and each selected key is asked for the
 			// initial stress records attached to it. A key with no records adds nothing.
-			uint[] KeyArray = adapter.SelectControl.GetCurSelectKeyArray(SelectType.ELEM | SelectType.NODE);
+			uint[] KeyArray = adapter.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT | SelectType._NODE);
 			uint[] selectKey;
 			List<uint> Temp = new List<uint>();
 			foreach (uint key in KeyArray)

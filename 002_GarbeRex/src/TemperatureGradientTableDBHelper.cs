@@ -57,8 +57,8 @@ namespace GarbeRex
             if (!dbAdapter.isConnectDB())
                 throw new Exception("DB is not connected");
 
-            uint[] objs = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType.NODE | SelectType.ELEM);
-            uint[] tpGrads = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType.CURVE);
+            uint[] objs = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._NODE | SelectType._ELEMENT);
+            uint[] tpGrads = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> feKeyList = new List<uint>();
             foreach (uint elem in objs)

@@ -60,7 +60,7 @@ namespace GarbeRex
 			}
 			// The current node and element selection is queried, but the list returned here is
 			// always one empty key array.
-			dba.SelectControl.GetCurSelectKeyArray(SelectType.ST_NODE | SelectType.ST_ELEM);
+			dba.SelectControl.GetCurSelectKeyArray(SelectType._NODE | SelectType._ELEMENT);
 
 			List<uint> list = new List<uint>();
 			List<uint[]> listReturn = new List<uint[]>(2);

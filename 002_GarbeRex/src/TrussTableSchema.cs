@@ -44,7 +44,7 @@ namespace GarbeRex
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
-            ResultGroup = UPFResultGroup.OC_RESULT_GROUP_1D_TRUSS_INTERNAL_FORCE;
+            ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_TRUSS;
         }
         /// <summary>
         /// 복제!

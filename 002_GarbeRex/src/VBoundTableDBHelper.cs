@@ -57,7 +57,7 @@ namespace GarbeRex
 			// The selection holds element keys, not boundary keys. Each element is expanded into
 			// the boundaries lying on it. For example, if elements 5 and 9 each carry two
 			// boundaries, four keys are returned.
-			uint[] keyElems = dba.SelectControl.GetCurSelectKeyArray( SelectType.VBUD );
+			uint[] keyElems = dba.SelectControl.GetCurSelectKeyArray( SelectType._ELEMENT );
 
 			List<uint> listKeyVbud = new List<uint>();
 

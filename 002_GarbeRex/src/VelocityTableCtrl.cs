@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using GTS2D_adp;
 using gdbAdapter;
 
-using MAF.UI.Forms.Grid.ComPostControl;
+using MAF.UI.Forms.Grid;
 
 namespace GarbeRex
 {

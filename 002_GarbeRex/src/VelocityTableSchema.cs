@@ -43,7 +43,7 @@ namespace GarbeRex
 
             this.Icon = null;
 
-            this.ResultGroup = UPFResultGroup.VELOCITY;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_VELOCITY;
         }
 
       /// <summary>

@@ -39,7 +39,7 @@ namespace GTS2D_dgn {
             this.txtSettle.Size = new System.Drawing.Size(91, 21);
             this.txtSettle.TabIndex = 0;
             this.txtSettle.TransValue = true;
-            this.txtSettle.UnitType = GTS2D_adp.UnitText.gsUnitType.utNone;
+            this.txtSettle.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtSettle.UnitValue = 0;
             this.txtSettle.valueTypeDouble = true;
             // 
@@ -51,7 +51,7 @@ namespace GTS2D_dgn {
             this.untSettle.Size = new System.Drawing.Size(27, 12);
             this.untSettle.TabIndex = 1;
             this.untSettle.Text = "mm";
-            this.untSettle.UnitType = GTS2D_adp.UnitLable.EN_UNITLABEL_TYPE.UN_NONE;
+            this.untSettle.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // rdoDisp
             // 
@@ -84,7 +84,7 @@ namespace GTS2D_dgn {
             this.txtDisp.Size = new System.Drawing.Size(91, 21);
             this.txtDisp.TabIndex = 0;
             this.txtDisp.TransValue = true;
-            this.txtDisp.UnitType = GTS2D_adp.UnitText.gsUnitType.utNone;
+            this.txtDisp.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtDisp.UnitValue = 0;
             this.txtDisp.valueTypeDouble = true;
             // 
@@ -96,7 +96,7 @@ namespace GTS2D_dgn {
             this.lblDisp.Size = new System.Drawing.Size(21, 12);
             this.lblDisp.TabIndex = 1;
             this.lblDisp.Text = "1 /";
-            this.lblDisp.UnitType = GTS2D_adp.UnitLable.EN_UNITLABEL_TYPE.UN_NONE;
+            this.lblDisp.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // DesignAdjacentBuildingUserDefinedPage
             // 

@@ -84,7 +84,7 @@ namespace GTS2D_dgn
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.designBeamRebarGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NEXT_ERROR_PREV;
+			this.designBeamRebarGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NONE;
 			this.designBeamRebarGrid.Location = new System.Drawing.Point(0, 0);
 			this.designBeamRebarGrid.Name = "designBeamRebarGrid";
 			this.designBeamRebarGrid.OriginCellColor = System.Drawing.Color.Empty;

@@ -131,9 +131,9 @@ namespace GTS2D_dgn
 
     void InitCtrls()
     {
-      // The criteria button stays visible only for KOREA; other nations get just the value field.
+      // The criteria button stays visible only for Korea (_KR); other nations get just the value field.
       EN_NATION_CODE eCode = DBAdapter.GetNationCode();
-      if (eCode != EN_NATION_CODE.KOREA)
+      if (eCode != EN_NATION_CODE._KR)
       {
         btnPermissionResidual.Hide();
       }

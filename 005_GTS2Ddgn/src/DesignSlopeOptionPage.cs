@@ -104,8 +104,8 @@ namespace GTS2D_dgn
         public void InitCtrls()
         {
             EN_NATION_CODE code = DBAdapter.GetNationCode();
-            // The code table buttons are shown only under NC_KDS.
-            if (code != EN_NATION_CODE.NC_KDS)
+            // The code table buttons are shown only under _KR.
+            if (code != EN_NATION_CODE._KR)
             {
                 this.btnCut_Dry.Hide();
                 this.btnCut_Wet.Hide();

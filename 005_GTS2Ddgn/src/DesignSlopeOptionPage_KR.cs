@@ -590,7 +590,7 @@ namespace GTS2D_dgn
             this.txtCut_Wet.Size = new System.Drawing.Size(100, 21);
             this.txtCut_Wet.TabIndex = 3;
             this.txtCut_Wet.TransValue = true;
-            this.txtCut_Wet.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtCut_Wet.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtCut_Wet.UnitValue = 0D;
             this.txtCut_Wet.valueTypeDouble = true;
             // 
@@ -601,7 +601,7 @@ namespace GTS2D_dgn
             this.txtCut_Dry.Size = new System.Drawing.Size(100, 21);
             this.txtCut_Dry.TabIndex = 2;
             this.txtCut_Dry.TransValue = true;
-            this.txtCut_Dry.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtCut_Dry.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtCut_Dry.UnitValue = 0D;
             this.txtCut_Dry.valueTypeDouble = true;
             // 
@@ -612,7 +612,7 @@ namespace GTS2D_dgn
             this.txtEmbank.Size = new System.Drawing.Size(100, 21);
             this.txtEmbank.TabIndex = 1;
             this.txtEmbank.TransValue = true;
-            this.txtEmbank.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtEmbank.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtEmbank.UnitValue = 0D;
             this.txtEmbank.valueTypeDouble = true;
             // 
@@ -665,7 +665,7 @@ namespace GTS2D_dgn
             this.txtNewShort.Size = new System.Drawing.Size(100, 21);
             this.txtNewShort.TabIndex = 7;
             this.txtNewShort.TransValue = true;
-            this.txtNewShort.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtNewShort.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtNewShort.UnitValue = 0D;
             this.txtNewShort.valueTypeDouble = true;
             // 
@@ -742,7 +742,7 @@ namespace GTS2D_dgn
             this.txtNewEarthQ.Size = new System.Drawing.Size(100, 21);
             this.txtNewEarthQ.TabIndex = 6;
             this.txtNewEarthQ.TransValue = true;
-            this.txtNewEarthQ.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtNewEarthQ.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtNewEarthQ.UnitValue = 0D;
             this.txtNewEarthQ.valueTypeDouble = true;
             // 
@@ -762,7 +762,7 @@ namespace GTS2D_dgn
             this.txtNewWet.Size = new System.Drawing.Size(100, 21);
             this.txtNewWet.TabIndex = 5;
             this.txtNewWet.TransValue = true;
-            this.txtNewWet.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtNewWet.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtNewWet.UnitValue = 0D;
             this.txtNewWet.valueTypeDouble = true;
             // 
@@ -782,7 +782,7 @@ namespace GTS2D_dgn
             this.txtNewDry.Size = new System.Drawing.Size(100, 21);
             this.txtNewDry.TabIndex = 4;
             this.txtNewDry.TransValue = true;
-            this.txtNewDry.UnitType = GTS2D_adp.UnitText._UnitType.UT_NONE;
+            this.txtNewDry.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtNewDry.UnitValue = 0D;
             this.txtNewDry.valueTypeDouble = true;
             // 

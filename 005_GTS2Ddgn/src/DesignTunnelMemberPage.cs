@@ -158,7 +158,7 @@ namespace GTS2D_dgn
             List<uint> selectKeyList = new List<uint>();
             // Only keys whose curve, node or element still exists are reselected, so deleted
             // objects drop out. An unknown key type yields an empty selection.
-            if (_DtnlD.nKeyType == (uint)GTS2D_adp.SelectType.eCurv)
+            if (_DtnlD.nKeyType == (uint)GTS2D_adp.SelectType._CURVE)
             {
                 for (int i = 0; i < _DtnlD.aKeyList.Count; i++)
                 {
@@ -168,7 +168,7 @@ namespace GTS2D_dgn
                     }
                 }
             }
-            else if (_DtnlD.nKeyType == (uint)GTS2D_adp.SelectType.eNode)
+            else if (_DtnlD.nKeyType == (uint)GTS2D_adp.SelectType._NODE)
             {
                 for (int i = 0; i < _DtnlD.aKeyList.Count; i++)
                 {
@@ -178,7 +178,7 @@ namespace GTS2D_dgn
                     }
                 }
             }
-            else if (_DtnlD.nKeyType == (uint)GTS2D_adp.SelectType.e1DElem)
+            else if (_DtnlD.nKeyType == (uint)GTS2D_adp.SelectType._1D_ELEM)
             {
                 for (int i = 0; i < _DtnlD.aKeyList.Count; i++)
                 {
@@ -211,15 +211,15 @@ namespace GTS2D_dgn
 
             if (temp == TM._LS("IDS_SWX_COMM_LINE"))
             {
-                btnSelectObject.SelectType = GTS2D_adp.SelectType.eCurv;
+                btnSelectObject.SelectType = GTS2D_adp.SelectType._CURVE;
             }
             else if (temp == TM._LS("IDS_NODE"))
             {
-                btnSelectObject.SelectType = GTS2D_adp.SelectType.eNode;
+                btnSelectObject.SelectType = GTS2D_adp.SelectType._NODE;
             }
             else if (temp == TM._LS("IDS_1DELEM"))
             {
-                btnSelectObject.SelectType = GTS2D_adp.SelectType.e1DElem;
+                btnSelectObject.SelectType = GTS2D_adp.SelectType._1D_ELEM;
             }
         }
 
@@ -336,9 +336,9 @@ namespace GTS2D_dgn
         {
             switch ((GTS2D_adp.SelectType)(int)nKeyTypeID)
             {
-                case GTS2D_adp.SelectType.eCurv: return 0;
-                case GTS2D_adp.SelectType.eNode: return 1;
-                case GTS2D_adp.SelectType.e1DElem: return 2;
+                case GTS2D_adp.SelectType._CURVE: return 0;
+                case GTS2D_adp.SelectType._NODE: return 1;
+                case GTS2D_adp.SelectType._1D_ELEM: return 2;
             }
             return 0;
         }
@@ -347,11 +347,11 @@ namespace GTS2D_dgn
         {
             switch (nKeyTypeCmdIndex)
             {
-                case 0: return (uint)GTS2D_adp.SelectType.eCurv;
-                case 1: return (uint)GTS2D_adp.SelectType.eNode;
-                case 2: return (uint)GTS2D_adp.SelectType.e1DElem;
+                case 0: return (uint)GTS2D_adp.SelectType._CURVE;
+                case 1: return (uint)GTS2D_adp.SelectType._NODE;
+                case 2: return (uint)GTS2D_adp.SelectType._1D_ELEM;
             }
-            return (uint)GTS2D_adp.SelectType.eNode;
+            return (uint)GTS2D_adp.SelectType._NODE;
         }
 
         void Update_TunnelMemberList()

@@ -25,7 +25,7 @@ namespace GTS2D_post
     {
         private IContainer components;
         private Panel pnlInput;
-        private MIDASGridPreComponent valueGrid;
+        private NORBEVIAGridPreComponent valueGrid;
         private ListView lstDpac;
         private ColumnHeader colSelection;
         private ColumnHeader colHeight;
@@ -149,7 +149,7 @@ namespace GTS2D_post
             GridBaseStyle gridBaseStyle4 = new GridBaseStyle();
             GridBaseStyle gridBaseStyle5 = new GridBaseStyle();
             pnlInput = new Panel();
-            valueGrid = new MIDASGridPreComponent();
+            valueGrid = new NORBEVIAGridPreComponent();
             lstDpac = new ListView();
             colSelection = new ColumnHeader();
             colHeight = new ColumnHeader();
@@ -653,7 +653,7 @@ namespace GTS2D_post
 
             switch (selType)
             {
-                case PostSelectType.STLP:
+                case PostSelectType.CURRENT_XPOINT:
                     CurrentXPointChanged(selectedKey);
                     break;
             }

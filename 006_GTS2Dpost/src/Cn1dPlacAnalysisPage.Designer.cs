@@ -25,7 +25,7 @@ namespace GTS2D_post
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle5 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Cn1dPlacAnalysisPage));
             this.pnlInput = new System.Windows.Forms.Panel();
-            this.valueGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
+            this.valueGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
             this.lstPlac = new System.Windows.Forms.ListView();
             this.colSelection = new System.Windows.Forms.ColumnHeader();
             this.colHeight = new System.Windows.Forms.ColumnHeader();
@@ -598,7 +598,7 @@ namespace GTS2D_post
         private System.Windows.Forms.ColumnHeader colHeight;
         private System.Windows.Forms.Button btnRedraw;
         private System.Windows.Forms.TabPage tabValuePage;
-        private MAF.UI.Forms.Grid.MIDASGridPreComponent valueGrid;
+        private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent valueGrid;
         private MAF.UI.Forms.Chart.MIDASChartComponent chartSettle;
         private MAF.UI.Forms.Chart.MIDASChartComponent chartResSettle;
         private MAF.UI.Forms.Chart.MIDASChartComponent chartValue;

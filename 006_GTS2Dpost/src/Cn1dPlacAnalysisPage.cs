@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GTS2D_adp;
-using GTS2D_opt;
+using gdbAdapter;
 using MAF.UI.Forms.Grid;
 using MAF.UI.Forms.Chart;
 using Syncfusion.Windows.Forms.Chart;
@@ -94,11 +94,11 @@ namespace GTS2D_post
             _isInitChanging = true;
 
             cmbResultType.ResetItem();
-            // Combo keys are Cn1dGraphDisplayType values. Every criterion check compares
-            // GetCurSelKey against ODiagramTypePlacDegree, so any other key is treated as the
+            // Combo keys are EN_CN1D_DPAC_RESULT_TYPE values. Every criterion check compares
+            // GetCurSelKey against DPAC_DEGREE_STANDARD, so any other key is treated as the
             // period criterion.
-            cmbResultType.AddItem((uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree, TM._LS("압밀도 기준", "IDS_POST_CN1D_DPAC_DEGREE_STANDARD"));
-            cmbResultType.AddItem((uint)Cn1dGraphDisplayType.ODiagramTypePlacDate, TM._LS("압밀기간 기준", "IDS_POST_CN1D_DPAC_DATE_STANDARD"));
+            cmbResultType.AddItem((uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD, TM._LS("압밀도 기준", "IDS_POST_CN1D_DPAC_DEGREE_STANDARD"));
+            cmbResultType.AddItem((uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DATE_STANDARD, TM._LS("압밀기간 기준", "IDS_POST_CN1D_DPAC_DATE_STANDARD"));
             
             colSelection.Text = TM._LS("선택", "IDS_SELECT");
             colHeight.Text = TM._LS("프리로딩 높이", "IDS_POST_CN1D_PLAC_HEIGHT");
@@ -143,7 +143,7 @@ namespace GTS2D_post
                 return;
             switch (selType)
             {
-                case PostSelectType.POpnXPoint:
+                case PostSelectType.CURRENT_XPOINT:
                     CurrentXPointChanged(selectedKey);
                     break;
             }
@@ -320,8 +320,8 @@ namespace GTS2D_post
             cmbRefAcas.Refresh();
 
             cmbResultType.ResetItem();
-            cmbResultType.AddItem((uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree, TM._LS("압밀도 기준", "IDS_POST_CN1D_DPAC_DEGREE_STANDARD"));
-            cmbResultType.AddItem((uint)Cn1dGraphDisplayType.ODiagramTypePlacDate, TM._LS("압밀기간 기준", "IDS_POST_CN1D_DPAC_DATE_STANDARD"));
+            cmbResultType.AddItem((uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD, TM._LS("압밀도 기준", "IDS_POST_CN1D_DPAC_DEGREE_STANDARD"));
+            cmbResultType.AddItem((uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DATE_STANDARD, TM._LS("압밀기간 기준", "IDS_POST_CN1D_DPAC_DATE_STANDARD"));
 
             InitializeValueTable();
 
@@ -448,7 +448,7 @@ namespace GTS2D_post
 
             DataRow valueRow;
             uint evalType = cmbResultType.GetCurSelKey();
-            if(evalType == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree)
+            if(evalType == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD)
             {
                 for (int idx = 0; idx < _aRefCompac.Count; idx++)
                 {
@@ -482,7 +482,7 @@ namespace GTS2D_post
 
             DataRow valueRow;
             uint evalType = cmbResultType.GetCurSelKey();
-            if (evalType == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree)
+            if (evalType == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD)
             {
                 for (int idx = 0; idx < _aRefCompac.Count; idx++)
                 {
@@ -511,7 +511,7 @@ namespace GTS2D_post
                 return;
 
             uint criteria = cmbResultType.GetCurSelKey();
-            if (criteria == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree)
+            if (criteria == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD)
             {
                 _aRefCompac.Clear();
                 // Grid row 0 is the header row, so data starts at row 1.
@@ -593,7 +593,7 @@ namespace GTS2D_post
             List<gdbAdapter.T_CN1D_RERPOT_RESULT_CS> aResult;
             string strLegend = string.Empty;
             uint evalType = cmbResultType.GetCurSelKey();
-            if (evalType == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree)
+            if (evalType == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD)
             {
                 aResult = _aCompacResult;
                 strLegend = TM._LS("압밀도(%)", "IDS_POST_DEGREE_P");
@@ -705,7 +705,7 @@ namespace GTS2D_post
             List<gdbAdapter.T_CN1D_RERPOT_RESULT_CS> aResult;
             string strLegend = string.Empty;
             uint evalType = cmbResultType.GetCurSelKey();
-            if (evalType == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree)
+            if (evalType == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD)
             {
                 aResult = _aCompacResult;
                 strLegend = TM._LS("압밀도(%)", "IDS_POST_DEGREE_P");
@@ -810,7 +810,7 @@ namespace GTS2D_post
             // This chart plots the quantity that is not the criterion. With the degree criterion Y
             // is the consolidation period; with the period criterion Y is the degree. The legend
             // names the criterion.
-            if (evalType == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree)
+            if (evalType == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD)
             {
                 aResult = _aCompacResult;
                 strLegend = TM._LS("압밀도(%)", "IDS_POST_DEGREE_P");
@@ -988,9 +988,9 @@ namespace GTS2D_post
             uint item = cmbResultType.GetCurSelKey();
             // The grid column is named after this title, and GetValueGrid reads cells by the same
             // name. It must be set before ResetTableData builds the new column.
-            _strGridTitle = item == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree ? TM._LS("IDS_POST_DEGREE_P") : TM._LS("압밀기간(일)", "IDS_POST_CN1DDATE_D");
-            tabValuePage.Text = item == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree ? TM._LS("압밀기간", "IDS_POST_CN1D_DPAC_DATE") : TM._LS("압밀도", "IDS_CN1DDEGREE");
-            btnRedraw.Text = item == (uint)Cn1dGraphDisplayType.ODiagramTypePlacDegree ? TM._LS("압밀도 저장 및 그래프 새로 그리기", "IDS_POST_CN1D_DPAC_REDRAW_DEGREE") : TM._LS("압밀기간 저장 및 그래프 새로 그리기", "IDS_POST_REDRAW_CN1DDATE");
+            _strGridTitle = item == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD ? TM._LS("IDS_POST_DEGREE_P") : TM._LS("압밀기간(일)", "IDS_POST_CN1DDATE_D");
+            tabValuePage.Text = item == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD ? TM._LS("압밀기간", "IDS_POST_CN1D_DPAC_DATE") : TM._LS("압밀도", "IDS_CN1DDEGREE");
+            btnRedraw.Text = item == (uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD ? TM._LS("압밀도 저장 및 그래프 새로 그리기", "IDS_POST_CN1D_DPAC_REDRAW_DEGREE") : TM._LS("압밀기간 저장 및 그래프 새로 그리기", "IDS_POST_REDRAW_CN1DDATE");
 
             // The grid is rebuilt for the new criterion before redrawing. RedrawDlg first saves
             // the grid through GetValueGrid, which picks the target list from the combo's new key.

@@ -86,19 +86,19 @@ namespace GTS2D_post
             this._gridManager = this.resultTableGrid.GridManager;
 
             this.InitHandler();
-            Room aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.m_IDX_RM_STAGE);
+            Room aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
             this.CheckIn(ref aRoom);
-            aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.m_IDX_RM_POST_POSIF);
+            aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.eSTALGPOSIF);
             this.CheckIn(ref aRoom);
 
             // aRoom now holds only the POSIF room, so only that room gates reading the initial
             // key.
             if (aRoom != null)
             {                
-                object value = RoomManager.INSTANCE.GetMessage(RoomType.m_IDX_RM_POST_POSIF);
+                object value = RoomManager.INSTANCE.GetMessage(RoomType.eSTALGPOSIF);
                 uint n1dCsol = 0;
                 // Text that does not parse as a uint leaves the key at 0.
-                UInt32.TryParse(value.ToString(), out n1dCsol);
+                UInt32.TryParse(value?.ToString(), out n1dCsol);
                 this.CurPOsifK = n1dCsol;
             }
         }
@@ -147,9 +147,9 @@ namespace GTS2D_post
 
             // The stage key is published through the room first, then echoed. Echo ignores this
             // page as caller, so the page refreshes itself on the next two lines.
-            Room aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.m_IDX_RM_STAGE);
-            RoomManager.INSTANCE.SendMessage(RoomType.m_IDX_RM_STAGE, (object)this.cmbStage.GetCurSelKey());          
-            aRoom.Echo(this, EchoType.m_IDX_EC_STEP_STAGE_EACH_RESULT);
+            Room aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
+            RoomManager.INSTANCE.SendMessage(RoomType.eSELSTAGE, (object)this.cmbStage.GetCurSelKey());          
+            aRoom?.Echo(this, EchoType.eChangedStage);
 
             // Load the data before building the grid, because InitGrid renders _lstResult.
             this.UpdateStrengthData();
@@ -452,13 +452,13 @@ namespace GTS2D_post
 
             switch (selType)
             {
-                case PostSelectType._POSTSEL_1DCSOL:
+                case PostSelectType.CURRENT_1DCSOL:
                     Current1DCSolChanged(selectedKey);
                     break;
-                case PostSelectType._POSTSEL_XPOINT:
+                case PostSelectType.CURRENT_XPOINT:
                     CurrentXPointChanged(selectedKey);
                     break;
-                case PostSelectType._POSTSEL_CSURF:
+                case PostSelectType.CURRENT_CRSEC:
                     CurrentCrossSurfaceChanged(selectedKey);
                     break;
             }
@@ -566,18 +566,18 @@ namespace GTS2D_post
                     
             // This echo only records the new POsif key and sets the change flags. The page is
             // rebuilt on the next ResetDlg.
-            if (echoType == EchoType.m_IDX_EC_GEOM_STAGE)
+            if (echoType == EchoType.eChangedPOSIF)
             {
-                object value = RoomManager.INSTANCE.GetMessage(RoomType.m_IDX_RM_POST_POSIF);
+                object value = RoomManager.INSTANCE.GetMessage(RoomType.eSTALGPOSIF);
                 uint n1dCsol = 0;
-                UInt32.TryParse(value.ToString(), out n1dCsol);
+                UInt32.TryParse(value?.ToString(), out n1dCsol);
                 CurPOsifK = n1dCsol;
             }
-            else if (echoType == EchoType.m_IDX_EC_STEP_STAGE_EACH_RESULT)
+            else if (echoType == EchoType.eChangedStage)
             {
-                object value = RoomManager.INSTANCE.GetMessage(RoomType.m_IDX_RM_STAGE);
+                object value = RoomManager.INSTANCE.GetMessage(RoomType.eSELSTAGE);
                 uint key = 0;
-                UInt32.TryParse(value.ToString(), out key);
+                UInt32.TryParse(value?.ToString(), out key);
                 
                 this._bChangedByNotify = true;
 

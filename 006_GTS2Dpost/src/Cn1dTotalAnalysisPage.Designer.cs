@@ -22,7 +22,7 @@ namespace GTS2D_post
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle4 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle5 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             this.pnlInput = new System.Windows.Forms.Panel();
-            this.gridCompac = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
+            this.gridCompac = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
             this.lstCalcPosition = new System.Windows.Forms.ListView();
             this.colSelect = new System.Windows.Forms.ColumnHeader();
             this.colPXpnt = new System.Windows.Forms.ColumnHeader();
@@ -647,7 +647,7 @@ namespace GTS2D_post
         private System.Windows.Forms.ColumnHeader colPXpnt;
         private System.Windows.Forms.Label lblTime;
         private GTS2D_adp.UnitText edtTime;
-        private MAF.UI.Forms.Grid.MIDASGridPreComponent gridCompac;
+        private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent gridCompac;
         private System.Windows.Forms.TabControl tabResult;
         private System.Windows.Forms.TabPage tabTotlSettlePage;
         private MAF.UI.Forms.Chart.MIDASChartComponent chartTotSettle;

@@ -191,7 +191,7 @@ namespace GTS2D_post
 
             switch (selType)
             {
-                case PostSelectType.ANAL_XPOINT:
+                case PostSelectType.CURRENT_XPOINT:
                     CurrentXPointChanged(sKey);
                     break;
                 default:

@@ -15,7 +15,7 @@ namespace GTS2D_post
     /// <summary>
     /// Panel that shows the consolidation curve for the current 1DCS result, check point, stage and
     /// cross surface. It follows selections through PostSelectControl, through room echoes on
-    /// SELECT_POST1DCS and SELECT_POST2DCS, and through DB unit updates.
+    /// eSELSTAGE and eSTALGPOSIF, and through DB unit updates.
     /// </summary>
     public class ConsolidationDegreeDlg : UserControl, DBUpdateConnector, ObserverPostSelect, ObserverLanguage, RoomMember
     {
@@ -338,17 +338,17 @@ namespace GTS2D_post
             ApplyLanguage();
             InitHandler();
 
-            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.SELECT_POST1DCS);
+            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
             CheckIn(ref room);
 
-            room = RoomManager.INSTANCE.RequestRoom(RoomType.SELECT_POST2DCS);
+            room = RoomManager.INSTANCE.RequestRoom(RoomType.eSTALGPOSIF);
             CheckIn(ref room);
             if (room != null)
             {
-                object o = RoomManager.INSTANCE.GetMessage(RoomType.SELECT_POST2DCS);
+                object o = RoomManager.INSTANCE.GetMessage(RoomType.eSTALGPOSIF);
                 // If the message does not parse, the POsifK becomes 0.
                 uint nPOsifk = 0;
-                uint.TryParse(o.ToString(), out nPOsifk);
+                uint.TryParse(o?.ToString(), out nPOsifk);
                 CurPOsifK = nPOsifk;
             }
         }
@@ -890,7 +890,7 @@ namespace GTS2D_post
         protected override void OnHandleDestroyed(EventArgs e)
         {
             NotifyCtrl.disconnect(this);
-            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.SELECT_POST1DCS);
+            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
             CheckOut(ref room);
             base.OnHandleDestroyed(e);
         }
@@ -927,11 +927,11 @@ namespace GTS2D_post
         {
             if (_IsListChanging || _bChangedByNotify) return;
 
-            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.SELECT_POST1DCS);
+            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
             // The stage key is broadcast to the room. Echo skips its own caller, so this panel
             // does not react to its own message and redraws directly below.
-            RoomManager.INSTANCE.SendMessage(RoomType.SELECT_POST1DCS, cmbStage.GetCurSelKey());
-            room.Echo(this, EchoType.SELECT1DCS);
+            RoomManager.INSTANCE.SendMessage(RoomType.eSELSTAGE, cmbStage.GetCurSelKey());
+            room?.Echo(this, EchoType.eChangedStage);
 
             UpdateCompactionData();
             ChartRedraw();
@@ -1104,22 +1104,22 @@ namespace GTS2D_post
             // Messages this panel sent itself are ignored to avoid feedback loops.
             if (Caller == this) return;
 
-            if (echoType == EchoType.SELECT_2DCS_CHNAGED)
+            if (echoType == EchoType.eChangedPOSIF)
             {
                 // A 2DCS change only records the new POsifK. Nothing is redrawn until a later
                 // reset.
-                object o = RoomManager.INSTANCE.GetMessage(RoomType.SELECT_POST2DCS);
+                object o = RoomManager.INSTANCE.GetMessage(RoomType.eSTALGPOSIF);
                 uint nPOsifk = 0;
-                uint.TryParse(o.ToString(), out nPOsifk);
+                uint.TryParse(o?.ToString(), out nPOsifk);
                 CurPOsifK = nPOsifk;
             }
-            else if (echoType == EchoType.SELECT1DCS)
+            else if (echoType == EchoType.eChangedStage)
             {
-                object o = RoomManager.INSTANCE.GetMessage(RoomType.SELECT_POST1DCS);
+                object o = RoomManager.INSTANCE.GetMessage(RoomType.eSELSTAGE);
                 uint nPStagK = 0;
-                // The SELECT_POST1DCS message carries the stage combo key, which is the 1-based
+                // The eSELSTAGE message carries the stage combo key, which is the 1-based
                 // position sent by cmbStage_SelectedIndexChanged. If parsing fails, the key is 0.
-                uint.TryParse(o.ToString(), out nPStagK);
+                uint.TryParse(o?.ToString(), out nPStagK);
 
                 // Setting the stage under _bChangedByNotify keeps cmbStage_SelectedIndexChanged
                 // from broadcasting the same stage back to the room.

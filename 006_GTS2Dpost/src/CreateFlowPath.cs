@@ -407,7 +407,7 @@ namespace GTS2D_post
 
                 FlowPathInfo flowPathInfo = new FlowPathInfo(dm.CommandBarManager);
 
-                MIDASGridPreComponent gridCompo = flowPathInfo.Table;
+                NORBEVIAGridPreComponent gridCompo = flowPathInfo.Table;
 
                 // Starting size of the floating list pane, 370 by 256.
                 Size gridSize = new Size(370, 256);

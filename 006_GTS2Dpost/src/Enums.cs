@@ -24,7 +24,7 @@ namespace GTS2D_post
 
     public enum PaddingUnits
     {
-        Percentage,
+        Percent,
         Pixel
     }
 

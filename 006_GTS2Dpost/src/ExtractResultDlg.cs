@@ -575,7 +575,7 @@ namespace GTS2D_post
             }
             // bElement is derived from the entity type that UpdatecmbPositionData last set on
             // postMouseEdit.
-            this._Data.bElement = (this.postMouseEdit.EntityType == PostResultEntityType.BEAM || this.postMouseEdit.EntityType == PostResultEntityType.DPLATE || this.postMouseEdit.EntityType == PostResultEntityType.SOLID || this.postMouseEdit.EntityType == PostResultEntityType.SHELL);
+            this._Data.bElement = (this.postMouseEdit.EntityType == PostResultEntityType.Elem1D || this.postMouseEdit.EntityType == PostResultEntityType.Elem2D || this.postMouseEdit.EntityType == PostResultEntityType.Elem3D || this.postMouseEdit.EntityType == PostResultEntityType.Elem2D);
             return true;
         }
 

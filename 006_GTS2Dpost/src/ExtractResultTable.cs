@@ -31,7 +31,7 @@ namespace GTS2D_post
         private const string _TableName = "ExtractResultTable";
 
         private GridPostManager _gridManager;
-        private MIDASGridPostComponent _table;
+        private NORBEVIAGridPostComponent _table;
         bool _hasTimeCol = false;
 
         T_PEXTR_D _Data = new T_PEXTR_D(true);
@@ -56,11 +56,11 @@ namespace GTS2D_post
         /// </summary>
         private void InitializeComponent()
         {
-            _table = new MIDASGridPostComponent();
+            _table = new NORBEVIAGridPostComponent();
             _table.AutoSize = true;
             _table.ColWidthEntries.AddRange(new GridColWidth[] {
             new GridColWidth(0, 35)});
-            _table.CurrentCellMoving = EN_GRID_CELL_MOVING.GRID_CELL_MOVING_NONECOLUMN;
+            _table.CurrentCellMoving = EN_GRID_CELL_MOVING.NONE;
             _table.Dock = DockStyle.Fill;
             _table.Location = new System.Drawing.Point(0, 0);
             _table.Text = TM._LS("IDS_POST_EXTRARESULTTABLE");
@@ -762,8 +762,8 @@ namespace GTS2D_post
         {
             // The pane found by name may hold a control other than this grid component; in that
             // case it is closed and a fresh pane is built, so the rest of this method always works
-            // on a MIDASGridPostComponent.
-            _table = DockingPaneManager.GetInstance().GetControl(pane) as MIDASGridPostComponent;
+            // on a NORBEVIAGridPostComponent.
+            _table = DockingPaneManager.GetInstance().GetControl(pane) as NORBEVIAGridPostComponent;
              if (_table == null)
             {
                 //pane 삭제

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using BCGSoft.Controls.Shared;
 using BCGSoft.Design.Shared;
 using Syncfusion.Windows.Forms.Grid;
-using gdbAdapter = GTS2D_adp.gdbAdapter;
+using gdbAdapter;
 
 namespace GTS2D_post
 {
@@ -21,7 +21,7 @@ namespace GTS2D_post
         #region Members
 
         private GridPreManager _manager = null;
-        private MIDASGridPreComponent _table = new MIDASGridPreComponent();
+        private NORBEVIAGridPreComponent _table = new NORBEVIAGridPreComponent();
         private BCGSoft.ControlBars.CommandBarManager _commandBarManager = null;
         private BCGSoft.ControlBars.Toolbar _toolbar = null;
 
@@ -29,7 +29,7 @@ namespace GTS2D_post
 
         #region Properties
 
-        public MIDASGridPreComponent Table { get { return _table; } }
+        public NORBEVIAGridPreComponent Table { get { return _table; } }
         
         public BCGSoft.ControlBars.Toolbar Toolbar {
             get { return _toolbar; }

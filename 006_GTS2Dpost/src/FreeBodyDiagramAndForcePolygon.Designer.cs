@@ -142,7 +142,7 @@ namespace GTS2D_post {
       this.sliceDiagramView.PaddingBodyDiagram = new System.Windows.Forms.Padding(10, 15, 5, 10);
       this.sliceDiagramView.PaddingForcePolygon = new System.Windows.Forms.Padding(5, 10, 10, 10);
       this.sliceDiagramView.PaddingSliceBottom = 20;
-      this.sliceDiagramView.PaddingUnit = PaddingUnits.Percentage;
+      this.sliceDiagramView.PaddingUnit = PaddingUnits.Percent;
       this.sliceDiagramView.Size = new System.Drawing.Size(450, 434);
       this.sliceDiagramView.SliceColor = System.Drawing.Color.LemonChiffon;
       this.sliceDiagramView.SliceDir = SliceDiagramView.SLICE_DIR._TO_RIGHT;

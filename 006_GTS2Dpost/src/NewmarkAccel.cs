@@ -73,7 +73,7 @@ namespace GTS2D_post
             this.btnSelectObj.MultiSelectMode = false;
             this.btnSelectObj.Name = "btnSelectObj";
             this.btnSelectObj.OrgText = "";
-            this.btnSelectObj.SelectType = GTS2D_adp.PostSelectType.CIRCULAR;
+            this.btnSelectObj.SelectType = GTS2D_adp.PostSelectType.RADIUS;
             this.btnSelectObj.Size = new System.Drawing.Size(210, 25);
             this.btnSelectObj.TabIndex = 6;
             this.btnSelectObj.TabStop = true;

@@ -21,7 +21,7 @@ namespace GTS2D_post
         private const string _TableName = "NewmarkResultMinTable";
         MAF.UI.Forms.Grid.GridPostManager _gridManager;
 
-        private MAF.UI.Forms.Grid.MIDASGridPostComponent _table;
+        private MAF.UI.Forms.Grid.NORBEVIAGridPostComponent _table;
 
         /// <summary>
         /// CurPLsifK and Positive must be set before ShowTable, because GetDataTable reads them.
@@ -55,7 +55,7 @@ namespace GTS2D_post
         /// </summary>
         private void InitializeComponent()
         {
-            this._table = new MAF.UI.Forms.Grid.MIDASGridPostComponent();
+            this._table = new MAF.UI.Forms.Grid.NORBEVIAGridPostComponent();
             this._table.AutoSize = true;
             this._table.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
                 new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
@@ -109,7 +109,7 @@ namespace GTS2D_post
 
         private void ShowTable(DockingPane pane)
         {
-            _table = DockingPaneManager.GetInstance().GetControl(pane) as MAF.UI.Forms.Grid.MIDASGridPostComponent;
+            _table = DockingPaneManager.GetInstance().GetControl(pane) as MAF.UI.Forms.Grid.NORBEVIAGridPostComponent;
 
             // If the pane holds some other control, it is closed and replaced with a new table.
             if (_table == null)

@@ -21,7 +21,7 @@ namespace GTS2D_post
         private bool _bPositive;
 
 		private const string _TableName = "NewmarkResultTable";
-		private MIDASGridPostComponent _table;
+		private NORBEVIAGridPostComponent _table;
 		private GridPostManager        _gridManager = null;
 		#endregion
 
@@ -70,7 +70,7 @@ namespace GTS2D_post
         #region private method
         private void InitializeComponent()
         {
-			this._table = new MIDASGridPostComponent();
+			this._table = new NORBEVIAGridPostComponent();
 
 			// 
 			// spgrid
@@ -129,7 +129,7 @@ namespace GTS2D_post
         /// </summary>
         private void ShowTable( DockingPane pane )
         {
-			_table = GTS2D_cmd.DockingPaneManager.GetInstance().GetControl(pane) as MIDASGridPostComponent;
+			_table = GTS2D_cmd.DockingPaneManager.GetInstance().GetControl(pane) as NORBEVIAGridPostComponent;
 			if(_table == null)
 			{
 				pane.Close();

@@ -8,7 +8,7 @@ namespace GTS2D_post
 {
     using GTS2D_adp;
 
-    using gdbAdapter = GTS2D_adp.DBIterator;
+    using gdbAdapter;
 
     public class OnCurveDiagDlg : SFormBase, DBUpdateConnector
     {

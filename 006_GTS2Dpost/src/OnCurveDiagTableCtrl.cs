@@ -1,7 +1,9 @@
 using GTS2D_adp;
+using gdbAdapter;
 using Syncfusion.ComponentModel;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
+using MAF.UI.Forms.Grid;
 using System.Data;
 
 namespace GTS2D_post
@@ -12,9 +14,9 @@ namespace GTS2D_post
     /// </summary>
     public class OnCurveDiagTableCtrl : GTS2D_adp.DBUpdateConnector
     {
-        private MAF.UI.Forms.Grid.MIDASGridPostComponent _table
-            = new MAF.UI.Forms.Grid.MIDASGridPostComponent();
-        public MAF.UI.Forms.Grid.MIDASGridPostComponent Table
+        private MAF.UI.Forms.Grid.NORBEVIAGridPostComponent _table
+            = new MAF.UI.Forms.Grid.NORBEVIAGridPostComponent();
+        public MAF.UI.Forms.Grid.NORBEVIAGridPostComponent Table
         {
             get { return _table; }
         }

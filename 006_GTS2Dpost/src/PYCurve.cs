@@ -274,7 +274,7 @@ namespace GTS2D_post
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.editGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.edit;
+            this.editGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.DOWN;
             this.editGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.editGrid.Location = new System.Drawing.Point(0, 0);
             this.editGrid.Name = "editGrid";

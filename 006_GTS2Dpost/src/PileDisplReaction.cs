@@ -7,7 +7,6 @@ using System.Diagnostics;
 
 using gdbAdapter;
 using GTS2D_adp;
-using SWX_db;
 using MAF.UI.Forms;
 using MAF.UI.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid;

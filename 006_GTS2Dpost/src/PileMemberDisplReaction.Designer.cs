@@ -135,7 +135,7 @@ namespace GTS2D_post
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.postDlgGridNode.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.None;
+            this.postDlgGridNode.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NONE;
             this.postDlgGridNode.Dock = System.Windows.Forms.DockStyle.Fill;
             this.postDlgGridNode.Location = new System.Drawing.Point(3, 3);
             this.postDlgGridNode.Name = "postDlgGridNode";
@@ -213,7 +213,7 @@ namespace GTS2D_post
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.postDlgGridElem.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.None;
+            this.postDlgGridElem.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NONE;
             this.postDlgGridElem.Dock = System.Windows.Forms.DockStyle.Fill;
             this.postDlgGridElem.Location = new System.Drawing.Point(3, 3);
             this.postDlgGridElem.Name = "postDlgGridElem";

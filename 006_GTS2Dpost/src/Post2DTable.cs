@@ -22,7 +22,7 @@ namespace GTS2D_post
 		const string _TableName = "NewmarkAccelResultTable";
 
 		MAF.UI.Forms.Grid.GridPostManager _gridManager;
-		MAF.UI.Forms.Grid.MIDASGridPostComponent _table;
+		MAF.UI.Forms.Grid.NORBEVIAGridPostComponent _table;
 		private uint _CurPOsifK;
 		private uint _CurPLsifK;
 		private uint _CurPCiclK;
@@ -37,12 +37,12 @@ namespace GTS2D_post
 		
 		void InitializeComponent()
 		{
-			_table = new MAF.UI.Forms.Grid.MIDASGridPostComponent();
+			_table = new MAF.UI.Forms.Grid.NORBEVIAGridPostComponent();
 			_table.AutoSize = true;
 			_table.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
 				new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)
 			});
-			_table.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.GRID_GO_UP;
+			_table.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.UP;
 			_table.Dock = System.Windows.Forms.DockStyle.Fill;
 			_table.Location = new System.Drawing.Point(0, 0);
 			_table.Text = GTS2D_adp.TM._LS("등가가속도 결과표", "IDS_SWX_NEWMARK_ACCEL_RESULT_TABLE");
@@ -90,7 +90,7 @@ namespace GTS2D_post
 		}
 		void ShowTable(BCGSoft.ControlBars.DockingPane pane)
 		{
-			_table = (GTS2D_cmd.DockingPaneManager.GetInstance().GetControl(pane)) as MAF.UI.Forms.Grid.MIDASGridPostComponent;
+			_table = (GTS2D_cmd.DockingPaneManager.GetInstance().GetControl(pane)) as MAF.UI.Forms.Grid.NORBEVIAGridPostComponent;
 
 			// A pane with this name that does not hold a post grid is closed and a fresh table is
 			// built in its place.

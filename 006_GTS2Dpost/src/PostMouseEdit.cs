@@ -638,7 +638,7 @@ namespace GTS2D_post
                     return true;
 
                 default:
-                    entityType = PostResultEntityType.Undefined;
+                    entityType = PostResultEntityType.Invalid;
                     return false;
             }
         }

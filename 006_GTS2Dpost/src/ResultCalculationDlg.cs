@@ -141,7 +141,7 @@ namespace GTS2D_post
             this.cmbPVtif.Name = "cmbPVtif";
             this.cmbPVtif.PLsifK = ((uint)(0u));
             this.cmbPVtif.ResultGroup = ((uint)(0u));
-            this.cmbPVtif.ResultType = GTS2D_adp.PostResultEntityType.PERT_NODE;
+            this.cmbPVtif.ResultType = GTS2D_adp.PostResultEntityType.Node;
             this.cmbPVtif.Size = new System.Drawing.Size(207, 20);
             this.cmbPVtif.TabIndex = 7;
             this.cmbPVtif.SelectedIndexChanged += new System.EventHandler(this.cmbPVtif_SelectedIndexChanged);
@@ -158,7 +158,7 @@ namespace GTS2D_post
             this.cmbPVtifGroup.Name = "cmbPVtifGroup";
             this.cmbPVtifGroup.PLsifK = ((uint)(0u));
             this.cmbPVtifGroup.ResultGroup = ((uint)(0u));
-            this.cmbPVtifGroup.ResultType = GTS2D_adp.PostResultEntityType.PERT_NODE;
+            this.cmbPVtifGroup.ResultType = GTS2D_adp.PostResultEntityType.Node;
             this.cmbPVtifGroup.Size = new System.Drawing.Size(207, 20);
             this.cmbPVtifGroup.TabIndex = 6;
             this.cmbPVtifGroup.SelectedIndexChanged += new System.EventHandler(this.cmbPVtifGroup_SelectedIndexChanged);

@@ -209,7 +209,7 @@ namespace GTS2D_post
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.resultTableGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.eCM_Default;
+            this.resultTableGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.DOWN;
             this.resultTableGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.resultTableGrid.Location = new System.Drawing.Point(0, 0);
             this.resultTableGrid.Name = "resultTableGrid";
@@ -341,7 +341,7 @@ namespace GTS2D_post
                 object nPOsifK = RoomManager.INSTANCE.GetMessage(RoomType.eSTALGPOSIF);
                 uint tryVal = 0;
                 // If the message does not parse as an unsigned integer, the key stays 0.
-                uint.TryParse(nPOsifK.ToString(), out tryVal);
+                uint.TryParse(nPOsifK?.ToString(), out tryVal);
                 this.CurPOsifK = tryVal;
             }
         }
@@ -791,7 +791,7 @@ namespace GTS2D_post
             // The new stage key is posted to the room before the echo, so members read it from
             // GetMessage. Echo ignores calls whose caller is this panel.
             RoomManager.INSTANCE.SendMessage(RoomType.eSELSTAGE, this.cmbStage.GetCurSelKey());
-            room.Echo(this, EchoType.eChangedStage);
+            room?.Echo(this, EchoType.eChangedStage);
             //
             UpdateResultData();
             InitGrid();
@@ -856,15 +856,15 @@ namespace GTS2D_post
 
             switch (boxType)
             {
-                case PostSelectType.eCURP1DCSOL://현재 1dcs
+                case PostSelectType.CURRENT_1DCSOL://현재 1dcs
                     Current1DCSolChanged(nSelectedKey);
                     break;
                 
-                case PostSelectType.eCURXPOINT://검토 위치
+                case PostSelectType.CURRENT_XPOINT://검토 위치
                     CurrentXPointChanged(nSelectedKey);
                     break;
                 
-                case PostSelectType.eCURCROSS://단면 위치
+                case PostSelectType.CURRENT_CRSEC://단면 위치
                     CurrentCrossSurfaceChanged(nSelectedKey);
                     break;
             }
@@ -939,7 +939,7 @@ namespace GTS2D_post
                 {
                     object nPOsifK = RoomManager.INSTANCE.GetMessage(RoomType.eSTALGPOSIF);
                     uint tryVal = 0;
-                    uint.TryParse(nPOsifK.ToString(), out tryVal);
+                    uint.TryParse(nPOsifK?.ToString(), out tryVal);
                     // Only the key is updated here. A different key sets _IsChangedPOsifK, and the
                     // notify handlers then skip until the next ResetDlg.
                     this.CurPOsifK = tryVal;
@@ -948,7 +948,7 @@ namespace GTS2D_post
                 {
                     object stagK = RoomManager.INSTANCE.GetMessage(RoomType.eSELSTAGE);
                     uint tryVal = 0;
-                    uint.TryParse(stagK.ToString(), out tryVal);
+                    uint.TryParse(stagK?.ToString(), out tryVal);
 
                     // The flag makes cmbStage_SelectedIndexChanged ignore the selection below, so
                     // the stage is not echoed back to the room.

@@ -70,7 +70,7 @@ namespace GTS2D_post
             // 
             this.postMouseEdit.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.postMouseEdit.EntityType = GTS2D_adp.PostResultEntityType._POST_RESULT_TYPE_NODE;
+            this.postMouseEdit.EntityType = GTS2D_adp.PostResultEntityType.Node;
             this.postMouseEdit.InvalidColor = System.Drawing.Color.Red;
             this.postMouseEdit.Location = new System.Drawing.Point(8, 20);
             this.postMouseEdit.MultiSelect = true;

@@ -681,7 +681,7 @@ namespace GTS2D_post
                 // 절점 지정
                 db.PostSelectControl.DeselectAll();
                 // The stored nodes replace the current selection instead of being added to it.
-                db.PostSelectControl.AddSelectedKey(PostSelectType._POST_SELECT_NODE, flowQ.aNodeK.ToArray());                
+                db.PostSelectControl.AddSelectedKey(PostSelectType.Node, flowQ.aNodeK.ToArray());                
             }
             else {
                 // 임의의 2지점 설정

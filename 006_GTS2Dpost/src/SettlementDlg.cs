@@ -68,19 +68,19 @@ namespace GTS2D_post
       InitHandler();
 
       // 현재 P1DCSolK을 받아온다.
-      GTS2D_adp.Room curRoom = new GTS2D_adp.Room(this, GTS2D_adp.RoomType.PostControlRoom);
+      GTS2D_adp.Room curRoom = new GTS2D_adp.Room(this, GTS2D_adp.RoomType.eSELSTAGE);
       GTS2D_adp.RoomManager.INSTANCE.RegisterRoom(curRoom);
 
-      // CheckIn ignores a null room. A room is then checked in, and read, only when P1DCSRoom
+      // CheckIn ignores a null room. A room is then checked in, and read, only when eSTALGPOSIF
       // exists.
-      curRoom = GTS2D_adp.RoomManager.INSTANCE.RequestRoom(GTS2D_adp.RoomType.P1DCSRoom);
+      curRoom = GTS2D_adp.RoomManager.INSTANCE.RequestRoom(GTS2D_adp.RoomType.eSTALGPOSIF);
       CheckIn(ref curRoom);
       if (curRoom != null)
       {
-        object message = GTS2D_adp.RoomManager.INSTANCE.GetMessage(GTS2D_adp.RoomType.P1DCSRoom);
+        object message = GTS2D_adp.RoomManager.INSTANCE.GetMessage(GTS2D_adp.RoomType.eSTALGPOSIF);
         uint resultCurPOsifK = 0;
         // If parsing fails, the key stays 0.
-        uint.TryParse(message.ToString(), out resultCurPOsifK);
+        uint.TryParse(message?.ToString(), out resultCurPOsifK);
         CurPOsifK = resultCurPOsifK;
       }
     }
@@ -90,7 +90,7 @@ namespace GTS2D_post
     /// </summary>
     ~SettlementDlg()
     {
-      GTS2D_adp.NotifyCtrl.connect(this);
+      GTS2D_adp.NotifyCtrl.disconnect(this);
     }
 
     /// <summary>
@@ -630,9 +630,9 @@ namespace GTS2D_post
     protected override void OnHandleDestroyed(System.EventArgs e)
     {
       GTS2D_adp.NotifyCtrl.disconnect(this);
-      // PostControlRoom was registered in the constructor. It is removed here, together with the
+      // eSELSTAGE was registered in the constructor. It is removed here, together with the
       // handle.
-      GTS2D_adp.RoomManager.INSTANCE.RemoveRoom(GTS2D_adp.RoomType.PostControlRoom);
+      GTS2D_adp.RoomManager.INSTANCE.RemoveRoom(GTS2D_adp.RoomType.eSELSTAGE);
       base.OnHandleDestroyed(e);
     }
     
@@ -678,11 +678,11 @@ namespace GTS2D_post
         return;
       }
       // The key is stored in the room before Echo. The other members read it back through
-      // GetMessage(PostControlRoom).
-      GTS2D_adp.Room room = GTS2D_adp.RoomManager.INSTANCE.RequestRoom(GTS2D_adp.RoomType.PostControlRoom);
-      GTS2D_adp.RoomManager.INSTANCE.SendMessage(GTS2D_adp.RoomType.PostControlRoom, cmbStage.GetCurSelKey());
+      // GetMessage(eSELSTAGE).
+      GTS2D_adp.Room room = GTS2D_adp.RoomManager.INSTANCE.RequestRoom(GTS2D_adp.RoomType.eSELSTAGE);
+      GTS2D_adp.RoomManager.INSTANCE.SendMessage(GTS2D_adp.RoomType.eSELSTAGE, cmbStage.GetCurSelKey());
       // Echo reaches the other members. This dialog redraws itself on the lines below.
-      room.Echo(this, GTS2D_adp.EchoType.Stage);
+      room?.Echo(this, GTS2D_adp.EchoType.eChangedStage);
 
       UpdateSettlementData();
       ChartRedraw();
@@ -747,17 +747,17 @@ namespace GTS2D_post
       }
       switch (postType)
       {
-        case GTS2D_adp.PostSelectType.P1dcs_IsChanged:
+        case GTS2D_adp.PostSelectType.CURRENT_1DCSOL:
           {
             Current1DCSolChanged(selectedKey);
             break;
           }
-        case GTS2D_adp.PostSelectType.PXpnt_IsChanged:
+        case GTS2D_adp.PostSelectType.CURRENT_XPOINT:
           {
             CurrentXPointChanged(selectedKey);
             break;
           }
-        case GTS2D_adp.PostSelectType.PCrsf_IsChanged:
+        case GTS2D_adp.PostSelectType.CURRENT_CRSEC:
           {
             CurrentCrossSurfaceChanged(selectedKey);
             break;
@@ -917,19 +917,19 @@ namespace GTS2D_post
       // Echoes from this dialog itself are ignored.
       if (Caller != this)
       {
-        if (echoType == GTS2D_adp.EchoType.P1DCS)
+        if (echoType == GTS2D_adp.EchoType.eChangedPOSIF)
         {
-          object message = GTS2D_adp.RoomManager.INSTANCE.GetMessage(GTS2D_adp.RoomType.P1DCSRoom);
+          object message = GTS2D_adp.RoomManager.INSTANCE.GetMessage(GTS2D_adp.RoomType.eSTALGPOSIF);
           uint resultCurPOsifK = 0;
-          uint.TryParse(message.ToString(), out resultCurPOsifK);
+          uint.TryParse(message?.ToString(), out resultCurPOsifK);
           // A P1DCS echo only records the new POsif key; no redraw happens until ResetDlg runs.
           CurPOsifK = resultCurPOsifK;
         }
-        else if (echoType == GTS2D_adp.EchoType.Stage)
+        else if (echoType == GTS2D_adp.EchoType.eChangedStage)
         {
-          object message = GTS2D_adp.RoomManager.INSTANCE.GetMessage(GTS2D_adp.RoomType.PostControlRoom);
+          object message = GTS2D_adp.RoomManager.INSTANCE.GetMessage(GTS2D_adp.RoomType.eSELSTAGE);
           uint resultCurKey = 0;
-          uint.TryParse(message.ToString(), out resultCurKey);
+          uint.TryParse(message?.ToString(), out resultCurKey);
           // While the combos are filled and the stage is set, _bChangedByNotify stops
           // cmbStage_SelectedIndexChanged from echoing the stage back. The flag is cleared before
           // the list is rebuilt and the chart redrawn.

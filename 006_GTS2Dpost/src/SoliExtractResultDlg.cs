@@ -243,10 +243,10 @@ namespace GTS2D_post
             _Data.iPos = 0;
             // Shell, solid, gap and beam results are taken per element. Every other entity type
             // counts as node data.
-            _Data.bElement = (postMouseEdit.EntityType == PostResultEntityType.SHELL)
-                || (postMouseEdit.EntityType == PostResultEntityType.SOLID)
-                || (postMouseEdit.EntityType == PostResultEntityType.GAP)
-                || (postMouseEdit.EntityType == PostResultEntityType.BEAM) ? true : false;
+            _Data.bElement = (postMouseEdit.EntityType == PostResultEntityType.Elem2D)
+                || (postMouseEdit.EntityType == PostResultEntityType.Elem3D)
+                || (postMouseEdit.EntityType == PostResultEntityType.ElemSuppt)
+                || (postMouseEdit.EntityType == PostResultEntityType.Elem1D) ? true : false;
             return true;
         }
 
@@ -1026,7 +1026,7 @@ namespace GTS2D_post
             // 
             // postMouseEdit
             // 
-            this.postMouseEdit.EntityType = PostResultEntityType.NODE;
+            this.postMouseEdit.EntityType = PostResultEntityType.Node;
             this.postMouseEdit.InvalidColor = System.Drawing.Color.Red;
             this.postMouseEdit.Location = new System.Drawing.Point(8, 23);
             this.postMouseEdit.MultiSelect = true;

@@ -20,7 +20,7 @@ namespace GTS2D_post
     {
         private const string _TableName = "ExtractResultTable";
         private GridPostManager _gridManager;
-        private MIDASGridPostComponent _table = null;
+        private NORBEVIAGridPostComponent _table = null;
         private uint _CompID;
         private List<string> _aTime = new List<string>();
         private Dictionary<string, List<string>> _DicLamda = new Dictionary<string, List<string>>();
@@ -34,13 +34,13 @@ namespace GTS2D_post
         }
         private void InitializeComponent()
         {
-            this._table = new MIDASGridPostComponent();
+            this._table = new NORBEVIAGridPostComponent();
             this._table.AutoSize = true;
             this._table.ColWidthEntries.AddRange(new GridColWidth[] {
             new GridColWidth(0, 35),
             });
 
-            this._table.CurrentCellMoving = EN_GRID_CELL_MOVING.BORDER;
+            this._table.CurrentCellMoving = EN_GRID_CELL_MOVING.NONE;
             this._table.Dock = DockStyle.Fill;
             this._table.Location = new System.Drawing.Point(0, 0);
             this._table.Text = TM._LS("IDS_POST_EXTRARESULTTABLE");
@@ -332,7 +332,7 @@ namespace GTS2D_post
 
         private void ShowTable(DockingPane pane)
         {
-            _table = DockingPaneManager.GetInstance().GetControl(pane) as MIDASGridPostComponent;
+            _table = DockingPaneManager.GetInstance().GetControl(pane) as NORBEVIAGridPostComponent;
 
             // The named pane holds some other control, so it is closed and a fresh table built in
             // its place.

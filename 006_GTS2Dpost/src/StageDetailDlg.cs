@@ -338,7 +338,7 @@ namespace GTS2D_post
             {
                 case PostSelectType.CURRENT_1DCSOL:
                     Current1DCSolChanged(selectedKey); break;
-                case PostSelectType.CURRENT_CROSSSURFACE:
+                case PostSelectType.CURRENT_CRSEC:
                     CurrentCrossSurfaceChanged(selectedKey); break;
             }
         }
@@ -483,7 +483,7 @@ namespace GTS2D_post
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.stageDetailGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.DEFAULT;
+            this.stageDetailGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.DOWN;
             this.stageDetailGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.stageDetailGrid.Location = new System.Drawing.Point(0, 0);
             this.stageDetailGrid.Name = "stageDetailGrid";

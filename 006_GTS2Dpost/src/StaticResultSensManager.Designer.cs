@@ -1297,6 +1297,7 @@ namespace GTS2D_post
         private System.Windows.Forms.TabPage tabDefPage;
         private System.Windows.Forms.TabPage tabOptPage;
         private System.Windows.Forms.GroupBox grpGraphOption;
+        private System.Windows.Forms.GroupBox grpFunction;
         private System.Windows.Forms.Panel panelInputData;
         private System.Windows.Forms.Button btnReset;
         private System.Windows.Forms.Button btnApply;

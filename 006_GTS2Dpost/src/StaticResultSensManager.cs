@@ -12,7 +12,7 @@ using Syncfusion.Windows.Forms.Tools;
 using MLib;
 using MAF.UI.Forms.Chart;
 using GTS2D_adp;
-using GTS2D_db;
+using gdbAdapter;
 
 namespace GTS2D_post
 {

@@ -272,11 +272,11 @@ namespace GTS2D_post
 
 			switch (nCurSelType)
 			{
-				case PostSelectType.POST_KEY_1D_CALCSOL:
+				case PostSelectType.CURRENT_1DCSOL:
 					Current1DCSolChanged(nKey);
 					break;
 
-				case PostSelectType.POST_KEY_WALLSURF_END:
+				case PostSelectType.CURRENT_CRSEC:
 					CurrentCrossSurfaceChanged(nKey);
 					break;
 			}

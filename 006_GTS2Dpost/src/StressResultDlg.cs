@@ -105,7 +105,7 @@ namespace GTS2D_post
             this.stressResultGrid.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.stressResultGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVE_RIGHT_WHEN_RETURN;
+            this.stressResultGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT;
             this.stressResultGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.stressResultGrid.Location = new System.Drawing.Point(0, 0);
             this.stressResultGrid.Name = "stressResultGrid";
@@ -383,10 +383,10 @@ namespace GTS2D_post
 
             switch (type)
             {
-                case PostSelectType._CURRENT_1DCSOL:
+                case PostSelectType.CURRENT_1DCSOL:
                     Current1DCSolChanged(selectedKey);
                     break;
-                case PostSelectType._CROSS_SECTION:
+                case PostSelectType.CURRENT_CRSEC:
                     CurrentCrossSurfaceChanged(selectedKey);
                     break;
             }

@@ -10,6 +10,8 @@ namespace gdbAdapter
         /// <summary>A mesh set name no mesh has yet.</summary>
         public string GetNewMeshSet() => Tbl<T_MESH_CS>().NewName("Mesh Set-");
         public bool GetNode(uint key, T_NODE_CS data) => Tbl<T_NODE_CS>().Get(key, data);
+        public int GetNodeKeyList(out uint[] keys) => Tbl<T_NODE_CS>().KeyList(out keys);
+        public int GetElemKeyList(out uint[] keys) => Tbl<T_ELEM_CS>().KeyList(out keys);
         public bool GetElem(uint key, T_ELEM_CS data) => Tbl<T_ELEM_CS>().Get(key, data);
 
         /// <summary>Clears the mesh a create dialog previews in the view.</summary>

@@ -95,10 +95,11 @@ namespace gdbAdapter
             return true;
         }
 
+        /// <summary>Unit type of the results of a component; a known component (UPFOutputComp) without results has none (0).</summary>
         public bool GetUnitType(uint compID, ref int unitType)
         {
             T_PVTIF_CS pv = FirstPVtif(v => v.nCompID == compID);
-            if (pv == null) return false;
+            if (pv == null) return Enum.IsDefined(typeof(UPFOutputComp), (int)compID);
             unitType = pv.nUnitType;
             return true;
         }

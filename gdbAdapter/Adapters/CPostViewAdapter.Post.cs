@@ -20,7 +20,7 @@ namespace gdbAdapter
         public const int CurrentSliceIndex = 0x200;
         public const int CurrentRadius = 0x400;
 
-        private PostViewState View => PostViewState.For(Doc);
+        private PostViewState View => Doc == null ? new PostViewState() : PostViewState.For(Doc);
 
         private static void Notify(int hint, int id, int cmd) => GdbDocument.NotifyFunc?.Invoke(hint, id, cmd, false);
 

@@ -6,6 +6,8 @@ namespace gdbAdapter
     /// <summary>Analysis cases, their controls and the drain spacing / preloading groups, called by 006 (GTS2Dpost).</summary>
     public partial class CStagAdapter
     {
+        public uint GetAcasKey(string name) => Tbl<T_ACAS_CS>().FindByName(name);
+
         public bool GetActlSnew(uint acasK, T_ACTL_SNEW_CS data) => Tbl<T_ACTL_SNEW_CS>().Get(acasK, data);
 
         /// <summary>Slope stability controls of an analysis case (stored under its key); false when it has none.</summary>

@@ -40,6 +40,14 @@ namespace gdbAdapter
         DPAC_DATE_STANDARD = 1,
     }
 
+    /// <summary>Type of a foundation (T_FDNI_CS.nType).</summary>
+    public enum ET_PILEWALL_TYPE
+    {
+        _Group = 0,
+        _Single = 1,
+        _PileSlab = 2,
+    }
+
     /// <summary>Values of a pile member summary row (T_FPSM_CS.aValue): maximum displacements and member forces.</summary>
     public enum NORBEVIA_PILE_REACT
     {

@@ -18,6 +18,8 @@ namespace gdbAdapter
         public List<uint> aEntityK = new List<uint>();
         public int nPosCount = 1;
         public List<double> aValue = new List<double>();
+        /// <summary>Added information of the value positions of the result (one entry per position an entity has, e.g. the parts of a beam).</summary>
+        public List<double> arAddedInfo = new List<double>();
         public string strExpression = "";
         public string strDescription = "";
     }

@@ -121,11 +121,6 @@ namespace MAF.Controls.Common
     internal static class NamespaceHolder { }
 }
 
-namespace NorbeviaComp
-{
-    internal static class NamespaceHolder { }
-}
-
 namespace MAF.UI.Forms.Tree
 {
     internal static class NamespaceHolder { }
@@ -142,6 +137,71 @@ namespace MAF.UI.Forms.Docking
 }
 
 namespace GTS
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.Util
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.UI.Forms.Layout
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.UI.Forms.ColumnModel
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.UI.Forms.Base
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.UI.Attributes
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.Forms
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.Controls.PropertyGrid
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.Command
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace MAF.Attribute
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace GNF.Data
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace NorbeviaGL
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace Dlg_
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace AdminTool
 {
     internal static class NamespaceHolder { }
 }

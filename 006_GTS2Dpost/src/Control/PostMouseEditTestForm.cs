@@ -125,7 +125,7 @@ namespace GTS2D_post
 			// 
 			this.postMouseEdit1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 									| System.Windows.Forms.AnchorStyles.Right)));
-			this.postMouseEdit1.EntityType = PostResultEntityType.Element;
+			this.postMouseEdit1.EntityType = PostResultEntityType.Elem2D;
 			this.postMouseEdit1.InvalidColor = System.Drawing.Color.Red;
 			this.postMouseEdit1.IsValidState = true;
 			this.postMouseEdit1.Location = new System.Drawing.Point(12, 45);
@@ -246,22 +246,22 @@ namespace GTS2D_post
 
 		private void buttonElem0D_Click(object sender, EventArgs e)
 		{
-			this.postMouseEdit1.EntityType = PostResultEntityType.Element0D;
+			this.postMouseEdit1.EntityType = PostResultEntityType.ElemSuppt;
 		}
 
 		private void buttonElem1D_Click(object sender, EventArgs e)
 		{
-			this.postMouseEdit1.EntityType = PostResultEntityType.Element1D;
+			this.postMouseEdit1.EntityType = PostResultEntityType.Elem1D;
 		}
 
 		private void buttonElem2D_Click(object sender, EventArgs e)
 		{
-			this.postMouseEdit1.EntityType = PostResultEntityType.Element2D;
+			this.postMouseEdit1.EntityType = PostResultEntityType.Elem2D;
 		}
 
 		private void buttonElem_Click(object sender, EventArgs e)
 		{
-			this.postMouseEdit1.EntityType = PostResultEntityType.Element;
+			this.postMouseEdit1.EntityType = PostResultEntityType.Elem2D;
 		}
 
 		/// <summary>

@@ -211,7 +211,7 @@ namespace GTS2D_adp
                     if (dba.postAdapter.GetCompNameByPVtifK(pvK, ref compName))
                     {
                         // PRET_NONE disables the entity-type filter.
-                        if (ResultType == PostResultEntityType.PRET_NONE || 
+                        if (ResultType == PostResultEntityType.Invalid || 
                             (dba.postAdapter.GetEntityTypeByPVtifK(pvK, out type) && type == (int)ResultType))
                         {
                             AddItem(pvK, compName);

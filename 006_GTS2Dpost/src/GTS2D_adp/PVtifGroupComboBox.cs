@@ -24,7 +24,7 @@ namespace GTS2D_adp
         private uint _PLsifK = 0;
         private uint _nResultGroup = 0;
 
-        private PostResultEntityType _resultType = PostResultEntityType._UNDEFINED;
+        private PostResultEntityType _resultType = PostResultEntityType.Invalid;
 
         #endregion Fields
 
@@ -205,7 +205,7 @@ namespace GTS2D_adp
                                 continue;
                             // _UNDEFINED disables the entity-type filter. Groups whose type cannot
                             // be read are dropped.
-                            if (this.ResultType != PostResultEntityType._UNDEFINED)
+                            if (this.ResultType != PostResultEntityType.Invalid)
                             {
                                 if (!postDB.postAdapter.GetEntityTypeByResultGroup(pset.nResultGroup, out nType) ||
                                     nType != (int)this.ResultType)

@@ -78,8 +78,14 @@ namespace BCGSoft.ControlBars
             _dockTabs.Visible = _splitter.Visible = true;
         }
 
+        /// <summary>Brings the pane into view; a closed pane is placed again in its last state.</summary>
         public void Activate(DockingPane pane)
         {
+            if (pane.Parent == null)
+            {
+                Dock(pane, pane.PaneState, null);
+                return;
+            }
             pane.Visible = true;
             Form window = pane.Parent as Form;
             if (window != null)

@@ -8,6 +8,7 @@ namespace BCGSoft.ControlBars
 {
     public class DockingPane : Panel
     {
+        private readonly Panel _header;
         private readonly Label _caption;
         private Control _content;
         private Toolbar _toolbar;
@@ -16,7 +17,7 @@ namespace BCGSoft.ControlBars
         public DockingPane()
         {
             FloatingSize = new Size(400, 300);
-            Panel header = new Panel { Dock = DockStyle.Top, Height = 20, BackColor = SystemColors.InactiveCaption };
+            Panel header = _header = new Panel { Dock = DockStyle.Top, Height = 20, BackColor = SystemColors.InactiveCaption };
             _caption = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.InactiveCaptionText };
             Button close = new Button { Dock = DockStyle.Right, Width = 20, Text = "×", FlatStyle = FlatStyle.Flat, TabStop = false };
             close.FlatAppearance.BorderSize = 0;
@@ -66,6 +67,8 @@ namespace BCGSoft.ControlBars
                 if (value == null) return;
                 value.Dock = DockStyle.Top;
                 Controls.Add(value);
+                // The caption stays outermost (docked first), the toolbar below it.
+                _header.SendToBack();
                 if (_content != null) _content.BringToFront();
             }
         }

@@ -269,14 +269,14 @@ namespace MAF.UI.Forms.Chart
         {
             return Export(() =>
             {
-                List<ChartSeries> series = ChartComponent.Series;
+                ChartSeriesCollection series = ChartComponent.Series;
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(ChartComponent.Text);
                 sb.AppendLine(string.Join("\t", series.Select(s => s.Text + " " + ChartComponent.PrimaryXAxis.Title + "\t" + s.Text + " " + ChartComponent.PrimaryYAxis.Title)));
                 int rows = series.Count == 0 ? 0 : series.Max(s => s.Points.Count);
                 for (int r = 0; r < rows; r++)
                     sb.AppendLine(string.Join("\t", series.Select(s => r < s.Points.Count
-                        ? s.Points[r].X.ToString("R") + "\t" + s.Points[r].YValues[0].ToString("R") : "\t")));
+                        ? s.Points[r].X.ToString("G15") + "\t" + s.Points[r].YValues[0].ToString("G15") : "\t")));
                 File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
             });
         }

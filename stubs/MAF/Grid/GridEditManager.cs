@@ -7,7 +7,7 @@ namespace MAF.UI.Forms.Grid
 {
     public class GridEditManager : GridManagerBase
     {
-        internal GridEditManager(GridControl grid)
+        internal GridEditManager(Syncfusion.Windows.Forms.Grid.GridControl grid)
             : base(grid)
         {
         }

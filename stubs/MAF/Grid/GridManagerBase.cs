@@ -28,12 +28,12 @@ namespace MAF.UI.Forms.Grid
         /// <summary>After the current cell moved to another row.</summary>
         public _DCurrentRowChanged CurrentRowChanged;
 
-        private readonly GridControl _grid;
+        private readonly Syncfusion.Windows.Forms.Grid.GridControl _grid;
         private int _lastRow = -1;
         private int _noRefresh;
         private readonly List<int[]> _sortOrder = new List<int[]>();
 
-        internal GridManagerBase(GridControl grid)
+        internal GridManagerBase(Syncfusion.Windows.Forms.Grid.GridControl grid)
         {
             _grid = grid;
             _grid.PrepareViewStyleInfo += (s, e) => { if (PrepareViewStyleInfo != null) PrepareViewStyleInfo(e); };
@@ -43,7 +43,7 @@ namespace MAF.UI.Forms.Grid
             _grid.KeyUp += (s, e) => CheckRowChanged();
         }
 
-        protected GridControl Grid { get { return _grid; } }
+        protected Syncfusion.Windows.Forms.Grid.GridControl Grid { get { return _grid; } }
 
         public GridModel GetGridModel()
         {

@@ -6,7 +6,7 @@ namespace MAF.UI.Forms.Grid
 {
     public class GridPostManager : GridManagerBase
     {
-        internal GridPostManager(GridControl grid)
+        internal GridPostManager(Syncfusion.Windows.Forms.Grid.GridControl grid)
             : base(grid)
         {
         }

@@ -43,7 +43,7 @@ namespace MAF.UI.Forms.Grid
         private bool _sortAfterChange = true;
         private bool _headerSort;
 
-        internal GridPreManager(GridControl grid)
+        internal GridPreManager(Syncfusion.Windows.Forms.Grid.GridControl grid)
             : base(grid)
         {
             GridModel model = grid.Model;
@@ -83,6 +83,11 @@ namespace MAF.UI.Forms.Grid
                 GridStyleInfo style = model.ColStyles[i + 1];
                 style.CellValueType = table.Columns[i].DataType;
                 style.Tag = table.Columns[i].ColumnName;
+                if (table.Columns[i].DataType == typeof(bool) && !style.HasOwnValue("CellType"))
+                {
+                    style.CellType = GridCellTypeName.CheckBox;
+                    style.HorizontalAlignment = GridHorizontalAlignment.Center;
+                }
             }
             if (_dbKeyCol == null && table.PrimaryKey.Length > 0)
                 _dbKeyCol = table.PrimaryKey[0].ColumnName;
@@ -226,16 +231,28 @@ namespace MAF.UI.Forms.Grid
             return GetDataValue(rowIndex, TableCol(colName));
         }
 
-        /// <summary>Sets a value in the table; the row after the last one is added first.</summary>
+        /// <summary>Sets a value in the table. A value for the row after the last one adds that
+        /// row when the table accepts it, else waits in the new-record row.</summary>
         public override void SetDataValue(int rowIndex, int colIndex, object value)
         {
             if (_dt == null)
                 return;
             if (RowAt(rowIndex) == null && rowIndex == GetDataRowCount() + 1)
             {
+                _newRow[colIndex - 1] = value ?? DBNull.Value;
                 DataRow added = _dt.NewRow();
-                added[colIndex - 1] = value ?? DBNull.Value;
-                _dt.Rows.Add(added);
+                try
+                {
+                    foreach (KeyValuePair<int, object> kv in _newRow)
+                        added[kv.Key] = kv.Value;
+                    _dt.Rows.Add(added);
+                    added.AcceptChanges();
+                    _newRow.Clear();
+                }
+                catch (Exception ex) when (ex is NoNullAllowedException || ex is ConstraintException || ex is ArgumentException)
+                {
+                    Grid.Invalidate();
+                }
                 return;
             }
             DataRow row = RowAt(rowIndex);
@@ -401,7 +418,7 @@ namespace MAF.UI.Forms.Grid
                 catch (ArgumentException)
                 {
                     ReportError(new GridValidateErrorInfo(GridValidateErrorInfo.enError.duplicateValue, 0, col.Ordinal + 1,
-                        col.ColumnName, string.Format("Column '{0}' holds the same value more than once.", col.ColumnName)));
+                        string.Format("Column '{0}' holds the same value more than once.", col.ColumnName)));
                 }
             }
             _lockedUnique.Clear();
@@ -417,14 +434,14 @@ namespace MAF.UI.Forms.Grid
                 object value = GetDataValue(rowIndex, c + 1);
                 bool empty = value == null || value is DBNull || (value is string && ((string)value).Length == 0 && col.DataType != typeof(string));
                 if (empty && !col.AllowDBNull && col.DefaultValue is DBNull)
-                    return new GridValidateErrorInfo(GridValidateErrorInfo.enError.nullValue, rowIndex, c + 1, col.ColumnName,
+                    return new GridValidateErrorInfo(GridValidateErrorInfo.enError.nullValue, rowIndex, c + 1,
                         string.Format("Row {0}: '{1}' needs a value.", rowIndex, col.ColumnName));
                 if (!empty && (col.Unique || _lockedUnique.Contains(col)))
                 {
                     for (int r = 1; r <= GetDataRowCount(); r++)
                     {
                         if (r != rowIndex && Equals(GetDataValue(r, c + 1), value))
-                            return new GridValidateErrorInfo(GridValidateErrorInfo.enError.duplicateValue, rowIndex, c + 1, col.ColumnName,
+                            return new GridValidateErrorInfo(GridValidateErrorInfo.enError.duplicateValue, rowIndex, c + 1,
                                 string.Format("Row {0}: '{1}' {2} is already in row {3}.", rowIndex, col.ColumnName, value, r));
                     }
                 }
@@ -530,7 +547,7 @@ namespace MAF.UI.Forms.Grid
                 : code == GridValidateErrorInfo.enError.nullValue
                     ? string.Format("Row {0}: '{1}' needs a value.", rowIndex, col.ColumnName)
                     : string.Format("Row {0}: '{1}' is not a valid value for '{2}'.", rowIndex, value, col.ColumnName);
-            return new GridValidateErrorInfo(code, rowIndex, colIndex, col.ColumnName, message);
+            return new GridValidateErrorInfo(code, rowIndex, colIndex, message);
         }
 
         /// <summary>Delete with whole rows selected deletes those rows.</summary>

@@ -18,19 +18,17 @@ namespace MAF.UI.Forms.Grid
             Message = "";
         }
 
-        public GridValidateErrorInfo(enError errorCode, int rowIndex, int colIndex, string columnName, string message)
+        public GridValidateErrorInfo(enError errorCode, int rowIndex, int colIndex, string message)
         {
             ErrorCode = errorCode;
             RowIndex = rowIndex;
             ColIndex = colIndex;
-            ColumnName = columnName;
             Message = message;
         }
 
         public enError ErrorCode { get; set; }
         public int RowIndex { get; set; }
         public int ColIndex { get; set; }
-        public string ColumnName { get; set; }
         public string Message { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace MAF.UI.Forms.Grid
                 return;
             if (manager != null && errorInfo.RowIndex > 0 && errorInfo.ColIndex > 0)
                 manager.CurrentCellMoveTo(errorInfo.RowIndex, errorInfo.ColIndex);
-            MessageBox.Show(errorInfo.Message, "Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(errorInfo.Message, "Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 }

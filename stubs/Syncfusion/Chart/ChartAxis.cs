@@ -53,7 +53,7 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             get
             {
-                MinMaxInfo r = _zoom ?? _shown ?? _range;
+                MinMaxInfo r = _zoom ?? _shown ?? _range ?? new MinMaxInfo(0, 1, 0.1);
                 return new MinMaxInfo(r.Min, r.Max, r.Interval);
             }
         }

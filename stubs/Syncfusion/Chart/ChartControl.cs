@@ -33,7 +33,7 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer |
                      ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
-            Series = new List<ChartSeries>();
+            Series = new ChartSeriesCollection(this);
             PrimaryXAxis = new ChartAxis(ChartOrientation.Horizontal);
             PrimaryYAxis = new ChartAxis(ChartOrientation.Vertical);
             Axes = new List<ChartAxis> { PrimaryXAxis, PrimaryYAxis };
@@ -65,7 +65,7 @@ namespace Syncfusion.Windows.Forms.Chart
             Controls.Add(ToolBar);
         }
 
-        public List<ChartSeries> Series { get; private set; }
+        public ChartSeriesCollection Series { get; private set; }
         public ChartAxis PrimaryXAxis { get; private set; }
         public ChartAxis PrimaryYAxis { get; private set; }
 
@@ -220,7 +220,7 @@ namespace Syncfusion.Windows.Forms.Chart
             for (int i = 0; i < Series.Count; i++)
             {
                 ChartSeries s = Series[i];
-                ChartAxis ya = s.YAxis ?? PrimaryYAxis;
+                ChartAxis ya = s.YAxis;
                 int yIndex = yAxes.IndexOf(ya);
                 if (yIndex < 0)
                 {
@@ -331,7 +331,7 @@ namespace Syncfusion.Windows.Forms.Chart
             pairs.Add(new KeyValuePair<Axis, ChartAxis>(pane.XAxis, PrimaryXAxis));
             List<ChartAxis> yAxes = new List<ChartAxis> { PrimaryYAxis };
             foreach (ChartSeries s in Series)
-                if (s.YAxis != null && !yAxes.Contains(s.YAxis)) yAxes.Add(s.YAxis);
+                if (!yAxes.Contains(s.YAxis)) yAxes.Add(s.YAxis);
             for (int i = 0; i < yAxes.Count && i < pane.YAxisList.Count; i++)
                 pairs.Add(new KeyValuePair<Axis, ChartAxis>(pane.YAxisList[i], yAxes[i]));
             foreach (KeyValuePair<Axis, ChartAxis> p in pairs)
@@ -529,7 +529,7 @@ namespace Syncfusion.Windows.Forms.Chart
             if (!EnableYZooming) return;
             List<ChartAxis> yAxes = new List<ChartAxis> { PrimaryYAxis };
             foreach (ChartSeries s in Series)
-                if (s.YAxis != null && !yAxes.Contains(s.YAxis)) yAxes.Add(s.YAxis);
+                if (!yAxes.Contains(s.YAxis)) yAxes.Add(s.YAxis);
             for (int i = 0; i < yAxes.Count && i < _pane.YAxisList.Count; i++)
                 if (yAxes[i].ZoomActions != ChartZoomingAction.None)
                     yAxes[i].Zoom = Span(_pane.YAxisList[i].Scale, r.Bottom, r.Top);

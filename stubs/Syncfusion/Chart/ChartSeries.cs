@@ -46,9 +46,23 @@ namespace Syncfusion.Windows.Forms.Chart
         public ChartFancyToolTipInfo FancyToolTip { get; private set; }
         public bool Visible { get; set; }
 
-        /// <summary>The axes the series is drawn against; null means the chart's primary axes.</summary>
-        public ChartAxis XAxis { get; set; }
-        public ChartAxis YAxis { get; set; }
+        private ChartAxis _xAxis, _yAxis;
+
+        /// <summary>The axes the series is drawn against; by default the chart's primary axes.</summary>
+        public ChartAxis XAxis
+        {
+            get { return _xAxis ?? Chart?.PrimaryXAxis; }
+            set { _xAxis = value; }
+        }
+
+        public ChartAxis YAxis
+        {
+            get { return _yAxis ?? Chart?.PrimaryYAxis; }
+            set { _yAxis = value; }
+        }
+
+        /// <summary>The chart the series was added to.</summary>
+        internal ChartControl Chart { get; set; }
 
         public event EventHandler AppearanceChanged;
 

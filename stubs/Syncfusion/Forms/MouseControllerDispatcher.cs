@@ -17,8 +17,6 @@ namespace Syncfusion.Windows.Forms
             _owner = owner;
         }
 
-        public IMouseController ActiveController { get { return _active; } }
-
         public void Add(IMouseController controller)
         {
             if (controller != null && !_controllers.Contains(controller))

@@ -9,14 +9,12 @@ namespace Syncfusion.Windows.Forms.Grid
         {
         }
 
-        public GridBaseStyle(string name, bool systemStyle)
+        internal GridBaseStyle(string name)
         {
             Name = name;
-            System = systemStyle;
         }
 
         public string Name { get; set; }
-        public bool System { get; set; }
         public GridStyleInfo StyleInfo { get { return _styleInfo; } }
     }
 }

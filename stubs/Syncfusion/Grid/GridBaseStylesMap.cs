@@ -17,18 +17,18 @@ namespace Syncfusion.Windows.Forms.Grid
         internal GridBaseStylesMap(GridModel model)
         {
             _model = model;
-            GridBaseStyle standard = new GridBaseStyle("Standard", true);
+            GridBaseStyle standard = new GridBaseStyle("Standard");
             Add(standard);
-            GridBaseStyle header = new GridBaseStyle("Header", true);
+            GridBaseStyle header = new GridBaseStyle("Header");
             header.StyleInfo.CellType = GridCellTypeName.Header;
             header.StyleInfo.Interior = new BrushInfo(SystemColors.Control);
             header.StyleInfo.HorizontalAlignment = GridHorizontalAlignment.Center;
             header.StyleInfo.VerticalAlignment = GridVerticalAlignment.Middle;
             Add(header);
-            GridBaseStyle rowHeader = new GridBaseStyle("Row Header", true);
+            GridBaseStyle rowHeader = new GridBaseStyle("Row Header");
             rowHeader.StyleInfo.BaseStyle = "Header";
             Add(rowHeader);
-            GridBaseStyle colHeader = new GridBaseStyle("Column Header", true);
+            GridBaseStyle colHeader = new GridBaseStyle("Column Header");
             colHeader.StyleInfo.BaseStyle = "Header";
             Add(colHeader);
         }
@@ -42,11 +42,6 @@ namespace Syncfusion.Windows.Forms.Grid
                     return null;
                 return style;
             }
-        }
-
-        public bool Contains(string name)
-        {
-            return name != null && _styles.ContainsKey(name);
         }
 
         /// <summary>Adds a style, or replaces the values of the style of the same name.</summary>

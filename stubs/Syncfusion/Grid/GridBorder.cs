@@ -28,7 +28,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridBorderStyle Style { get { return _style; } }
         public Color Color { get { return _color; } }
-        public GridBorderWeight Weight { get { return _weight; } }
 
         /// <summary>Line width in pixels; 0 when the border is not drawn.</summary>
         public int Width

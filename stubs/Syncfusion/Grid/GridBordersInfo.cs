@@ -33,16 +33,5 @@ namespace Syncfusion.Windows.Forms.Grid
             get { return _owner.GetValue("Borders.Right") as GridBorder; }
             set { _owner.SetValue("Borders.Right", value); }
         }
-
-        public GridBorder All
-        {
-            set
-            {
-                Top = value;
-                Bottom = value;
-                Left = value;
-                Right = value;
-            }
-        }
     }
 }

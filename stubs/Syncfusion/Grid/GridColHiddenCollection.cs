@@ -14,8 +14,6 @@ namespace Syncfusion.Windows.Forms.Grid
             _model = model;
         }
 
-        public int Count { get { return _model.HideCols.HiddenIndexes.Count; } }
-
         public void Add(GridColHidden entry)
         {
             _model.HideCols[entry.Index] = true;
@@ -29,12 +27,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Contains(GridColHidden entry)
         {
             return entry != null && _model.HideCols[entry.Index];
-        }
-
-        public void Clear()
-        {
-            foreach (int index in new List<int>(_model.HideCols.HiddenIndexes))
-                _model.HideCols[index] = false;
         }
 
         public IEnumerator<GridColHidden> GetEnumerator()

@@ -41,7 +41,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public event GridPrepareViewStyleInfoEventHandler PrepareViewStyleInfo;
         public event GridCellClickEventHandler CellClick;
-        public event GridCellClickEventHandler CellDoubleClick;
         public event GridCellPushButtonClickEventHandler PushButtonClick;
         public event GridSaveCellInfoEventHandler SaveCellInfo;
         public event GridCutPasteEventHandler ClipboardPaste;
@@ -86,19 +85,8 @@ namespace Syncfusion.Windows.Forms.Grid
             set { _model.ColCount = value; }
         }
 
-        public GridStyleInfo this[int rowIndex, int colIndex] { get { return _model[rowIndex, colIndex]; } }
         public GridModelRowColOperations Rows { get { return _model.Rows; } }
-        public GridModelRowColOperations Cols { get { return _model.Cols; } }
         public GridBaseStylesMap BaseStylesMap { get { return _model.BaseStylesMap; } }
-        public GridModelRowColStyles ColStyles { get { return _model.ColStyles; } }
-        public GridModelRowColStyles RowStyles { get { return _model.RowStyles; } }
-        public GridStyleInfo TableStyle { get { return _model.TableStyle; } }
-        public GridModelRowColSizeIndexer ColWidths { get { return _model.ColWidths; } }
-        public GridModelRowColSizeIndexer RowHeights { get { return _model.RowHeights; } }
-        public GridModelHideRowColsIndexer HideCols { get { return _model.HideCols; } }
-        public GridModelHideRowColsIndexer HideRows { get { return _model.HideRows; } }
-        public GridModelCoveredRanges CoveredRanges { get { return _model.CoveredRanges; } }
-        public GridModelSelections Selections { get { return _model.Selections; } }
         public GridColWidthCollection ColWidthEntries { get { return _colWidthEntries; } }
         public GridRowHeightCollection RowHeightEntries { get { return _rowHeightEntries; } }
         public GridCurrentCell CurrentCell { get { return _currentCell; } }
@@ -173,9 +161,6 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
-        public int TopRowIndex { get { return _topRow; } }
-        public int LeftColIndex { get { return _leftCol; } }
-
         /// <summary>The rows (columns) drawn, each with its start position and size.</summary>
         internal List<int[]> VisibleLines(bool rows)
         {
@@ -202,7 +187,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>The cell under a point; false outside the cells.</summary>
-        public bool PointToRowCol(Point pt, out int rowIndex, out int colIndex)
+        internal bool PointToRowCol(Point pt, out int rowIndex, out int colIndex)
         {
             rowIndex = colIndex = -1;
             foreach (int[] line in VisibleLines(true))
@@ -219,7 +204,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>The rectangle of the visible part of a range (Empty when not shown).</summary>
-        public Rectangle RangeInfoToRectangle(GridRangeInfo range)
+        internal Rectangle RangeInfoToRectangle(GridRangeInfo range)
         {
             GridRangeInfo cells = range.ExpandRange(0, 0, _model.RowCount, _model.ColCount);
             int top = int.MaxValue, bottom = int.MinValue, left = int.MaxValue, right = int.MinValue;
@@ -828,11 +813,11 @@ namespace Syncfusion.Windows.Forms.Grid
         #endregion
 
         #region clicks
-        /// <summary>A click on a cell (from the select-cells controller): check boxes toggle, push
-        /// buttons raise PushButtonClick, then CellClick.</summary>
-        internal void OnCellClicked(int row, int col, MouseEventArgs e)
+        /// <summary>A click on a cell (from the select-cells controller): CellClick, then a check
+        /// box toggles or a push button raises PushButtonClick.</summary>
+        internal void OnCellClicked(int row, int col)
         {
-            GridCellClickEventArgs args = new GridCellClickEventArgs(row, col, e);
+            GridCellClickEventArgs args = new GridCellClickEventArgs(row, col);
             if (CellClick != null)
                 CellClick(this, args);
             if (args.Cancel || row <= _model.Rows.HeaderCount || col <= _model.Cols.HeaderCount)
@@ -866,10 +851,7 @@ namespace Syncfusion.Windows.Forms.Grid
             int row, col;
             if (!PointToRowCol(pt, out row, out col))
                 return;
-            GridCellClickEventArgs args = new GridCellClickEventArgs(row, col, new MouseEventArgs(MouseButtons.Left, 2, pt.X, pt.Y, 0));
-            if (CellDoubleClick != null)
-                CellDoubleClick(this, args);
-            if (!args.Cancel && row == _currentCell.RowIndex && col == _currentCell.ColIndex)
+            if (row == _currentCell.RowIndex && col == _currentCell.ColIndex)
                 BeginEdit(null);
         }
         #endregion

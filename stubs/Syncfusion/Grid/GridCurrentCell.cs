@@ -12,7 +12,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public int RowIndex { get { return _grid.Model.CurrentCellRowIndex; } }
         public int ColIndex { get { return _grid.Model.CurrentCellColIndex; } }
-        public bool HasCurrentCell { get { return RowIndex >= 0 && ColIndex >= 0; } }
         public bool IsEditing { get { return _grid.IsEditing; } }
 
         public bool MoveTo(int rowIndex, int colIndex)
@@ -20,20 +19,10 @@ namespace Syncfusion.Windows.Forms.Grid
             return _grid.MoveCurrentCell(rowIndex, colIndex);
         }
 
-        public bool BeginEdit()
-        {
-            return _grid.BeginEdit(null);
-        }
-
         /// <summary>Saves the edit in progress; false when the value was refused.</summary>
         public bool EndEdit()
         {
             return _grid.EndEdit(true);
-        }
-
-        public void CancelEdit()
-        {
-            _grid.EndEdit(false);
         }
 
         /// <summary>Leaves the grid without a current cell.</summary>

@@ -25,16 +25,14 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public class GridCellClickEventArgs : CancelEventArgs
     {
-        public GridCellClickEventArgs(int rowIndex, int colIndex, MouseEventArgs mouseEventArgs)
+        public GridCellClickEventArgs(int rowIndex, int colIndex)
         {
             RowIndex = rowIndex;
             ColIndex = colIndex;
-            MouseEventArgs = mouseEventArgs;
         }
 
         public int RowIndex { get; private set; }
         public int ColIndex { get; private set; }
-        public MouseEventArgs MouseEventArgs { get; private set; }
     }
 
     public delegate void GridCellClickEventHandler(object sender, GridCellClickEventArgs e);

@@ -14,8 +14,6 @@ namespace Syncfusion.Windows.Forms.Grid
             _model = model;
         }
 
-        public int Count { get { return _ranges.Count; } }
-
         public void Add(GridRangeInfo range)
         {
             if (range == null || range.IsEmpty)
@@ -30,12 +28,6 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             foreach (GridRangeInfo r in ranges)
                 Add(r);
-        }
-
-        public void Remove(GridRangeInfo range)
-        {
-            if (_ranges.Remove(range))
-                _model.OnLayoutChanged();
         }
 
         public void Clear()

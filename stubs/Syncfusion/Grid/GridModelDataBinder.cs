@@ -8,25 +8,17 @@ namespace Syncfusion.Windows.Forms.Grid
     {
         private readonly DataView _view;
 
-        public GridModelDataBinder(DataView view)
+        internal GridModelDataBinder(DataView view)
         {
             _view = view;
         }
 
-        public DataView DataView { get { return _view; } }
-
         /// <summary>Sorts by the table column with this index (ascending).</summary>
         public void Sort(int fieldIndex)
         {
-            Sort(fieldIndex, System.ComponentModel.ListSortDirection.Ascending);
-        }
-
-        public void Sort(int fieldIndex, System.ComponentModel.ListSortDirection direction)
-        {
             if (_view == null || fieldIndex < 0 || fieldIndex >= _view.Table.Columns.Count)
                 return;
-            _view.Sort = "[" + _view.Table.Columns[fieldIndex].ColumnName.Replace("]", "\\]") + "]"
-                + (direction == System.ComponentModel.ListSortDirection.Descending ? " DESC" : " ASC");
+            _view.Sort = "[" + _view.Table.Columns[fieldIndex].ColumnName.Replace("]", "\\]") + "] ASC";
         }
     }
 }

@@ -34,11 +34,6 @@ namespace Syncfusion.Windows.Forms.Grid
             if (_isRows) _model.InsertRows(index, count); else _model.InsertCols(index, count);
         }
 
-        public void RemoveRange(int from, int to)
-        {
-            if (_isRows) _model.RemoveRows(from, to); else _model.RemoveCols(from, to);
-        }
-
         /// <summary>Moves count rows (columns) starting at from so that they start at dest.</summary>
         public void MoveRange(int from, int count, int dest)
         {

@@ -21,12 +21,6 @@ namespace Syncfusion.Windows.Forms.Grid
             _defaultSize = defaultSize;
         }
 
-        public int DefaultSize
-        {
-            get { return _defaultSize; }
-            set { _defaultSize = value; _model.OnLayoutChanged(); }
-        }
-
         public int this[int index]
         {
             get
@@ -54,13 +48,6 @@ namespace Syncfusion.Windows.Forms.Grid
             if (index < 0)
                 throw new ArgumentException("No column named " + name, "name");
             return index;
-        }
-
-        public void SetRange(int from, int to, int size)
-        {
-            for (int i = from; i <= to; i++)
-                _sizes[i] = Math.Max(0, size);
-            _model.OnLayoutChanged();
         }
 
         /// <summary>Moves each entry to map(index); entries mapped below 0 are dropped.</summary>

@@ -42,11 +42,9 @@ namespace Syncfusion.Windows.Forms.Grid
             return new GridRangeInfo(GridRangeInfoType.Cols, 0, left, 0, right);
         }
         public static GridRangeInfo Table() { return new GridRangeInfo(GridRangeInfoType.Table, 0, 0, 0, 0); }
-        public static GridRangeInfo Empty { get { return new GridRangeInfo(GridRangeInfoType.Empty, 0, 0, 0, 0); } }
 
         public GridRangeInfoType RangeType { get { return _type; } }
         public bool IsEmpty { get { return _type == GridRangeInfoType.Empty; } }
-        public bool IsCells { get { return _type == GridRangeInfoType.Cells; } }
         public bool IsRows { get { return _type == GridRangeInfoType.Rows; } }
         public bool IsCols { get { return _type == GridRangeInfoType.Cols; } }
         public bool IsTable { get { return _type == GridRangeInfoType.Table; } }
@@ -92,18 +90,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public override int GetHashCode()
         {
             return ((int)_type * 397) ^ (_top * 31 + _left) ^ ((_bottom * 17 + _right) << 8);
-        }
-
-        public override string ToString()
-        {
-            switch (_type)
-            {
-                case GridRangeInfoType.Cells: return string.Format("R{0}C{1}:R{2}C{3}", _top, _left, _bottom, _right);
-                case GridRangeInfoType.Rows: return string.Format("R{0}:R{1}", _top, _bottom);
-                case GridRangeInfoType.Cols: return string.Format("C{0}:C{1}", _left, _right);
-                case GridRangeInfoType.Table: return "Table";
-                default: return "Empty";
-            }
         }
     }
 }

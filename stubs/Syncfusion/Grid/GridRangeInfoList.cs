@@ -5,15 +5,6 @@ namespace Syncfusion.Windows.Forms.Grid
 {
     public class GridRangeInfoList : List<GridRangeInfo>
     {
-        public GridRangeInfoList()
-        {
-        }
-
-        public GridRangeInfoList(IEnumerable<GridRangeInfo> ranges)
-            : base(ranges)
-        {
-        }
-
         /// <summary>The first range containing the cell, or null.</summary>
         public GridRangeInfo FindRange(int row, int col)
         {

@@ -5,17 +5,6 @@ namespace Syncfusion.Windows.Forms.Grid
     {
         private GridStyleInfo _styleInfo = new GridStyleInfo();
 
-        public GridRangeStyle()
-        {
-        }
-
-        public GridRangeStyle(GridRangeInfo range, GridStyleInfo styleInfo)
-        {
-            Range = range;
-            if (styleInfo != null)
-                _styleInfo = styleInfo;
-        }
-
         public GridRangeInfo Range { get; set; }
 
         public GridStyleInfo StyleInfo

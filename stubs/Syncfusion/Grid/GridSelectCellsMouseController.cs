@@ -69,7 +69,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 if (Grid.SelectWholeRows)
                     model.Selections.Add(GridRangeInfo.Rows(extend ? _anchorRow : row, row));
             }
-            Grid.OnCellClicked(row, col, e);
+            Grid.OnCellClicked(row, col);
             Grid.Invalidate();
         }
 

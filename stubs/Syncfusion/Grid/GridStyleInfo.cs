@@ -3,7 +3,6 @@
 // inherits from (cell, row, column, base styles, table, "Standard") and then the default.
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
@@ -27,13 +26,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridStyleInfo()
         {
-        }
-
-        /// <summary>A copy of the values set on another style.</summary>
-        public GridStyleInfo(GridStyleInfo style)
-        {
-            if (style != null)
-                CopyFrom(style);
         }
 
         #region value store
@@ -118,8 +110,6 @@ namespace Syncfusion.Windows.Forms.Grid
             get { return GetValue("CellValue"); }
             set { SetValue("CellValue", value); }
         }
-
-        public bool HasCellValue { get { return GetValue("CellValue") != null; } }
 
         public Type CellValueType
         {
@@ -242,12 +232,6 @@ namespace Syncfusion.Windows.Forms.Grid
             set { SetValue("DisplayMember", value); }
         }
 
-        public StringCollection ChoiceList
-        {
-            get { return GetValue("ChoiceList") as StringCollection; }
-            set { SetValue("ChoiceList", value); }
-        }
-
         /// <summary>Only values from the list may be picked (no free text).</summary>
         public bool ExclusiveChoiceList
         {
@@ -267,7 +251,7 @@ namespace Syncfusion.Windows.Forms.Grid
             set { SetValue("ShowButtons", value); }
         }
 
-        /// <summary>The (value, display text) pairs of a combo cell, from DataSource or ChoiceList.</summary>
+        /// <summary>The (value, display text) pairs of a combo cell, from DataSource.</summary>
         internal List<KeyValuePair<object, string>> GetChoices()
         {
             List<KeyValuePair<object, string>> items = new List<KeyValuePair<object, string>>();
@@ -293,13 +277,6 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 foreach (object o in list)
                     items.Add(new KeyValuePair<object, string>(o, ValueToText(o)));
-                return items;
-            }
-            StringCollection choices = ChoiceList;
-            if (choices != null)
-            {
-                foreach (string s in choices)
-                    items.Add(new KeyValuePair<object, string>(s, s));
             }
             return items;
         }

@@ -111,11 +111,12 @@ namespace Microsoft.Office.Interop.Word
             end = start + n;
         }
 
+        /// <summary>Puts a copy of the clipboard in place of [a, b); an empty clipboard changes nothing.</summary>
         internal static int PasteAt(Story s, int a, int b, List<Chr> clip)
         {
-            s.Delete(a, b);
             if (clip == null || clip.Count == 0)
-                return 0;
+                return b - a;
+            s.Delete(a, b);
             List<Chr> items = Story.CloneAll(clip);
             if (items[0].Cell != null && a > s.ParaStart(a) && s.Chars[a].Cell == null)
             {

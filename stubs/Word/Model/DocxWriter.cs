@@ -48,9 +48,9 @@ namespace Microsoft.Office.Interop.Word
                     firstFooterId = main.GetIdOfPart(fp);
                 }
                 foreach (W.SectionProperties sp in builder.Sections)
-                    Refs(sp, headerId, footerId, firstHeaderId, firstFooterId);
+                    Refs(sp, headerId, footerId, firstHeaderId, firstFooterId, true);
                 var body = new W.Body(blocks);
-                body.Append(Refs(new W.SectionProperties(), headerId, footerId, firstHeaderId, firstFooterId));
+                body.Append(Refs(new W.SectionProperties(), headerId, footerId, firstHeaderId, firstFooterId, false));
                 main.Document = new W.Document(body);
                 main.Document.Save();
             }
@@ -63,12 +63,14 @@ namespace Microsoft.Office.Interop.Word
             return new W.Document(body).OuterXml;
         }
 
-        private static W.SectionProperties Refs(W.SectionProperties sp, string header, string footer, string firstHeader, string firstFooter)
+        /// <summary>Fills a section's properties: the shared header and footer, next-page start for a section break, A4 page.</summary>
+        private static W.SectionProperties Refs(W.SectionProperties sp, string header, string footer, string firstHeader, string firstFooter, bool nextPage)
         {
             if (header != null) sp.Append(new W.HeaderReference { Type = W.HeaderFooterValues.Default, Id = header });
-            if (footer != null) sp.Append(new W.FooterReference { Type = W.HeaderFooterValues.Default, Id = footer });
             if (firstHeader != null) sp.Append(new W.HeaderReference { Type = W.HeaderFooterValues.First, Id = firstHeader });
+            if (footer != null) sp.Append(new W.FooterReference { Type = W.HeaderFooterValues.Default, Id = footer });
             if (firstFooter != null) sp.Append(new W.FooterReference { Type = W.HeaderFooterValues.First, Id = firstFooter });
+            if (nextPage) sp.Append(new W.SectionType { Val = W.SectionMarkValues.NextPage });
             sp.Append(new W.PageSize { Width = 11906U, Height = 16838U });
             sp.Append(new W.PageMargin { Top = 1440, Right = 1440U, Bottom = 1440, Left = 1440U, Header = 720U, Footer = 720U, Gutter = 0U });
             if (firstHeader != null) sp.Append(new W.TitlePage());
@@ -152,7 +154,7 @@ namespace Microsoft.Office.Interop.Word
                         var ppr = ParaProps(c.P);
                         if (c.C == Chr.Section)
                         {
-                            var sp = new W.SectionProperties(new W.SectionType { Val = W.SectionMarkValues.NextPage });
+                            var sp = new W.SectionProperties();
                             Sections.Add(sp);
                             ppr.Append(sp);
                         }

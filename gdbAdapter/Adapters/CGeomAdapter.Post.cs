@@ -1,0 +1,8 @@
+namespace gdbAdapter
+{
+    /// <summary>Surfaces called by 006 (GTS2Dpost).</summary>
+    public partial class CGeomAdapter
+    {
+        public bool GetSurf(uint key, T_SURF_CS data) => Tbl<T_SURF_CS>().Get(key, data);
+    }
+}

@@ -1,0 +1,9 @@
+namespace gdbAdapter
+{
+    /// <summary>Nodes and elements called by 005 (GTS2Ddgn).</summary>
+    public partial class CMeshAdapter
+    {
+        public bool ExistNode(uint key) => Doc != null && Tbl<T_NODE_CS>().Exist(key);
+        public bool ExistElem(uint key) => Doc != null && Tbl<T_ELEM_CS>().Exist(key);
+    }
+}

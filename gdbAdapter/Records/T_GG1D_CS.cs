@@ -1,0 +1,10 @@
+namespace gdbAdapter
+{
+    /// <summary>Result of a geogrid, per end node (aValue[position, component]), at a step (stored result).</summary>
+    public class T_GG1D_CS : PostEntityResult
+    {
+        public const int nDataCount = 2;
+
+        public ResultArray2D aValue = new ResultArray2D(2, 4);
+    }
+}

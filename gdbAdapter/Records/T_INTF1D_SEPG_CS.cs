@@ -1,0 +1,10 @@
+namespace gdbAdapter
+{
+    /// <summary>Seepage result of a 1D interface, per node (aValue[position, component]), at a step (stored result).</summary>
+    public class T_INTF1D_SEPG_CS : PostEntityResult
+    {
+        public const int nDataCount = 2;
+
+        public ResultArray2D aValue = new ResultArray2D(2, 3);
+    }
+}

@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using gdbAdapter;
+using GTS2D_adp;
+using TortaBex;
+using Xunit;
+
+namespace SWX.Tests
+{
+    /// <summary>Jobs of 001 (dynamic analysis input) driven through their dialogs on a new document.</summary>
+    [Collection("WinForms")]
+    public class DynaTests : IDisposable
+    {
+        public DynaTests()
+        {
+            ProgramFolder.Ensure();
+        }
+
+        public void Dispose() => DBAdapter.GetDocPoint().OnCloseDocument();
+
+        private static DBAdapter NewDoc(uint project = 32, uint module = 0)
+        {
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.OnNewDocument(project, module));
+            return db;
+        }
+
+        private static T Ctl<T>(Control owner, string name) where T : Control => (T)owner.Controls.Find(name, true).Single();
+
+        private static object Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        private static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        private static string[] Names(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+        /// <summary>The spectral value at the sampled period nearest <paramref name="x"/> (which must be sampled).</summary>
+        private static double At(List<double> t, List<double> sa, double x)
+        {
+            int i = t.Select((v, k) => new { d = Math.Abs(v - x), k }).OrderBy(p => p.d).First().k;
+            Assert.True(Math.Abs(t[i] - x) < 1e-9);
+            return sa[i];
+        }
+
+        private static void Select(ListView list, string text)
+        {
+            foreach (ListViewItem item in list.Items) item.Selected = item.Text == text;
+        }
+
+        [Fact]
+        public void TimeHistoryFunction_AddModifyDelete_DatabaseAndListFollow()
+        {
+            DBAdapter db = NewDoc();
+            var form = new THFunctionForm();
+            form.Show();
+            try
+            {
+                var list = Ctl<ListView>(form, "lstFunction");
+                Ctl<TextBox>(form, "txtName").Text = "EQ-1";
+                Ctl<Button>(form, "btnAdd").PerformClick();
+                uint key = db.dynaAdapter.GetThfcKey("EQ-1");
+                Assert.NotEqual(0u, key);
+                Assert.Equal(new[] { "EQ-1" }, Names(list));
+
+                Select(list, "EQ-1");
+                Ctl<TextBox>(form, "txtName").Text = "EQ-2";
+                Ctl<Button>(form, "btnModify").PerformClick();
+                var data = new T_THFC_CS();
+                Assert.True(db.dynaAdapter.GetThfc(key, data));
+                Assert.Equal("EQ-2", data.strName);
+                Assert.Equal(new[] { "EQ-2" }, Names(list));
+
+                Select(list, "EQ-2");
+                Ctl<Button>(form, "btnDelete").PerformClick();
+                uint[] keys;
+                Assert.Equal(0, db.dynaAdapter.GetThfcKeyList(out keys));
+                Assert.Empty(Names(list));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void ResponseSpectrumLoadCase_EmptyName_IsRefused()
+        {
+            DBAdapter db = NewDoc();
+            var form = new RSLoadSetForm();
+            form.Show();
+            try
+            {
+                Ctl<TextBox>(form, "txtName").Text = "";
+                Call(form, "OnClickAddBtn", null, EventArgs.Empty);
+                uint[] keys;
+                Assert.Equal(0, db.dynaAdapter.GetSplcKeyList(out keys));
+
+                Ctl<TextBox>(form, "txtName").Text = "RS-X";
+                Call(form, "OnClickAddBtn", null, EventArgs.Empty);
+                Assert.NotEqual(0u, db.dynaAdapter.GetSplcKey("RS-X"));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void ResponseSpectrumFunction_ImportFromFile_FillsNameAndPoints_ThenAdds()
+        {
+            DBAdapter db = NewDoc();
+            string path = Path.Combine(Path.GetTempPath(), "dyna_rs_" + Guid.NewGuid().ToString("N") + ".spd");
+            File.WriteAllText(path, "; period, Sa\nNAME=Site-RS\n0.0, 0.4\n0.5, 1.0\n2.0 0.25\n");
+            Func<string, string> pick = CDynaAdapter.PickFile;
+            CDynaAdapter.PickFile = _ => path;
+            var form = new RSFunctionForm();
+            form.Show();
+            try
+            {
+                Call(form, "OnBtnImport", null, EventArgs.Empty);
+                Assert.Equal("Site-RS", Ctl<TextBox>(form, "txtName").Text);
+                Call(form, "OnBtnAdd", null, EventArgs.Empty);
+                var data = new T_SPFC_CS();
+                Assert.True(db.dynaAdapter.GetSpfc(db.dynaAdapter.GetSpfcKey("Site-RS"), data));
+                Assert.Equal(new[] { 0.0, 0.5, 2.0 }, data.aPeriod);
+                Assert.Equal(new[] { 0.4, 1.0, 0.25 }, data.aValue);
+            }
+            finally
+            {
+                form.Close();
+                CDynaAdapter.PickFile = pick;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void DampingRatioCalculator_FollowsRayleighRatio()
+        {
+            NewDoc();
+            var form = new DampingRatioForm { _dRm = 0.5, _dRk = 0.01, _dFrequency = 2.0, _nFreqPeriod = 0 };
+            form.Show();
+            try
+            {
+                double w = 2 * Math.PI * 2.0;
+                Assert.Equal((0.5 / w + 0.01 * w) / 2.0, Field<UnitText>(form, "edtRatio").GetValue(), 6);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void DampingMassPage_RayleighCoefficientsFromTwoModes()
+        {
+            NewDoc();
+            var data = new T_DAMP_MASS_CS { nCoefDefine = 1, nFreqPeriod = 0, dFreqOne = 1.0, dFreqTwo = 10.0, dDampingOne = 0.05, dDampingTwo = 0.05 };
+            var page = new DampingMassPage(data);
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                page.Data2Dlg(data);
+                double w1 = 2 * Math.PI, w2 = 20 * Math.PI;
+                double rm = Field<UnitText>(page, "edtDampMass").GetValue();
+                double rk = Field<UnitText>(page, "edtDampStiff").GetValue();
+                // both modes get their 5 % back
+                Assert.Equal(0.05, rm / (2 * w1) + rk * w1 / 2, 4);
+                Assert.Equal(0.05, rm / (2 * w2) + rk * w2 / 2, 4);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_Eurocode2004_ElasticPlateauAndDescendingBranch()
+        {
+            var page = new EC8_2004();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<ComboBox>(page, "cmbSType").SelectedIndex = 0;
+                Field<ComboBox>(page, "cmbI").Text = "1.0";
+                Field<UnitText>(page, "edtAg").SetValue(0.2);
+                Field<UnitText>(page, "edtSF").SetValue(1.2);
+                Field<UnitText>(page, "edtTb").SetValue(0.15);
+                Field<UnitText>(page, "edtTc").SetValue(0.5);
+                Field<UnitText>(page, "edtTd").SetValue(2.0);
+                Field<UnitText>(page, "edtDamp").SetValue(5.0);
+                Field<UnitText>(page, "edtMaxPeriod").SetValue(4.0);
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau ag S eta 2.5 (eta = 1 at 5 %), then ag S eta 2.5 Tc / T
+                Assert.Equal(0.2 * 1.2 * 2.5, At(t, sa, 0.4), 6);
+                Assert.Equal(0.2 * 1.2 * 2.5 * 0.5 / 1.0, At(t, sa, 1.0), 6);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_Eurocode1996_DesignPlateauIsReducedByBehaviourFactor()
+        {
+            var page = new EC8_1996D();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<ComboBox>(page, "cmbSoil").SelectedIndex = 1; // B: S 1.0, TB 0.15, TC 0.6, TD 3.0
+                Field<TextBox>(page, "txtAg").Text = "0.2";
+                Field<TextBox>(page, "txtQ").Text = "2.5";
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                Assert.Equal(0.2 * 2.5 / 2.5, At(t, sa, 0.4), 6);
+                Assert.Equal(0.2 * Math.Pow(0.6 / 1.2, 2.0 / 3.0), At(t, sa, 1.2), 6);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void Earthquake_ReadRecord_ScaledThenNormalizedToPeak()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dyna_eq_" + Guid.NewGuid().ToString("N") + ".thd");
+            File.WriteAllText(path, "DT=0.01\n0.1\n-0.4\n0.2\n");
+            try
+            {
+                var t = new List<double>();
+                var a = new List<double>();
+                Assert.Equal(3, CDynaAdapter.ReadTHEQData(path, 2.0, 0.0, t, a));
+                Assert.Equal(new[] { 0.2, -0.8, 0.4 }, a.Select(v => Math.Round(v, 9)));
+                Assert.Equal(0.02, t[2], 9);
+                CDynaAdapter.ReadTHEQData(path, 2.0, 1.0, t, a);
+                Assert.Equal(-1.0, a[1], 9);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void GroundAcceleration_AddForLoadCase_KeyedByTheCase()
+        {
+            DBAdapter db = NewDoc();
+            Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "TH-1" }));
+            Assert.True(db.dynaAdapter.AddThfc(new T_THFC_CS { strName = "EQ", nThlcDataType = 1 }));
+            uint thlc = db.dynaAdapter.GetThlcKey("TH-1"), thfc = db.dynaAdapter.GetThfcKey("EQ");
+            var form = new GoundAccelerationForm();
+            form.Show();
+            try
+            {
+                Field<ThlcComboBox>(form, "cmbThlc").SetCurrentSelByKey(thlc);
+                Field<CheckBox>(form, "chkXDir").Checked = true;
+                Field<ThfcComboBox>(form, "cmbThfcX").SetCurrentSelByKey(thfc);
+                Call(form, "OnClickBtnAdd", null, EventArgs.Empty);
+                var data = new T_THGA_CS();
+                Assert.True(db.dynaAdapter.GetThga(thlc, data));
+                Assert.True(data.bXDir);
+                Assert.Equal(thfc, data.XThfcK);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void NodeOutputSet_AddPickedNodes_GetsItsOwnGraphStyle()
+        {
+            DBAdapter db = NewDoc(64, 1);
+            var form = new NodeOutSetForm();
+            form.Show();
+            try
+            {
+                Field<TextBox>(form, "txtName").Text = "N-1";
+                Field<SelectButton>(form, "btnSelectNode").SetSelectedKeyList(new List<uint> { 3, 5 });
+                Call(form, "OnClickedBtnAdd", null, EventArgs.Empty);
+                var data = new T_NOUT_CS();
+                Assert.True(db.stagAdapter.GetNout(db.stagAdapter.GetNoutKey("N-1"), data));
+                Assert.Equal(new uint[] { 3, 5 }, data.aNodeK);
+                Assert.True(db.dynaAdapter.GetThgo(data.ThgoK, new T_THGO_CS()));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void BoundarySprings_OnPickedNodes_AddElementsToTheNamedMeshSet()
+        {
+            DBAdapter db = NewDoc();
+            var nodes = GdbDocument.Current.Table<T_NODE_CS>();
+            uint n1 = nodes.Add(new T_NODE_CS { x = 0, z = 0 }), n2 = nodes.Add(new T_NODE_CS { x = 0, z = -1 });
+            var form = new AutoBoundaryElemForm();
+            form.Show();
+            try
+            {
+                Field<SelectButton>(form, "selectButton1").SetSelectedKeyList(new List<uint> { n1, n2 });
+                Field<MeshSetComboBox>(form, "cmbMeshSet").Text = "Boundary";
+                Call(form, "OnClickBtnOK", null, EventArgs.Empty);
+                var mesh = new T_MESH_CS();
+                Assert.True(db.meshAdapter.GetMesh(db.meshAdapter.GetMeshKey("Boundary"), mesh));
+                Assert.Equal(2, mesh.aElemK.Count);
+                var elem = new T_ELEM_CS();
+                Assert.True(db.meshAdapter.GetElem(mesh.aElemK[1], elem));
+                Assert.Equal(new List<uint> { n2 }, elem.aNodeK);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void OnCommand_GateFollowsProjectAndModule()
+        {
+            NewDoc(64, 2);
+            Assert.False(TortaBex.EventHandler.ExistCommandOnCurModule("THFUNCTION"));
+            Assert.Equal(DialogResult.None, TortaBex.EventHandler.OnCommand(null, "THFUNCTION", null, null));
+            NewDoc(64, 1);
+            Assert.True(TortaBex.EventHandler.ExistCommandOnCurModule("SEISMICFUNCTION"));
+            NewDoc(32, 0);
+            Assert.True(TortaBex.EventHandler.ExistCommandOnCurModule("ANY"));
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using gdbAdapter;
+using GTS2D;
+using GTS2D_adp;
+using Xunit;
+
+namespace SWX.Tests
+{
+    /// <summary>The start: the main window, its File jobs and its command line.</summary>
+    [Collection("WinForms")]
+    public class StartTests : System.IDisposable
+    {
+        private readonly FormMain _form;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "swx-start-" + System.Guid.NewGuid().ToString("N"));
+
+        public StartTests()
+        {
+            ProgramFolder.Ensure();
+            _form = Program.Start(null);
+            Directory.CreateDirectory(_dir);
+            _form.Show();
+        }
+
+        public void Dispose()
+        {
+            _form.Close();
+            Directory.Delete(_dir, true);
+        }
+
+        private string Messages()
+        {
+            return _form.CommandLine.Controls.OfType<TextBox>().First(t => t.Multiline).Text;
+        }
+
+        [Fact]
+        public void TypedCommandIsRefusedOnAScreenThatDoesNotListIt()
+        {
+            Assert.Equal("Tunnel PRE", _form.ScreenName());
+            TextBox input = _form.CommandLine.InputBox;
+            input.Text = "rsfunction";
+            input.Focus();
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(input, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Contains("RSFUNCTION cannot run here.", Messages());
+
+            _form.ExecuteCommand("LINE");
+            Assert.Contains("LINE is not part of this program.", Messages());
+        }
+
+        [Fact]
+        public void NewSaveOpenKeepsTheDocument()
+        {
+            Assert.True(_form.NewDocument((uint)D_PGM_MODULE_TYPE._PGM_TYPE_DYNAMIC, 0));
+            string path = Path.Combine(_dir, "model.snb");
+            GdbDocument.Current.SetSetting("Title", "dam");
+            Assert.True(_form.SaveDocumentAs(path));
+            _form.ExecuteCommand("CLOSEPROJECT");
+            Assert.False(DBAdapter.GetDocPoint().isConnectDB());
+
+            Assert.True(_form.OpenDocument(path));
+            Assert.Equal("Dynamic PRE", _form.ScreenName());
+            Assert.Equal("dam", GdbDocument.Current.GetSetting("Title"));
+            Assert.Contains(path, _form.Text);
+        }
+
+        [Fact]
+        public void ReportOfTheOpenDocumentIsSaved()
+        {
+            string path = Path.Combine(_dir, "report.docx");
+            Assert.Equal(0, _form.WriteReport(path));
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(path, false))
+            {
+                Assert.Contains("Tunnel PRE", doc.MainDocumentPart.Document.Body.InnerText);
+            }
+        }
+    
+
+        [Fact]
+        public void OutputSetCommandOpensTheLiqcaFormOnALiqcaDocument()
+        {
+            Assert.True(_form.NewDocument((uint)D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC, (uint)D_PRODUCT_MOVING._LIQCA));
+            _form.ExecuteCommand("NODEOUTSET");
+            Form opened = MLib.MFormBase.FindFormByName("NODEOUTSET");
+            Assert.IsType<TortaBex.NodeOutSetLiqcaForm>(opened);
+            opened.Close();
+        }
+    }
+}

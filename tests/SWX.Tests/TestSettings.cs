@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+// The parts share process-wide singletons (DBAdapter, TM, the open document) and WinForms state.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SWX.Tests
+{
+    /// <summary>
+    /// The program reads its string resources from Resources/ in the program folder
+    /// (Application.StartupPath); under the test host that is the host's folder, so the files the
+    /// build ships next to the exe are put there once.
+    /// </summary>
+    public static class ProgramFolder
+    {
+        public static void Ensure()
+        {
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            string to = Path.Combine(Application.StartupPath, "Resources");
+            if (from == to)
+            {
+                return;
+            }
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                string target = Path.Combine(to, Path.GetFileName(file));
+                if (!File.Exists(target) || new FileInfo(target).Length != new FileInfo(file).Length)
+                {
+                    File.Copy(file, target, true);
+                }
+            }
+        }
+    }
+}
