@@ -22,6 +22,7 @@ namespace GTS2D
         private readonly ViewBase _view = new ViewBase();
         private readonly Panel _workArea = new Panel();
         private readonly DockManager _dockManager;
+        private readonly CommandBarManager _commandBarManager = new CommandBarManager();
         private readonly ComboBox _pickType = new ComboBox();
         private readonly TextBox _pickIds = new TextBox();
 
@@ -60,6 +61,7 @@ namespace GTS2D
             _workArea.Controls.Add(pickBar);
             _dockManager = new DockManager(_workArea);
             GTS2D_cmd.DockingPaneManager.GetInstance().SetDockManager(_dockManager);
+            GTS2D_cmd.DockingPaneManager.GetInstance().CommandBarManager = _commandBarManager;
 
             _commandLine.Dock = DockStyle.Bottom;
             _commandLine.Height = 110;
@@ -107,6 +109,11 @@ namespace GTS2D
         public DockManager DockManager
         {
             get { return _dockManager; }
+        }
+
+        public CommandBarManager CommandBarManager
+        {
+            get { return _commandBarManager; }
         }
 
         /// <summary>The job of each command this program runs.</summary>

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using gdbAdapter;
 
-using MAF.Controls.PropertyGrid;
-using MAF.UI.Forms.Grid.GridControl;
 
 using GTS2D_adp;
 using Syncfusion.Windows.Forms.Grid;

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Data;
 //Syncfusion
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 //GTS
 using GTS2D_adp;
 using gdbAdapter;

@@ -1,5 +1,4 @@
 using System;
-using GNF.Data;
 using GTS2D_adp;
 using gdbAdapter;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using System.Drawing.Design;
 

@@ -1,16 +1,12 @@
 using System;
 using System.Data;
 
-using gCore;
-using gTools;
-using gTools.Exceptions;
 using gdbAdapter;
 
 using GTS2D_adp;
 using GTS2D_db;
 using GarbeRex;
 
-using Syncfusion.GridHelperClasses;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace GarbeRex

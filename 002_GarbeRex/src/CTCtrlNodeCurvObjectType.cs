@@ -14,8 +14,8 @@ namespace GarbeRex
         /// <summary>
         /// These codes go into the database, so changing them changes how existing data is read.
         /// </summary>
-        public static readonly int V_NODE = 0;
-        public static readonly int V_CURV = 1;
+        public const int V_NODE = 0;
+        public const int V_CURV = 1;
 
         /// <summary>
         /// The display text is localized when the type loads.

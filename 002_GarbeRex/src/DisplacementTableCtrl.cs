@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using GTS2D_cmd;
 
-using MAF.UI.Forms.Grid.Controls;
 
 using gdbAdapter;
 

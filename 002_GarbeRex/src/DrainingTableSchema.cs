@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using gdbAdapter;
 using GTS2D_adp;
 using GarbeRex.Properties;
-using MAF.UI.Forms.Grid.Controls;
 using System;
 
 namespace GarbeRex

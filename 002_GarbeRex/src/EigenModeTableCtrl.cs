@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using BCGSoft.Controls.TabStrip;
-using Syncfusion.Grid.FunctionalInterface;
 
 using gdbAdapter;
 using MAF.UI.Forms.Grid;

@@ -7,9 +7,9 @@ namespace GarbeRex
     /// <summary>
     /// Fills the elastic link seepage table with one row per link per selected step.
     /// </summary>
-    public class ElastifcLinkSeepageTableCtrl : PostElemTableCtrl
+    public class ElasticLinkSeepageTableCtrl : PostElemTableCtrl
     {
-        public ElastifcLinkSeepageTableCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
+        public ElasticLinkSeepageTableCtrl(PostTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPostComponent table)
             : base(schema, table)
         {
         }
@@ -18,7 +18,7 @@ namespace GarbeRex
         {
             uint POKey = _activeDialog.SelectedPOKey;
             uint[] plKeys = _activeDialog.SelectedPLKeys;
-            int[] PartNumber = _activeDialog.SelectedPartNumbers;
+            uint[] PartNumber = _activeDialog.SelectedPartNumbers;
             List<uint> idKeys = _activeDialog.SelectedIDKeys;
 
             DBAdapter adapter = DBAdapter.GetDocPoint();

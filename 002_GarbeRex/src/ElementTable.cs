@@ -688,16 +688,16 @@ namespace GarbeRex
     /// </summary>
     public class CTCtrlElem1DType : CellTypeCtrl
     {
-        public static readonly uint V_BEAM = 1;
-        public static readonly uint V_GGRD = 2;
-        public static readonly uint V_INTF = 3;
-        public static readonly uint V_PILE = 4;
-        public static readonly uint V_TRUS = 8;
-        public static readonly uint V_EMTRS = 9;
-        public static readonly uint V_RBLT = 10;
-        public static readonly uint V_NAIL = 11;
-        public static readonly uint V_ANCH = 12;
-        public static readonly uint V_BEAM_EQLN = 17;
+        public const uint V_BEAM = 1;
+        public const uint V_GGRD = 2;
+        public const uint V_INTF = 3;
+        public const uint V_PILE = 4;
+        public const uint V_TRUS = 8;
+        public const uint V_EMTRS = 9;
+        public const uint V_RBLT = 10;
+        public const uint V_NAIL = 11;
+        public const uint V_ANCH = 12;
+        public const uint V_BEAM_EQLN = 17;
 
         public static readonly string D_BEAM = "Beam";
         public static readonly string D_GGRD = "GeoGrid";

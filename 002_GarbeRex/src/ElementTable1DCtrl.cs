@@ -21,20 +21,18 @@ namespace GarbeRex
 			T_ELEM_CS xElemData = new T_ELEM_CS();
 			// The attribute column holds the Spro key.
 			xElemData.SproK = (uint)dr[Element1DTableSchema.STR_ATTRIBUTE];
-			// An unlisted type leaves nType at its default.
+			// An unlisted type (interface, pile) is an undefined 1D element.
+			xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
 			switch((uint)dr[Element1DTableSchema.STR_TYPE])
 			{
-				case CTCtrlElem1DType.VT_BEAM1D: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_BEAM; break;
-				// Link, spring and damper all map to the same undefined 1D type, so the type cell
-				// alone doesn't survive a round trip; it is reloaded from the Spro.
-				case CTCtrlElem1DType.VT_BEAM1D_LINK: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF; break;
-				case CTCtrlElem1DType.VT_SPRING: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF; break;
-				case CTCtrlElem1DType.VT_DAMPER: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF; break;
-				case CTCtrlElem1DType.VT_TRUSS: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_TRUSS; break;
-				case CTCtrlElem1DType.VT_TENSION_ONLY: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_EM_TRUSS; break;
-				case CTCtrlElem1DType.VT_ROCK_BOLT: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_ROCKBOLT; break;
-				case CTCtrlElem1DType.VT_NAIL: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_NAIL; break;
-				case CTCtrlElem1DType.VT_ANCHOR: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_ANCHOR; break;
+				case CTCtrlElem1DType.V_BEAM: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_BEAM; break;
+				case CTCtrlElem1DType.V_BEAM_EQLN: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_BEAM; break;
+				case CTCtrlElem1DType.V_GGRD: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_GGRD; break;
+				case CTCtrlElem1DType.V_TRUS: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_TRUSS; break;
+				case CTCtrlElem1DType.V_EMTRS: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_EM_TRUSS; break;
+				case CTCtrlElem1DType.V_RBLT: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_ROCKBOLT; break;
+				case CTCtrlElem1DType.V_NAIL: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_NAIL; break;
+				case CTCtrlElem1DType.V_ANCH: xElemData.nType = T_ELEM_CS._D_ELEM_TYPE_1D_ANCHOR; break;
 			}
 			// Only two nodes are stored; a 1D element always has exactly two ends.
 			xElemData.aNodeK.Add((uint)dr[Element1DTableSchema.STR_NODE1]);

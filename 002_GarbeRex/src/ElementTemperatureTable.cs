@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using MAF.Command;
-using MAF.FrameWork;
-using MAF.Attribute;
 
 using GTS2D_adp;
 using gdbAdapter;
-using GNF.IO;
 using MAF.UI.Forms.Grid;
 
 namespace GarbeRex

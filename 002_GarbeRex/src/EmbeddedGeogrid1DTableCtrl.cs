@@ -23,8 +23,8 @@ namespace GarbeRex
             uint[] selectedPartNumbers = _activeDialog.SelectedPartNumbers;
             var selectedIDKeys = _activeDialog.SelectedIDKeys;
 
-            bool[] selectedPartArray = new bool[2] { selectedPartNumbers.Contains(0),
-                                                     selectedPartNumbers.Contains(5) }; // 0 -> I, 5 - > J, ref. COMMONS.ResultGetParam.SelectedPartNumbers
+            bool[] selectedPartArray = new bool[2] { selectedPartNumbers.Contains(0u),
+                                                     selectedPartNumbers.Contains(5u) }; // 0 -> I, 5 - > J, ref. COMMONS.ResultGetParam.SelectedPartNumbers
 
             DBAdapter dbAdapter = DBAdapter.GetDocPoint();
            

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using BCGSoft.Controls.TabStrip;
-using Syncfusion.Grid.FunctionalInterface;
 
 using gdbAdapter;
 using MAF.UI.Forms.Grid;

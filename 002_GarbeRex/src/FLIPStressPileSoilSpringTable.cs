@@ -108,7 +108,7 @@ namespace GarbeRex
         protected override void GetTableData()
         {
             //추출한 결과 첨가.
-            Int32 poKey = this.ActiveDialog.SelectedPOKey;				// Selected PostOption Key
+            UInt32 poKey = this.ActiveDialog.SelectedPOKey;				// Selected PostOption Key
             uint[] plKeys = this.ActiveDialog.SelectedPLKeys;			// Selected PostLoadCase Keys
             uint[] partKeys = this.ActiveDialog.SelectedPartNumbers;     // Selected PostPartCount Keys
             List<uint> elKeyList = this.ActiveDialog.SelectedIDKeys;	// Selected PostIndex Keys

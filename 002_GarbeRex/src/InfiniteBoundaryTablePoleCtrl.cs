@@ -10,10 +10,6 @@ using MAF.UI.Forms.Grid;
 
 using gdbAdapter;
 
-using GCTool.DataCommon;
-using GCTool.MainDataCommon;
-using GCTool.MainUi;
-using GCTool.MainSys;
 
 namespace GarbeRex
 {

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using MAF.Controls.Common;
-using MAF.Result.Tables.Grid.Data;
-using MAF.Result.Tables.Grid;
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.Grid.GridControl;
 
 using gdbAdapter;
 using GTS2D_adp;

@@ -2,7 +2,6 @@ using System.Data;
 using MAF.UI.Forms.Grid;
 using gdbAdapter;
 using GTS2D_adp;
-using MAF.UI.Forms.Grid.ComPostControl;
 
 namespace GarbeRex
 {

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using gdbAdapter;
 
-using MAF.Controls.Common;
-using MAF.Result.Tables.Grid;
 using Syncfusion.Windows.Forms.Grid;
-using MAF.Result.Tables.Grid.Data;
 
 using GTS2D_adp;
 
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.Grid.GridControl;
 
 namespace GarbeRex
 {

@@ -4,7 +4,6 @@ using System.Linq;
 
 using GTS2D_cmd;
 
-using MAF.UI.Forms.Grid.Controls;
 
 using gdbAdapter;
 

@@ -6,7 +6,6 @@ using gdbAdapter;
 using Syncfusion.Windows.Forms.Grid;
 
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.Grid.GridControl;
 
 using GTS2D_adp;
 

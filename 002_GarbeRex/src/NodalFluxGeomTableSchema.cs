@@ -31,9 +31,8 @@ namespace GarbeRex
 
             PreColumnSchema[] cols = new PreColumnSchema[6];
             cols[0] = new PreColumnSchema(STR_KEY,
-                            type: typeof(uint), adaptable: false,
-                            bPrimeryKey: true, isReadOnly: false,
-                            defaultVal: null);
+                            typeof(uint), false, true, false,
+                            null);
             cols[1] = new PreColumnSchema(STR_BOUNDARY_SET,
                             typeof(uint), false, false, false,
                             0, CTCtrlBndrSet.CreateInstance);

@@ -1,7 +1,6 @@
 using System;
 
 using BCGSoft.Controls.TabStrip;
-using Syncfusion.Grid.FunctionalInterface;
 
 using gdbAdapter;
 

@@ -1,4 +1,5 @@
 using gdbAdapter;
+using GTS2D_adp;
 using System;
 using static GTS2D_adp.TM;
 

@@ -89,7 +89,7 @@ namespace GarbeRex
         /// aTabbedCtrl must be ordered like the schema's inner tables, otherwise node records would
         /// land in the curve tab.
         /// </summary>
-        private NonConsolidationTableDBHelper(PreTableCtrl tableCtrl, ITabbedTableCtrl[] aTabbedCtrl)
+        public NonConsolidationTableDBHelper(PreTableCtrl tableCtrl, ITabbedTableCtrl[] aTabbedCtrl)
             : base(tableCtrl, aTabbedCtrl)
         {
             this._FETable = aTabbedCtrl[NonConsolidationTableSchema.ID_FE];

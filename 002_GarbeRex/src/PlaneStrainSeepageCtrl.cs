@@ -4,7 +4,6 @@ using gdbAdapter;
 using GTS2D_adp;
 using MAF.UI.Forms.Grid;
 using NorbeviaComp;
-using NorbeviaGL;
 using System.Linq;
 
 namespace GarbeRex

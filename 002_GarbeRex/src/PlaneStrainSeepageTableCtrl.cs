@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using BCGSoft.Controls.TabStrip;
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.ColumnModel;
 
 using gdbAdapter;
 using GTS2D_adp;

@@ -36,8 +36,8 @@ namespace GarbeRex
             var selectedIDKeys = this.ActiveDialog.SelectedIDKeys;
 
             // Node flag 0 selects the element centre row and flag 1 selects the corner node rows.
-            bool selectedCenter = selectedNodeFlags.Contains(0);
-            bool selectedOuter = selectedNodeFlags.Contains(1);
+            bool selectedCenter = selectedNodeFlags.Contains(0u);
+            bool selectedOuter = selectedNodeFlags.Contains(1u);
 
             DBAdapter dbAdapter = DBAdapter.GetDocPoint();
 

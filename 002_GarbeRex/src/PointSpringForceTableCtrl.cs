@@ -99,7 +99,7 @@ namespace GarbeRex
         protected override void GetTableData()
         {
             //추출한 결과 첨가.
-            Int32 poKey = this._activeDialog.SelectedPOKey;				// Selected PostOption Key
+            UInt32 poKey = this._activeDialog.SelectedPOKey;				// Selected PostOption Key
             uint[] plKeys = this._activeDialog.SelectedPLKeys;			// Selected PostLoadCase Keys
             List<uint> niKeyList = this._activeDialog.SelectedIDKeys;	// Selected PostIndex Keys
 

@@ -4,7 +4,6 @@ using MAF.UI.Forms.Grid;
 using Syncfusion.Windows.Forms.Chart;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
-using MAF.UI.Forms.Grid.Controls;
 
 namespace GarbeRex
 {

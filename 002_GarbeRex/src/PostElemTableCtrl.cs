@@ -1,7 +1,6 @@
 using System;
 using gdbAdapter;
 using GTS2D_adp;
-using MAF.DocumentFramework;
 using MAF.UI.Forms.Grid;
 using MLib;
 namespace GarbeRex

@@ -1,6 +1,5 @@
 using gdbAdapter;
 using GTS2D_adp;
-using MAF.DocumentFramework;
 using MAF.UI.Forms.Grid;
 using MLib;
 namespace GarbeRex

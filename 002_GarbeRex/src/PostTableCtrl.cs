@@ -574,7 +574,7 @@ namespace GarbeRex
       if( _orgSchema.AnalType == UPFAnalType.ALL ) {
         poSif_CS = new T_POSIF_CS();
         adapter.postAdapter.GetPOsif( nPOkey, poSif_CS );
-        int nAnalType = poSif_CS.nAnalType;
+        int nAnalType = (int)poSif_CS.nAnalType;
       } else {
         int nAnalType = (int)_orgSchema.AnalType;
       }

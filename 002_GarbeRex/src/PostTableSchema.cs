@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MAF.Util;
 using gdbAdapter;
 
 namespace GarbeRex

@@ -1,5 +1,4 @@
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.Grid.Controls;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace GarbeRex

@@ -192,6 +192,10 @@ namespace GarbeRex
             public static readonly string InitStressTable = GarbeRex.InitStressTableSchema.GetInstance().CommandName;
             public static readonly string InfiniteBoundaryTable = GarbeRex.InfiniteBoundaryTableSchema.GetInstance().CommandName;
             public static readonly string SLFKLoadTable = GarbeRex.SLFKLoadTableSchema.GetInstance().CommandName;
+            public static readonly string DynamicNodalLoadTable = GarbeRex.DynamicNodalLoadTableSchema.GetInstance().CommandName;
+            public static readonly string FNodalFluxTable = GarbeRex.FNodalFluxTableSchema.GetInstance().CommandName;
+            public static readonly string FSurfaceFluxTable = GarbeRex.FSurfaceFluxTableSchema.GetInstance().CommandName;
+            public static readonly string ReplaceTable = GarbeRex.ReplaceTableSchema.GetInstance().CommandName;
         }
 
         #endregion

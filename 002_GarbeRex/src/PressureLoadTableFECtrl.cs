@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using BCGSoft.Controls;
 
-using MAF.UI.Forms.Grid.GridControl;
 using Syncfusion.Windows.Forms.Grid;
 using MAF.UI.Forms.Grid;
 

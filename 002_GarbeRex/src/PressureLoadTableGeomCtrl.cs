@@ -2,13 +2,11 @@ using System;
 using System.Data;
 
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.Grid.GridControl;
 using BCGSoft.Controls;
 
 using GTS2D_adp;
 using gdbAdapter;
 using Syncfusion.Windows.Forms.Grid;
-using MAF.UI.Forms.Layout;
 
 namespace GarbeRex
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BCGSoft.Controls.TabStrip;
 using MAF.UI.Forms;
-using MAF.UI.Forms.Base;
 using MAF.UI.Forms.Grid;
 
 using GTS2D_adp;
@@ -50,8 +49,8 @@ namespace GarbeRex
             
 
             // The center and corner rows are each shown only when their node flag is selected.
-            bool hasCenterFlag = uNodeFlag.Contains((uint)_D_SHOW_POST_NODE_FLAG.POST_RES_MID_NODE);
-            bool hasCornerFlag = uNodeFlag.Contains((uint)_D_SHOW_POST_NODE_FLAG.POST_RES_CORNER_NODE);
+            bool hasCenterFlag = uNodeFlag.Contains(PostNodeColumnSchema.ID_NODE_FLAG_CENTER);
+            bool hasCornerFlag = uNodeFlag.Contains(PostNodeColumnSchema.ID_NODE_FLAG_NODES);
             
             DBAdapter db = DBAdapter.GetDocPoint();
             List<uint> elemKeys = new List<uint>();
@@ -150,8 +149,8 @@ namespace GarbeRex
             uint[] uNodeFlag = ActiveDialog.SelectedNodeFlags;
             List<uint> idKeys = ActiveDialog.SelectedIDKeys;
             
-            bool hasCenterFlag = uNodeFlag.Contains((uint)_D_SHOW_POST_NODE_FLAG.POST_RES_MID_NODE);
-            bool hasCornerFlag = uNodeFlag.Contains((uint)_D_SHOW_POST_NODE_FLAG.POST_RES_CORNER_NODE);
+            bool hasCenterFlag = uNodeFlag.Contains(PostNodeColumnSchema.ID_NODE_FLAG_CENTER);
+            bool hasCornerFlag = uNodeFlag.Contains(PostNodeColumnSchema.ID_NODE_FLAG_NODES);
             DBAdapter db = DBAdapter.GetDocPoint();
             List<uint> elemKeys = new List<uint>();
             List<T_PLSTRN_PROP_HO_CS> aPlstrnProperty = new List<T_PLSTRN_PROP_HO_CS>();

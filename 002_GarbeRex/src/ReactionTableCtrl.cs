@@ -199,7 +199,7 @@ namespace GarbeRex
                 T_ACAS_CS info = new T_ACAS_CS();
 
                 if (adapter.stagAdapter.GetAcas(poKey, info))
-                    isSD = info.nAnalysisType == (int)T_ACAS_ANALYSIS_TYPE.TYPE_SD_LFINEAR ? true : false;
+                    isSD = info.nAnalysisType == (int)D_ANAL_TYPE.RESPONSE_SPECTRUM ? true : false;
             }
 
             return isSD ? 1 : _schema.SeparatedCount;

@@ -166,7 +166,10 @@ namespace GarbeRex
                 return;
             }
 
-            _compID = (UPFOutputComp)data.nCompID;
+            // A result made by the result calculation has its own component id; its kind is that of a
+            // scalar on its entities.
+            _compID = Enum.IsDefined(typeof(UPFOutputComp), (int)data.nCompID) ? (UPFOutputComp)data.nCompID
+                : (data.nEntityType == 1 ? UPFOutputComp.NODE_SCLR : UPFOutputComp.ELEM_SCLR);
             // ValNum is the count of added info, not the number of value columns.
             _valNum = data.arAddedInfo.Count;
             _strDisplayName = data.strName;

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using GTS2D_adp;
 using gdbAdapter;
-using GNF.IO;
 using System.Runtime;
-using MAF.FrameWork;
 using MAF.UI.Forms.Grid;
 namespace GarbeRex
 {

@@ -1,6 +1,7 @@
 using Syncfusion.Windows.Forms.Grid;
 
 using GTS2D_adp;
+using gdbAdapter;
 
 namespace GarbeRex
 {

@@ -120,7 +120,7 @@ namespace GarbeRex
         protected override void ApplyLanguage()
         {
             base.ApplyLanguage();
-            Text = GTS2D_adp.TM._LS("IDS_TB_STYLE_DIALOG");
+            Text = GTS2D_adp.TM._LS("IDS_TB_STYLE");
             _btnOK.Text = GTS2D_adp.TM._LS("IDS_OK");
             _btnCancel.Text = GTS2D_adp.TM._LS("IDS_CANCEL");
             _btnDefault.Text = GTS2D_adp.TM._LS("IDS_DEFAULT");

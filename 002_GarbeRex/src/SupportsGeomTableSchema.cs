@@ -38,9 +38,8 @@ namespace GarbeRex
             // There are seven columns. STR_P is declared but not laid out.
             PreColumnSchema[] cols = new PreColumnSchema[7];
             cols[0] = new PreColumnSchema(STR_KEY,
-                            type: typeof(uint), adaptable: false,
-                            bPrimeryKey: true, isReadOnly: true,
-                            defaultVal: null);
+                            typeof(uint), true, true, false,
+                            null);
             cols[1] = new PreColumnSchema(STR_BOUNDARY_SET,
                             typeof(uint), false, false, false,
                             0, CTCtrlBndrSet.CreateInstance);

@@ -7,7 +7,6 @@ using GTS2D_adp;
 
 using System.Data;
 using Syncfusion.Windows.Forms.Grid;
-using MAF.Model.Grid;
 
 namespace GarbeRex
 {

@@ -5,7 +5,6 @@ using MAF.UI.Forms.Grid;
 
 using System.Data;
 using Syncfusion.Windows.Forms.Grid;
-using MAF.Model.Grid;
 
 namespace GarbeRex
 {

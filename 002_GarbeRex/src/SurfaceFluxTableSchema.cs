@@ -4,7 +4,6 @@ using System;
 using System.Resources;
 //Syncfusion
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 //GTS
 using GTS2D_adp;
 using gdbAdapter;

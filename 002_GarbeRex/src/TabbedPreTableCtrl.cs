@@ -575,9 +575,22 @@ namespace GarbeRex
                 _table.Refresh();
         }
 
+        /// <summary>Writes the rows to a file; the line for a new record is no row and is left out.</summary>
         public virtual bool ExportToExcel(string fileName)
         {
-            return GridManager.GridToExcel(fileName);
+            int newRow = GridManager.GetDataRowCount() + 1;
+            bool hasNewRow = GridManager.GetGridModel().RowCount >= newRow;
+            if (hasNewRow)
+                GridManager.ShowHideRow(newRow, false);
+            try
+            {
+                return GridManager.GridToExcel(fileName);
+            }
+            finally
+            {
+                if (hasNewRow)
+                    GridManager.ShowHideRow(newRow, true);
+            }
         }
 
         /// <summary>A chart of the table, the selected columns as its Y values.</summary>

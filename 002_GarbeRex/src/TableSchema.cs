@@ -103,6 +103,10 @@ namespace GarbeRex
 			: this(name, name, type, false, null, compID)
 		{}
 
+		public PostDataColumnSchema(string name, Type type, uint compID)
+			: this(name, type, (gdbAdapter.UPFOutputComp)compID)
+		{}
+
 
 		public PostDataColumnSchema(string name, Type type, string format, gdbAdapter.UPFOutputComp compID)
 			: this(name, name, type, false, format, compID)

@@ -2,7 +2,6 @@ using System;
 using GTS2D_adp;
 using gdbAdapter;
 
-using MAF.UI.Forms.Grid.ComPostControl;
 
 
 namespace GarbeRex

@@ -46,6 +46,16 @@ namespace GTS2D_dgn
         private void InitializeComponent()
         {
             this.SuspendLayout();
+            lstBuilding.Name = "lstBuilding";
+            groupBox1.Name = "groupBox1";
+            txtName.Name = "txtName";
+            btnSelectObject.Name = "btnSelectObject";
+            btnSelect1stNode.Name = "btnSelect1stNode";
+            btnSelect2ndNode.Name = "btnSelect2ndNode";
+            _criteriaPage.Name = "criteriaPage";
+            btnAdd.Name = "btnAdd";
+            btnModify.Name = "btnModify";
+            btnDelete.Name = "btnDelete";
             lstBuilding.Columns.AddRange(new ColumnHeader[] { chID, chName });
             chID.Text = "ID";
             chID.Width = 30;

@@ -26,6 +26,9 @@ namespace GTS2D_dgn
 			ApplyLanguage();
 
 			InitHandler();
+
+			// Read at once, so that OK stores what was stored even if the page was never shown.
+			LoadData();
 		}
 
 		~DesignConsolidationResultAnalsysPage()
@@ -49,6 +52,28 @@ namespace GTS2D_dgn
 
 			this.tabPagePreLoading.Controls.Add(_preLoadingPage);
 			this.tabPageDrainCTC.Controls.Add(_drainCTCPage);
+		}
+
+		///<summary>분석 케이스 목록과 저장된 옵션 표시</summary>
+		private void LoadData()
+		{
+			DBAdapter pApp = DBAdapter.GetDocPoint();
+			if (pApp.isConnectDB() == false) return;
+
+			uint[] acasKeys;
+			T_ACAS_CS acas = new T_ACAS_CS();
+			cmbAnalysisCase.ResetItem();
+			for (int i = 0, n = pApp.stagAdapter.GetAcasKeyList(out acasKeys); i < n; i++)
+			{
+				if (pApp.stagAdapter.GetAcas(acasKeys[i], acas)) cmbAnalysisCase.AddItem(acasKeys[i], acas.strName);
+			}
+
+			T_CAOP_CS data = new T_CAOP_CS();
+			if (pApp.dgnAdapter.GetCaop(data) == false) return;
+			chkAnalysisCase.Checked = data.bBaseAcas;
+			cmbAnalysisCase.SetCurrentSelByKey(data.BaseAcasK);
+			_preLoadingPage.CurData = data.Preloading;
+			_drainCTCPage.CurData = data.DrainCTC;
 		}
 
 		//핸들 생성/해제 관련
@@ -96,6 +121,9 @@ namespace GTS2D_dgn
 
 			T_CAOP_CS data = new T_CAOP_CS();
 
+			// The check lists shown on the tab pages go into their data before it is stored.
+			_preLoadingPage.Dlg2Data();
+			_drainCTCPage.Dlg2Data();
 			data.bBaseAcas = chkAnalysisCase.Checked;//공용중 해석케이스 기본적용 여부
 			data.BaseAcasK = this.cmbAnalysisCase.GetCurSelKey();//공용중 해석케이스 기본적용 키
 			data.Preloading = _preLoadingPage.CurData;//프리로딩 데이터

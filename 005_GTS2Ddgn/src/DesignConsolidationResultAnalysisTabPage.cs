@@ -656,6 +656,12 @@ namespace GTS2D_dgn
 			strbItem.Append(")");
 
 			lstResult.SelectedItems[0].SubItems.Add(strbItem.ToString());
+
+			// The graph of the row takes the types its new label names.
+			T_CAOP_GRAPH_CS graphData = _caopSubData.arGraph[lstResult.SelectedItems[0].Index];
+			graphData.nDataType_X = (int)cmbXAxis.GetCurSelKey();
+			graphData.nDataType_Y = (int)cmbYAxis.GetCurSelKey();
+			graphData.nDataType_Legend = (int)cmbExample.GetCurSelKey();
 		}
 		public void btnDeleteResult_Click( object sender, EventArgs e )
 		{
@@ -668,6 +674,8 @@ namespace GTS2D_dgn
 					if (lstResult.Items[i].Selected)
 					{
 						lstResult.Items[i].Remove();
+						// Row i and graph i go together (Dlg2Data pairs them by position).
+						_caopSubData.arGraph.RemoveAt(i);
 					}
 				}
 			}

@@ -158,7 +158,7 @@ namespace GTS2D_adp
         public void SetSelectedKey(PostSelectType type, uint[] keys)
         {
             Current.Keys[type] = keys.Distinct().ToList();
-            Notify(type, keys);
+            Notify();
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace GTS2D_adp
                 _lastType = type;
                 _lastKey = keys[keys.Length - 1];
             }
-            Notify(type, keys);
+            Notify();
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace GTS2D_adp
         public void DeselectAll()
         {
             Current.Keys.Clear();
-            Notify(PostSelectType.None, new uint[0]);
+            Notify();
         }
 
         /// <summary>
@@ -210,9 +210,16 @@ namespace GTS2D_adp
             List<uint> result = new List<uint>();
             foreach (KeyValuePair<PostSelectType, List<uint>> pair in Current.Keys)
             {
-                if ((pair.Key & type) != 0)
+                if ((pair.Key & type) == 0)
                 {
-                    result.AddRange(pair.Value.Where(key => !result.Contains(key)));
+                    continue;
+                }
+                foreach (uint key in pair.Value)
+                {
+                    if (!result.Contains(key))
+                    {
+                        result.Add(key);
+                    }
                 }
             }
             return result.ToArray();
@@ -241,18 +248,17 @@ namespace GTS2D_adp
         /// <summary>
         /// Tells the observers of the current group and those attached without a group.
         /// </summary>
-        private void Notify(PostSelectType type, uint[] keys)
+        private void Notify()
         {
             if (_suspendCount > 0)
             {
                 return;
             }
-            PostSelectionNotify selNotify = new PostSelectionNotify(_currentGroupID, type, keys);
             foreach (KeyValuePair<ObserverPostSelect, int> pair in _observers.ToArray())
             {
                 if (pair.Value == AnyGroup || pair.Value == _currentGroupID)
                 {
-                    pair.Key.notify(selNotify);
+                    pair.Key.notify(PostSelectionNotify.SelectChanged);
                 }
             }
         }

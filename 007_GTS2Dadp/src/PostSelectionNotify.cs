@@ -1,20 +1,11 @@
 namespace GTS2D_adp
 {
     /// <summary>
-    /// What changed in the post view's selection: the selection group, the kind of object and the
-    /// keys. Observers usually ask PostSelectCtrl.GetSelectInfo or GetCurSelectKeyArray instead.
+    /// What PostSelectCtrl tells its observers: the post view's selection changed. Observers then
+    /// ask GetSelectInfo or GetCurSelectKeyArray.
     /// </summary>
-    public class PostSelectionNotify
+    public enum PostSelectionNotify
     {
-        public PostSelectionNotify(int groupID, PostSelectType type, uint[] keys)
-        {
-            GroupID = groupID;
-            Type = type;
-            Keys = keys;
-        }
-
-        public int GroupID { get; private set; }
-        public PostSelectType Type { get; private set; }
-        public uint[] Keys { get; private set; }
+        SelectChanged,
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace GTS2D_adp
 {
@@ -84,7 +83,7 @@ namespace GTS2D_adp
                     list.Add(key);
                 }
             }
-            Notify(owner, type, keys, true);
+            Notify(owner);
         }
 
         /// <summary>
@@ -106,7 +105,7 @@ namespace GTS2D_adp
                     _selectedEdges.Remove(key);
                 }
             }
-            Notify(owner, type, keys, false);
+            Notify(owner);
         }
 
         public void DeselectAll()
@@ -117,7 +116,7 @@ namespace GTS2D_adp
         public void DeselectAll(object owner)
         {
             Clear();
-            Notify(owner, SelectType._NONE, new List<uint>(), false);
+            Notify(owner);
         }
 
         /// <summary>
@@ -144,7 +143,7 @@ namespace GTS2D_adp
                     keys.Add(pair.Key);
                 }
             }
-            Notify(owner, SelectType._EDGE, edges.Keys.ToList(), true);
+            Notify(owner);
         }
 
         /// <summary>
@@ -171,7 +170,7 @@ namespace GTS2D_adp
                     }
                 }
             }
-            Notify(owner, SelectType._EDGE, edges.Keys.ToList(), false);
+            Notify(owner);
         }
 
         /// <summary>
@@ -250,18 +249,17 @@ namespace GTS2D_adp
         /// <summary>
         /// The list is copied first, so an observer may attach or detach while being told.
         /// </summary>
-        private void Notify(object owner, SelectType type, List<uint> keys, bool isSelect)
+        private void Notify(object owner)
         {
             if (_suspendCount > 0)
             {
                 return;
             }
-            SelectionNotify selNotify = new SelectionNotify(owner, type, keys, isSelect);
             foreach (ObserverSelect observer in _observers.ToArray())
             {
                 if (!object.ReferenceEquals(observer, owner))
                 {
-                    observer.notify(selNotify);
+                    observer.notify(SelectionNotify.SelectChanged);
                 }
             }
         }

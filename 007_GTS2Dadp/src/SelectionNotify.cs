@@ -1,24 +1,11 @@
-using System.Collections.Generic;
-
 namespace GTS2D_adp
 {
     /// <summary>
-    /// What changed in the model view's selection: who changed it, the kind of object, the keys, and
-    /// whether they were selected or deselected. Observers usually re-read SelectCtrl instead.
+    /// What SelectCtrl tells its observers: the model view's selection changed. Observers then read
+    /// the selection they need from SelectCtrl.
     /// </summary>
-    public class SelectionNotify
+    public enum SelectionNotify
     {
-        public SelectionNotify(object owner, SelectType type, List<uint> keys, bool isSelect)
-        {
-            Owner = owner;
-            Type = type;
-            Keys = keys;
-            IsSelect = isSelect;
-        }
-
-        public object Owner { get; private set; }
-        public SelectType Type { get; private set; }
-        public List<uint> Keys { get; private set; }
-        public bool IsSelect { get; private set; }
+        SelectChanged,
     }
 }

@@ -29,6 +29,9 @@ namespace GTS2D_cmd
             get { return _dockManager; }
         }
 
+        /// <summary>The main window's command bar manager, which numbers the panes' toolbars and buttons.</summary>
+        public CommandBarManager CommandBarManager { get; set; }
+
         public void SetDockManager(DockManager dockManager)
         {
             if (_dockManager != null)

@@ -12,7 +12,7 @@ namespace gdbAdapter
         public int GetBeunKeyListOnElem(uint elemK, out uint[] keys) => KeysWhere<T_BEUN_CS>(d => d.ElemK == elemK, out keys);
         public bool AddBeun(T_BEUN_CS data, out uint key) => AddRecord(data, out key);
         public bool AddBeun(T_BEUN_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyBeun(uint key, T_BEUN_CS data) => Tbl<T_BEUN_CS>().Modify(key, data);
+        public bool ModifyBeun(uint key, T_BEUN_CS data) => InSet(data) && Tbl<T_BEUN_CS>().Modify(key, data);
         public bool ModifyBeun(uint[] keys, T_BEUN_CS[] data) => ModifyRecords(keys, data);
         public bool DelBeun(uint key) => Tbl<T_BEUN_CS>().Del(key);
         public bool DelBeun(uint[] keys) => Tbl<T_BEUN_CS>().Del(keys);
@@ -25,7 +25,7 @@ namespace gdbAdapter
         public int GetChdpKeyList(out uint[] keys) => Tbl<T_CHDP_CS>().KeyList(out keys);
         public bool AddChdp(T_CHDP_CS data, out uint key) => AddRecord(data, out key);
         public bool AddChdp(T_CHDP_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyChdp(uint key, T_CHDP_CS data) => Tbl<T_CHDP_CS>().Modify(key, data);
+        public bool ModifyChdp(uint key, T_CHDP_CS data) => InSet(data) && Tbl<T_CHDP_CS>().Modify(key, data);
         public bool ModifyChdp(uint[] keys, T_CHDP_CS[] data) => ModifyRecords(keys, data);
         public bool DelChdp(uint key) => Tbl<T_CHDP_CS>().Del(key);
         public bool DelChdp(uint[] keys) => Tbl<T_CHDP_CS>().Del(keys);
@@ -38,7 +38,7 @@ namespace gdbAdapter
         public int GetChmtKeyList(out uint[] keys) => Tbl<T_CHMT_CS>().KeyList(out keys);
         public bool AddChmt(T_CHMT_CS data, out uint key) => AddRecord(data, out key);
         public bool AddChmt(T_CHMT_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyChmt(uint key, T_CHMT_CS data) => Tbl<T_CHMT_CS>().Modify(key, data);
+        public bool ModifyChmt(uint key, T_CHMT_CS data) => InSet(data) && Tbl<T_CHMT_CS>().Modify(key, data);
         public bool ModifyChmt(uint[] keys, T_CHMT_CS[] data) => ModifyRecords(keys, data);
         public bool DelChmt(uint key) => Tbl<T_CHMT_CS>().Del(key);
         public bool DelChmt(uint[] keys) => Tbl<T_CHMT_CS>().Del(keys);
@@ -53,7 +53,7 @@ namespace gdbAdapter
         public int GetDranKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_DRAN_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddDran(T_DRAN_CS data, out uint key) => AddRecord(data, out key);
         public bool AddDran(T_DRAN_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyDran(uint key, T_DRAN_CS data) => Tbl<T_DRAN_CS>().Modify(key, data);
+        public bool ModifyDran(uint key, T_DRAN_CS data) => InSet(data) && Tbl<T_DRAN_CS>().Modify(key, data);
         public bool ModifyDran(uint[] keys, T_DRAN_CS[] data) => ModifyRecords(keys, data);
         public bool DelDran(uint key) => Tbl<T_DRAN_CS>().Del(key);
         public bool DelDran(uint[] keys) => Tbl<T_DRAN_CS>().Del(keys);
@@ -67,7 +67,7 @@ namespace gdbAdapter
         public int GetDrnlKeyListOnElem(uint elemK, out uint[] keys) => KeysWhere<T_DRNL_CS>(d => d.ElemK == elemK, out keys);
         public bool AddDrnl(T_DRNL_CS data, out uint key) => AddRecord(data, out key);
         public bool AddDrnl(T_DRNL_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyDrnl(uint key, T_DRNL_CS data) => Tbl<T_DRNL_CS>().Modify(key, data);
+        public bool ModifyDrnl(uint key, T_DRNL_CS data) => InSet(data) && Tbl<T_DRNL_CS>().Modify(key, data);
         public bool ModifyDrnl(uint[] keys, T_DRNL_CS[] data) => ModifyRecords(keys, data);
         public bool DelDrnl(uint key) => Tbl<T_DRNL_CS>().Del(key);
         public bool DelDrnl(uint[] keys) => Tbl<T_DRNL_CS>().Del(keys);
@@ -82,7 +82,7 @@ namespace gdbAdapter
         public int GetIfbnKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_IFBN_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddIfbn(T_IFBN_CS data, out uint key) => AddRecord(data, out key);
         public bool AddIfbn(T_IFBN_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyIfbn(uint key, T_IFBN_CS data) => Tbl<T_IFBN_CS>().Modify(key, data);
+        public bool ModifyIfbn(uint key, T_IFBN_CS data) => InSet(data) && Tbl<T_IFBN_CS>().Modify(key, data);
         public bool ModifyIfbn(uint[] keys, T_IFBN_CS[] data) => ModifyRecords(keys, data);
         public bool DelIfbn(uint key) => Tbl<T_IFBN_CS>().Del(key);
         public bool DelIfbn(uint[] keys) => Tbl<T_IFBN_CS>().Del(keys);
@@ -97,7 +97,7 @@ namespace gdbAdapter
         public int GetNconKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_NCON_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddNcon(T_NCON_CS data, out uint key) => AddRecord(data, out key);
         public bool AddNcon(T_NCON_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyNcon(uint key, T_NCON_CS data) => Tbl<T_NCON_CS>().Modify(key, data);
+        public bool ModifyNcon(uint key, T_NCON_CS data) => InSet(data) && Tbl<T_NCON_CS>().Modify(key, data);
         public bool ModifyNcon(uint[] keys, T_NCON_CS[] data) => ModifyRecords(keys, data);
         public bool DelNcon(uint key) => Tbl<T_NCON_CS>().Del(key);
         public bool DelNcon(uint[] keys) => Tbl<T_NCON_CS>().Del(keys);
@@ -112,7 +112,7 @@ namespace gdbAdapter
         public int GetNdflKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_NDFL_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddNdfl(T_NDFL_CS data, out uint key) => AddRecord(data, out key);
         public bool AddNdfl(T_NDFL_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyNdfl(uint key, T_NDFL_CS data) => Tbl<T_NDFL_CS>().Modify(key, data);
+        public bool ModifyNdfl(uint key, T_NDFL_CS data) => InSet(data) && Tbl<T_NDFL_CS>().Modify(key, data);
         public bool ModifyNdfl(uint[] keys, T_NDFL_CS[] data) => ModifyRecords(keys, data);
         public bool DelNdfl(uint key) => Tbl<T_NDFL_CS>().Del(key);
         public bool DelNdfl(uint[] keys) => Tbl<T_NDFL_CS>().Del(keys);
@@ -127,7 +127,7 @@ namespace gdbAdapter
         public int GetNdhdKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_NDHD_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddNdhd(T_NDHD_CS data, out uint key) => AddRecord(data, out key);
         public bool AddNdhd(T_NDHD_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyNdhd(uint key, T_NDHD_CS data) => Tbl<T_NDHD_CS>().Modify(key, data);
+        public bool ModifyNdhd(uint key, T_NDHD_CS data) => InSet(data) && Tbl<T_NDHD_CS>().Modify(key, data);
         public bool ModifyNdhd(uint[] keys, T_NDHD_CS[] data) => ModifyRecords(keys, data);
         public bool DelNdhd(uint key) => Tbl<T_NDHD_CS>().Del(key);
         public bool DelNdhd(uint[] keys) => Tbl<T_NDHD_CS>().Del(keys);
@@ -141,7 +141,7 @@ namespace gdbAdapter
         public int GetRebnKeyListOnNode(uint geomK, out uint[] keys) => KeysWhere<T_REBN_CS>(d => d.nObjectType == 0 && d.nGeomID == geomK, out keys);
         public bool AddRebn(T_REBN_CS data, out uint key) => AddRecord(data, out key);
         public bool AddRebn(T_REBN_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyRebn(uint key, T_REBN_CS data) => Tbl<T_REBN_CS>().Modify(key, data);
+        public bool ModifyRebn(uint key, T_REBN_CS data) => InSet(data) && Tbl<T_REBN_CS>().Modify(key, data);
         public bool ModifyRebn(uint[] keys, T_REBN_CS[] data) => ModifyRecords(keys, data);
         public bool DelRebn(uint key) => Tbl<T_REBN_CS>().Del(key);
         public bool DelRebn(uint[] keys) => Tbl<T_REBN_CS>().Del(keys);
@@ -156,7 +156,7 @@ namespace gdbAdapter
         public int GetSfflKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_SFFL_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddSffl(T_SFFL_CS data, out uint key) => AddRecord(data, out key);
         public bool AddSffl(T_SFFL_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifySffl(uint key, T_SFFL_CS data) => Tbl<T_SFFL_CS>().Modify(key, data);
+        public bool ModifySffl(uint key, T_SFFL_CS data) => InSet(data) && Tbl<T_SFFL_CS>().Modify(key, data);
         public bool ModifySffl(uint[] keys, T_SFFL_CS[] data) => ModifyRecords(keys, data);
         public bool DelSffl(uint key) => Tbl<T_SFFL_CS>().Del(key);
         public bool DelSffl(uint[] keys) => Tbl<T_SFFL_CS>().Del(keys);
@@ -171,7 +171,7 @@ namespace gdbAdapter
         public int GetSpptKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_SPPT_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddSppt(T_SPPT_CS data, out uint key) => AddRecord(data, out key);
         public bool AddSppt(T_SPPT_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifySppt(uint key, T_SPPT_CS data) => Tbl<T_SPPT_CS>().Modify(key, data);
+        public bool ModifySppt(uint key, T_SPPT_CS data) => InSet(data) && Tbl<T_SPPT_CS>().Modify(key, data);
         public bool ModifySppt(uint[] keys, T_SPPT_CS[] data) => ModifyRecords(keys, data);
         public bool DelSppt(uint key) => Tbl<T_SPPT_CS>().Del(key);
         public bool DelSppt(uint[] keys) => Tbl<T_SPPT_CS>().Del(keys);
@@ -184,7 +184,7 @@ namespace gdbAdapter
         public int GetTrsmKeyList(out uint[] keys) => Tbl<T_TRSM_CS>().KeyList(out keys);
         public bool AddTrsm(T_TRSM_CS data, out uint key) => AddRecord(data, out key);
         public bool AddTrsm(T_TRSM_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyTrsm(uint key, T_TRSM_CS data) => Tbl<T_TRSM_CS>().Modify(key, data);
+        public bool ModifyTrsm(uint key, T_TRSM_CS data) => InSet(data) && Tbl<T_TRSM_CS>().Modify(key, data);
         public bool ModifyTrsm(uint[] keys, T_TRSM_CS[] data) => ModifyRecords(keys, data);
         public bool DelTrsm(uint key) => Tbl<T_TRSM_CS>().Del(key);
         public bool DelTrsm(uint[] keys) => Tbl<T_TRSM_CS>().Del(keys);
@@ -198,7 +198,7 @@ namespace gdbAdapter
         public int GetVbudKeyListOnElem(uint elemK, out uint[] keys) => KeysWhere<T_VBUD_CS>(d => d.ElemK == elemK, out keys);
         public bool AddVbud(T_VBUD_CS data, out uint key) => AddRecord(data, out key);
         public bool AddVbud(T_VBUD_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
-        public bool ModifyVbud(uint key, T_VBUD_CS data) => Tbl<T_VBUD_CS>().Modify(key, data);
+        public bool ModifyVbud(uint key, T_VBUD_CS data) => InSet(data) && Tbl<T_VBUD_CS>().Modify(key, data);
         public bool ModifyVbud(uint[] keys, T_VBUD_CS[] data) => ModifyRecords(keys, data);
         public bool DelVbud(uint key) => Tbl<T_VBUD_CS>().Del(key);
         public bool DelVbud(uint[] keys) => Tbl<T_VBUD_CS>().Del(keys);
@@ -228,9 +228,12 @@ namespace gdbAdapter
             return keys.Length;
         }
 
+        /// <summary>A record of a boundary set (BsetK) is refused while that set does not exist.</summary>
+        private bool InSet<T>(T data) where T : class => data != null && (!(RecordCopy.GetMember(data, "BsetK") is uint k) || Tbl<T_BSET_CS>().Exist(k));
+
         private bool AddRecord<T>(T data, out uint key) where T : class, new()
         {
-            key = data == null ? 0 : Tbl<T>().Add(data);
+            key = !InSet(data) ? 0 : Tbl<T>().Add(data);
             return key != 0;
         }
 
@@ -250,7 +253,7 @@ namespace gdbAdapter
             if (keys == null || data == null || keys.Length != data.Length) return false;
             bool all = true;
             for (int i = 0; i < keys.Length; i++)
-                all &= Tbl<T>().Modify(keys[i], data[i]);
+                all &= InSet(data[i]) && Tbl<T>().Modify(keys[i], data[i]);
             return all;
         }
 

@@ -15,7 +15,7 @@ namespace gdbAdapter
         }
 
         /// <summary>Adds one boundary element per node, of type <paramref name="type"/> with property <paramref name="prop"/>, into the mesh set; returns the count.</summary>
-        private int AddBoundaryElems(uint meshK, IEnumerable<uint> nodes, uint type, T_DBND_CS prop)
+        private int AddBoundaryElems(uint meshK, IEnumerable<uint> nodes, int type, T_DBND_CS prop)
         {
             var mesh = new T_MESH_CS();
             Tbl<T_MESH_CS>().Get(meshK, mesh);
@@ -40,7 +40,7 @@ namespace gdbAdapter
             if (string.IsNullOrEmpty(meshName) || nodeKeys == null || (nFactor == 0 && dElastic <= 0)) return false;
             var nodes = nodeKeys.Distinct().Where(k => Tbl<T_NODE_CS>().Exist(k)).ToList();
             if (nodes.Count == 0) return false;
-            uint type = nFactor == 0 ? T_ELEM_CS._D_ELEM_TYPE_0D : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_DAMP;
+            int type = nFactor == 0 ? T_ELEM_CS._D_ELEM_TYPE_0D : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_DAMP;
             return AddBoundaryElems(MeshByName(meshName), nodes, type, new T_DBND_CS { nFactor = nFactor, dElastic = dElastic, bFixed = bFixed }) > 0;
         }
 

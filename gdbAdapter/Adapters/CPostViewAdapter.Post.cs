@@ -44,6 +44,9 @@ namespace gdbAdapter
 
         public bool GetCurrentPOsifK(ref uint key) => Out(CurrentOf<T_POSIF_CS>(View.POsifK, p => true), ref key);
 
+        /// <summary>The result set the view shows (picked in the post tree).</summary>
+        public void SetCurrentPOsifK(uint key) => View.POsifK = key;
+
         public bool GetCurrentP1dcsK(ref uint key)
         {
             uint posif = 0;

@@ -8,6 +8,5 @@ namespace gdbAdapter
         public const int _DEL = 2;
         public const int _CURRENT = 3;
         public const int _DELALL = 4;
-        public const int _MOD = 5;
     }
 }

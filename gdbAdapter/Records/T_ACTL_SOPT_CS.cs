@@ -1,9 +1,7 @@
 namespace gdbAdapter
 {
-    /// <summary>Slope stability options of an analysis case.</summary>
+    /// <summary>Slope stability options of an analysis case (read with its slope control, GetActlSlem).</summary>
     public class T_ACTL_SOPT_CS
     {
-        public int nMethod;
-        public bool bHoriSeismic;
     }
 }

@@ -4,6 +4,5 @@ namespace gdbAdapter
     public class T_FDNI_PILE_CS
     {
         public string strName = "";
-        public double dX;
     }
 }

@@ -6,7 +6,6 @@ namespace gdbAdapter
     public class T_P1DCS_CS
     {
         public uint POsifK;
-        public string strName = "";
         public List<double> aTime = new List<double>();
         public bool bStageAnal;
     }

@@ -190,5 +190,30 @@ namespace SWX.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void PostSelectButton_InSingleModeKeepsOnlyTheLastPick()
+        {
+            Assert.True(_doc.OnNewDocument((uint)D_PGM_MODULE_TYPE._PGM_TYPE_EXCAVATION, 0));
+            using (Form form = new Form())
+            {
+                PostSelectButton button = new PostSelectButton();
+                button.SelectType = PostSelectType.Node;
+                button.MultiSelectMode = false;
+                form.Controls.Add(button);
+                form.Show();
+
+                _doc.PostSelectControl.AddSelectedKey(PostSelectType.Node, new uint[] { 4, 7 });
+
+                Assert.Equal(new uint[] { 7 }, button.GetSelectedKeyList());
+                PostSelectType type;
+                uint key;
+                Assert.True(_doc.PostSelectControl.GetSelectInfo(out type, out key));
+                Assert.Equal(PostSelectType.Node, type);
+                Assert.Equal(7u, key);
+                form.Close();
+            }
+            Assert.Equal(PostSelectCtrl.DefaultGroupID, _doc.PostSelectControl.GetCurrentGroupID());
+        }
     }
 }

@@ -87,5 +87,31 @@ namespace SWX.Tests
             Assert.IsType<TortaBex.NodeOutSetLiqcaForm>(opened);
             opened.Close();
         }
+    
+
+        [Fact]
+        public void TunnelMemberCommandOpensTheDesignDialog()
+        {
+            _form.ExecuteCommand("TUNNELMEMBER");
+            Form opened = MLib.MFormBase.FindFormByName("DesignDialog");
+            Assert.IsType<DesignDialog>(opened);
+            opened.Close();
+        }
+    
+
+        [Fact]
+        public void PostModeNeedsResultsAndThenOpensThePostDialogs()
+        {
+            Assert.True(_form.NewDocument((uint)D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION, 0));
+            _form.ExecuteCommand("POSTMODE");
+            Assert.Equal("Consolidation PRE", _form.ScreenName());
+
+            GdbDocument.Current.SetSetting("PostEnable", "1");
+            _form.ExecuteCommand("POSTMODE");
+            Assert.Equal("Consolidation POST", _form.ScreenName());
+            _form.ExecuteCommand("EXTRACTRESULT");
+            Form opened = Application.OpenForms.OfType<GTS2D_post.ExtractResultDlg>().Single();
+            opened.Close();
+        }
     }
 }

@@ -164,6 +164,11 @@ namespace MAF.UI.Forms.Grid
             _grid.Model.ColStyles[colIndex].ReadOnly = readOnly;
         }
 
+        public void SetReadOnly(int rowIndex, int colIndex, bool readOnly)
+        {
+            _grid.Model[rowIndex, colIndex].ReadOnly = readOnly;
+        }
+
         /// <summary>
         /// A user edit of a cell: the manager stores it (StoreUserValue) and, when stored, calls
         /// CELLCanged.

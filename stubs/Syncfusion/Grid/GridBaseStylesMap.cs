@@ -62,18 +62,20 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>A base style and the base styles it inherits from, then (if asked) "Standard".</summary>
         internal IEnumerable<GridStyleInfo> Chain(string name, string exclude, bool withStandard)
         {
-            HashSet<string> seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            if (exclude != null)
-                seen.Add(exclude);
-            while (!string.IsNullOrEmpty(name) && seen.Add(name))
+            // A base style names the one it inherits; the depth limit stops a circle of names.
+            bool standardSeen = string.Equals(exclude, "Standard", StringComparison.OrdinalIgnoreCase);
+            for (int depth = 0; depth < 8 && !string.IsNullOrEmpty(name); depth++)
             {
+                if (string.Equals(name, exclude, StringComparison.OrdinalIgnoreCase))
+                    break;
                 GridBaseStyle style = this[name];
                 if (style == null)
                     break;
+                standardSeen |= string.Equals(name, "Standard", StringComparison.OrdinalIgnoreCase);
                 yield return style.StyleInfo;
                 name = style.StyleInfo.HasOwnValue("BaseStyle") ? style.StyleInfo.BaseStyle : null;
             }
-            if (withStandard && seen.Add("Standard") && this["Standard"] != null)
+            if (withStandard && !standardSeen && this["Standard"] != null)
                 yield return this["Standard"].StyleInfo;
         }
 

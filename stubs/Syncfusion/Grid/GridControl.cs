@@ -683,8 +683,9 @@ namespace Syncfusion.Windows.Forms.Grid
                 }
                 else
                     value = GridStyleInfo.TextToValue(editor.Text, style.CellValueType);
-                if (!Equals(GridStyleInfo.ValueToText(value), GridStyleInfo.ValueToText(style.CellValue))
-                    || (value == null) != (style.CellValue == null))
+                object old = style.CellValue;
+                bool wasEmpty = old == null || old is DBNull;
+                if (GridStyleInfo.ValueToText(value) != GridStyleInfo.ValueToText(old) || (value == null) != wasEmpty)
                 {
                     _editor = null;
                     bool saved = SetCellValueByUser(row, col, value);

@@ -80,11 +80,16 @@ namespace Syncfusion.Windows.Forms.Grid
             bool noShrink = (options & GridResizeToFitOptions.NoShrinkSize) != 0;
             bool covered = (options & GridResizeToFitOptions.ResizeCoveredCells) != 0;
             Dictionary<int, int> needed = new Dictionary<int, int>();
+            Dictionary<string, Font> fonts = new Dictionary<string, Font>();
 
             for (int row = Math.Max(0, cells.Top); row <= Math.Min(cells.Bottom, _model.RowCount); row++)
             {
+                if (_model.HideRows[row])
+                    continue;
                 for (int col = Math.Max(0, cells.Left); col <= Math.Min(cells.Right, _model.ColCount); col++)
                 {
+                    if (_model.HideCols[col])
+                        continue;
                     if (!includeHeaders && (row <= _model.Rows.HeaderCount || col <= _model.Cols.HeaderCount))
                         continue;
                     GridRangeInfo cover = _model.CoveredRanges.Find(row, col);
@@ -102,15 +107,20 @@ namespace Syncfusion.Windows.Forms.Grid
                     string text = style.CellType == GridCellTypeName.PushButton ? style.Description : style.FormattedText;
                     if (string.IsNullOrEmpty(text))
                         continue;
-                    Size size;
-                    using (Font font = style.Font.GdipFont)
-                        size = TextRenderer.MeasureText(text, font);
-                    int extent = (_isRows ? size.Height + 6 : size.Width + 8) - span;
+                    GridFontInfo fi = style.Font;
+                    string fontKey = fi.Facename + "|" + fi.Size + fi.Bold + fi.Italic + fi.Underline;
+                    Font font;
+                    if (!fonts.TryGetValue(fontKey, out font))
+                        fonts[fontKey] = font = fi.GdipFont;
+                    int extent = (_isRows && text.IndexOf('\n') < 0 ? font.Height + 6
+                        : _isRows ? TextRenderer.MeasureText(text, font).Height + 6 : TextRenderer.MeasureText(text, font).Width + 8) - span;
                     int old;
                     if (!needed.TryGetValue(index, out old) || old < extent)
                         needed[index] = extent;
                 }
             }
+            foreach (Font f in fonts.Values)
+                f.Dispose();
             foreach (KeyValuePair<int, int> kv in needed)
             {
                 if (noShrink && kv.Value <= this[kv.Key])

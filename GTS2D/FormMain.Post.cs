@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using gdbAdapter;
+using GTS2D_adp;
+using GTS2D_post;
+
+namespace GTS2D
+{
+    /// <summary>The post-processing dialogs and pages of GTS2D_post.</summary>
+    public partial class FormMain : DBUpdateConnector
+    {
+        partial void RegisterPostCommands()
+        {
+            _jobs["EXTRACTRESULT"] = () =>
+            {
+                string screen = ScreenName();
+                if (screen.StartsWith("Soli"))
+                    new SoliExtractResultDlg().Show(this);
+                else
+                    new ExtractResultDlg().Show(this);
+            };
+            _jobs["RESULTCALCULATION"] = () =>
+            {
+                using (ResultCalculationDlg dlg = new ResultCalculationDlg(0))
+                {
+                    dlg.ShowDialog(this);
+                }
+            };
+            _jobs["ONCURVEDIAGRAM"] = () =>
+            {
+                using (OnCurveDiagDlg dlg = new OnCurveDiagDlg(0))
+                {
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                        ShowOnCurveDiagTable();
+                }
+            };
+            _jobs["MULTISTEPISOSURFACE"] = () => new MultiIsoSurfaceDlg().Show(this);
+            _jobs["STATICRESULTPROBMANAGER"] = () => new StaticResultProbManager().Show(this);
+            _jobs["STATICRESULTSENSMANAGER"] = () => new StaticResultSensManager().Show(this);
+            _jobs["NEWMARKGRAPH"] = () => new NewmarkGraph { TableType = false }.Show(this);
+            _jobs["NEWMARKTABLE"] = () => new NewmarkGraph { TableType = true }.Show(this);
+            _jobs["NEWMARKRESULTTABLE"] = _jobs["NEWMARKTABLE"];
+            _jobs["NEWMARKACCEL"] = () => new NewmarkAccel().Show(this);
+            _jobs["FLOWPATH"] = () => new CreateFlowPath().Show(this);
+            _jobs["FLOWQUANTITY"] = () => new SeepageResultDlg().Show(this);
+            _jobs["RESULTFILEMANAGER"] = () =>
+            {
+                using (ResultFileSetting dlg = new ResultFileSetting())
+                {
+                    dlg.ShowDialog(this);
+                }
+            };
+            _jobs["POSTTREE"] = () => ShowPostTree();
+            NotifyCtrl.connect(this);
+        }
+
+        /// <summary>The table of the on-curve diagram just made, docked beside the view.</summary>
+        public void ShowOnCurveDiagTable()
+        {
+            uint key = DBAdapter.GetDocPoint().postViewAdapter.GetSelectedDiagKey();
+            OnCurveDiagTableCtrl table = new OnCurveDiagTableCtrl(key);
+            GTS2D_cmd.DockingPaneManager panes = GTS2D_cmd.DockingPaneManager.GetInstance();
+            BCGSoft.ControlBars.DockingPane pane = panes.CreateDockingPane(table.Table);
+            table.SetDockingPane(pane);
+            panes.AttachDockingPane(BCGSoft.ControlBars.DockingPaneState.Floating, pane);
+        }
+
+        /// <summary>Docks the result pages of the current screen (POSTTREE), or brings them forward.</summary>
+        public PostTree ShowPostTree()
+        {
+            GTS2D_cmd.DockingPaneManager panes = GTS2D_cmd.DockingPaneManager.GetInstance();
+            BCGSoft.ControlBars.DockingPane pane = panes.FindDockingPaneByName("POSTTREE");
+            if (pane == null)
+            {
+                pane = panes.CreateDockingPane(new PostTree(ModuleName(CurModule(), CurSubModule())));
+                panes.DisposeWhenClose(pane);
+                panes.AttachDockingPane(BCGSoft.ControlBars.DockingPaneState.Docked, pane);
+            }
+            panes.ShowDockingPane(pane);
+            return (PostTree)panes.GetControl(pane);
+        }
+
+        private static uint CurModule()
+        {
+            uint module = 0, subModule = 0;
+            DBAdapter.GetDocPoint().GetCurProjModule(ref module, ref subModule);
+            return module;
+        }
+
+        private static uint CurSubModule()
+        {
+            uint module = 0, subModule = 0;
+            DBAdapter.GetDocPoint().GetCurProjModule(ref module, ref subModule);
+            return subModule;
+        }
+
+        /// <summary>The post view names its current object (_POST_CURRENT: nDBID the PostSelectType, nCMD the key); the post selection follows.</summary>
+        public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
+        {
+            if (lHint == D_UPDATE._POST_CURRENT)
+            {
+                DBAdapter.GetDocPoint().PostSelectControl.AddSelectedKey((PostSelectType)nDBID, new[] { (uint)nCMD });
+            }
+        }
+    }
+}
