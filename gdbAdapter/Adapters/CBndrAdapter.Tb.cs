@@ -220,43 +220,7 @@ namespace gdbAdapter
 
         #endregion
 
-        #region record tables (adds under new keys, batch changes)
-
-        private int KeysWhere<T>(System.Func<T, bool> match, out uint[] keys) where T : class, new()
-        {
-            keys = Tbl<T>().Items.Where(p => match(p.Value)).Select(p => p.Key).ToArray();
-            return keys.Length;
-        }
-
         /// <summary>A record of a boundary set (BsetK) is refused while that set does not exist.</summary>
-        private bool InSet<T>(T data) where T : class => data != null && (!(RecordCopy.GetMember(data, "BsetK") is uint k) || Tbl<T_BSET_CS>().Exist(k));
-
-        private bool AddRecord<T>(T data, out uint key) where T : class, new()
-        {
-            key = !InSet(data) ? 0 : Tbl<T>().Add(data);
-            return key != 0;
-        }
-
-        /// <summary>Adds each record under a new key; <paramref name="keys"/> gets the keys (0 for one not added).</summary>
-        private bool AddRecords<T>(T[] data, ref uint[] keys) where T : class, new()
-        {
-            if (data == null) return false;
-            keys = new uint[data.Length];
-            bool all = true;
-            for (int i = 0; i < data.Length; i++)
-                all &= AddRecord(data[i], out keys[i]);
-            return all;
-        }
-
-        private bool ModifyRecords<T>(uint[] keys, T[] data) where T : class, new()
-        {
-            if (keys == null || data == null || keys.Length != data.Length) return false;
-            bool all = true;
-            for (int i = 0; i < keys.Length; i++)
-                all &= InSet(data[i]) && Tbl<T>().Modify(keys[i], data[i]);
-            return all;
-        }
-
-        #endregion
+        protected override bool InSet(object data) => data != null && (!(RecordCopy.GetMember(data, "BsetK") is uint k) || Tbl<T_BSET_CS>().Exist(k));
     }
 }

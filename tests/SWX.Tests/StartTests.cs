@@ -113,5 +113,18 @@ namespace SWX.Tests
             Form opened = Application.OpenForms.OfType<GTS2D_post.ExtractResultDlg>().Single();
             opened.Close();
         }
+    
+
+        [Fact]
+        public void ResultGraphCommandOpensTheFlipGraphOnAFlipPostScreen()
+        {
+            Assert.True(_form.NewDocument((uint)D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC, (uint)D_PRODUCT_MOVING._FLIP));
+            GdbDocument.Current.SetSetting("PostEnable", "1");
+            _form.ExecuteCommand("POSTMODE");
+            _form.ExecuteCommand("THRESULTGRAPH");
+            Form opened = MLib.MFormBase.FindFormByName("THRESULTGRAPH");
+            Assert.IsType<TortaBex.FLIPTHResultGraph>(opened);
+            opened.Close();
+        }
     }
 }
