@@ -198,7 +198,8 @@ namespace GarbeRex
             {
                 T_ACAS_CS info = new T_ACAS_CS();
 
-                if (adapter.stagAdapter.GetAcas(poKey, info))
+                T_POSIF_CS poSif = new T_POSIF_CS();
+                if (adapter.postAdapter.GetPOsif(poKey, poSif) && adapter.stagAdapter.GetAcas(poSif.nAcasK, info))
                     isSD = info.nAnalysisType == (int)D_ANAL_TYPE.RESPONSE_SPECTRUM ? true : false;
             }
 
