@@ -137,7 +137,7 @@ namespace SWX.Tests
         private void NewReport()
         {
             WordControl.wordWnd = new IntPtr(1);
-            WordControl.CreateWord(0, AppDomain.CurrentDomain.BaseDirectory, "SWX", dir, "US");
+            WordControl.CreateWord(0, ProgramFolder.Bin, "SWX", dir, "US");
             WordControl.LoadDocument(0, "", 1);
         }
 

@@ -15,9 +15,15 @@ namespace SWX.Tests
     /// </summary>
     public static class ProgramFolder
     {
+        /// <summary>
+        /// The build output the tests run from. xunit.runner.json keeps the tests in the host's own
+        /// domain: unloading a second domain with live WinForms windows can crash Mono at the end.
+        /// </summary>
+        public static readonly string Bin = Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location);
+
         public static void Ensure()
         {
-            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            string from = Path.Combine(Bin, "Resources");
             string to = Path.Combine(Application.StartupPath, "Resources");
             if (from == to)
             {
