@@ -234,7 +234,9 @@ namespace TortaBex
                     if ((object)frm == null)
                     {
                         FLIPTHResultGraph ele = null;                        
-                        ele = new FLIPTHResultGraph();
+                        // The Dynamic module's window lists the result functions; FLIP and LIQCA
+                        // keep the FLIP graph records.
+                        ele = (PrjID == 32u) ? new THResultGraph() : new FLIPTHResultGraph();
                         ele.Name = tag;
                         ele.SetInitPos(MFormBaseInitPos.RIGHT_TOP,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);

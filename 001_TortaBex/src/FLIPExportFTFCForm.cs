@@ -149,7 +149,7 @@ namespace TortaBex
             switch (uType)
             {
                 case 0:
-                    // Header "1, count, dt" on one line, then six blank lines (NSKIP 7), then five
+                    // Header "1, count, dt" on one line, then seven blank lines (NSKIP 7), then five
                     // values per line, each 16 wide.
                     if (!this.ExportData4FLIP(filePath, "I8, 8X, I8, 8X, F15.8", "5F16.8", 7))
                         return false;
@@ -322,6 +322,9 @@ namespace TortaBex
 
             // A uniform step is assumed. For example, times 0.00 and 0.01 give dt 0.01.
             double dDeltaTime = this._time[1] - this._time[0];
+            // The import seeds the (0, 0) point and puts the file's n-th value at n * dt, so a
+            // point at time 0 is not written.
+            int nFirst = (this._time[0] == 0) ? 1 : 0;
 
             // Overwrites any existing file, using the system's default ANSI code page.
             StreamWriter wF16 = new StreamWriter(filePath, false, Encoding.Default);
@@ -332,24 +335,24 @@ namespace TortaBex
 
                 sb.Append(string.Format(aFormat1[0], 1));
                 sb.Append(string.Format(aFormat1[1]));
-                sb.Append(string.Format(aFormat1[2], this._value.Count));
+                sb.Append(string.Format(aFormat1[2], this._value.Count - nFirst));
                 sb.Append(string.Format(aFormat1[3]));
                 sb.Append(string.Format(aFormat1[4], dDeltaTime));
                 wF16.WriteLine(sb.ToString());
 
 
-                // The header already counts as the first skipped line, so NSKIP 7 writes the
-                // header plus six blank lines.
-                for (int i = 1; i < nskip; i++)
+                // The import skips NSKIP lines after the header, so NSKIP 7 writes the header
+                // plus seven blank lines.
+                for (int i = 0; i < nskip; i++)
                 {
                     wF16.WriteLine("");//nskip
                 }
 
                 // Output wraps every aFormat2.Count values. For example, 12 values with "5F16.8"
                 // give lines of 5, 5 and 2.
-                for (int i = 0; i < this._value.Count; i++)
+                for (int i = 0; i < this._value.Count - nFirst; i++)
                 {
-                    double dAccel = this._value[i];
+                    double dAccel = this._value[i + nFirst];
 
                     int iIdx = i % aFormat2.Count;
                     if (iIdx == 0)
@@ -364,7 +367,7 @@ namespace TortaBex
                     sb.Append(string.Format(aFormat2[iIdx], dAccel));
 
                     // Flushes the last line, which may hold fewer values than a full line.
-                    if (i == this._value.Count - 1)
+                    if (i == this._value.Count - nFirst - 1)
                         wF16.WriteLine(sb.ToString());
                 }
 
@@ -412,7 +415,7 @@ namespace TortaBex
             // The cast drops any fraction, so 2.9 becomes 2.
             int nskip = (int)this.edtNSKIP.GetValue();
 
-            // Format 1 requires at least two NSKIP lines: the header plus at least one blank line.
+            // Format 1 requires at least two NSKIP lines, as the import does.
             if (nskip < 2)
             {
                 MessageBox.Show(TM._LS("IDS_NSKIP_MT_1"), DBAdapter.GetProductName());

@@ -88,6 +88,7 @@ namespace TortaBex
 
             this.btnEarthquake.Text = TM._LS("IDS_HISTORY_WAVE_");
             this.btnImport.Text = TM._LS("IDS_IMPORT2");
+            this.btnExport.Text = TM._LS("IDS_EXPORT");
            
             this.grpSine.Text = TM._LS("IDS_SINE_WAVE_DATA");
             
@@ -814,8 +815,9 @@ namespace TortaBex
             
             btnEarthquake.Enabled = rdoAccel.Checked;
             btnImport.Enabled = rdoAccel.Checked;
+            btnExport.Enabled = rdoAccel.Checked;
 
-            // Scaling, import and historic earthquakes apply only to acceleration data.
+            // Scaling, import, export and historic earthquakes apply only to acceleration data.
             grpScale.Enabled = rdoAccel.Checked;
 
             ChartRedraw();

@@ -857,6 +857,6 @@ namespace TortaBex
 		private Label lblSelectedItemName;
 		private Panel panelMinMax;
 		private Button btnOutsetElem;
-		private MLib.MTreeView mTreeView;
+		protected MLib.MTreeView mTreeView;
     }
 }

@@ -219,12 +219,12 @@ namespace TortaBex
 			return null;
 		}
 
-		private MLib.MTreeNode GetTreeNodeByKeyValuePair( KeyValuePair<int, uint> pair )
+		protected virtual MLib.MTreeNode GetTreeNodeByKeyValuePair( KeyValuePair<int, uint> pair )
 		{
 			return GetTreeNodeByKeyValuePair( mTreeView.Root, pair );
 		}
 
-		private List<KeyValuePair<int, uint>> GetCheckedPair()
+		protected virtual List<KeyValuePair<int, uint>> GetCheckedPair()
 		{
 			List<KeyValuePair<int, uint>> ret = new List<KeyValuePair<int, uint>>();
 			
@@ -284,16 +284,22 @@ namespace TortaBex
 			else if( list.Count == 1 ) {
 				return list[0];
 			}
-			else if( this.mTreeView.SelectedNodes.Count == 1 ) {
-				MLib.MTreeNode node = this.mTreeView.SelectedNodes[0] as MLib.MTreeNode;
-				if( node == null ) return EmptyPair;
-
-				KeyValuePair<int, uint> p = new KeyValuePair<int, uint>( (int)node.NEnumType, node.NKey );
+			else {
+				KeyValuePair<int, uint> p = GetSelectedPair();
 				if( list.Contains(p)) {
 					return p;
 				}
 			}
 			return EmptyPair;
+		}
+
+		/// <summary>
+		/// The pair of the one selected tree node, or the empty pair.
+		/// </summary>
+		protected virtual KeyValuePair<int, uint> GetSelectedPair()
+		{
+			MLib.MTreeNode node = ( this.mTreeView.SelectedNodes.Count == 1 ) ? this.mTreeView.SelectedNodes[0] as MLib.MTreeNode : null;
+			return ( node == null ) ? EmptyPair : new KeyValuePair<int, uint>( (int)node.NEnumType, node.NKey );
 		}
 
 		private void CaptureGraph()
@@ -391,7 +397,7 @@ namespace TortaBex
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
 		}
 
-		private bool DrawChart( ICollection<KeyValuePair<int, uint>> pairs )
+		protected bool DrawChart( ICollection<KeyValuePair<int, uint>> pairs )
 		{
 			if( pairs.Count == 0 ) {
 				ChtManager.ChartSeriesClear();
@@ -566,7 +572,7 @@ namespace TortaBex
 			UpdateGraphOptionAndStyle();
 		}
 
-		private string GetName( KeyValuePair<int,uint> pair )
+		protected virtual string GetName( KeyValuePair<int,uint> pair )
 		{
 			if( pair.Equals( EmptyPair ) ) {
 				return string.Empty;
@@ -655,7 +661,7 @@ namespace TortaBex
 			}
 		}
 
-		private uint GetThgoKByPair( KeyValuePair<int, uint> pair )
+		protected virtual uint GetThgoKByPair( KeyValuePair<int, uint> pair )
 		{
 			if( pair.Equals( EmptyPair ) ) {
 				return 0;
@@ -687,7 +693,7 @@ namespace TortaBex
 			return 0;
 		}
 
-		private void UpdateGraphOptionAndStyle()
+		protected void UpdateGraphOptionAndStyle()
 		{
 			UpdateGraphOption();
 			UpdateGraphStyle();
@@ -950,7 +956,7 @@ namespace TortaBex
 		}
 
 
-		private void ResetThgo()
+		protected virtual void ResetThgo()
 		{
 			DBAdapter docPoint = DBAdapter.GetDocPoint();
 			if( !docPoint.isConnectDB() ) return;
@@ -1030,7 +1036,7 @@ namespace TortaBex
 			}
 		}
 
-		public void UpdateBuffer()
+		public virtual void UpdateBuffer()
 		{
 			DBAdapter docPoint = DBAdapter.GetDocPoint();
 			int sz = docPoint.NCurrentBufferSize;
@@ -1194,7 +1200,7 @@ namespace TortaBex
 			this.Show();
 		}
 
-		private void mTreeView_AfterSelect( object sender, EventArgs e )
+		protected void mTreeView_AfterSelect( object sender, EventArgs e )
 		{
 			// In "edit current function" mode, the axis options belong to the drawn series and
 			// only the style panel follows the tree selection.

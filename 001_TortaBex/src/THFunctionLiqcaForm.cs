@@ -60,6 +60,7 @@ namespace TortaBex
 		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.Button btnEarthquake;
 		private System.Windows.Forms.Button btnImport;
+		private System.Windows.Forms.Button btnExport;
 		private System.Windows.Forms.GroupBox grpSine;
 		private System.Windows.Forms.Label lblPhi;
 		private System.Windows.Forms.Label lblF;
@@ -145,6 +146,7 @@ namespace TortaBex
 			// 지진파/ 불러오기
 			btnEarthquake.Text = TM._LS("IDS_HISTORY_WAVE_");
 			btnImport.Text = TM._LS("IDS_IMPORT2");
+			btnExport.Text = TM._LS("IDS_EXPORT");
 
 			// Sine Wave Data
 			grpSine.Text = TM._LS("IDS_SINE_WAVE_DATA");
@@ -195,6 +197,7 @@ namespace TortaBex
 			this.btnClose = new System.Windows.Forms.Button();
 			this.btnEarthquake = new System.Windows.Forms.Button();
 			this.btnImport = new System.Windows.Forms.Button();
+			this.btnExport = new System.Windows.Forms.Button();
 			this.grpSine = new System.Windows.Forms.GroupBox();
 			this.untPhi = new System.Windows.Forms.Label();
 			this.untF = new System.Windows.Forms.Label();
@@ -567,9 +570,9 @@ namespace TortaBex
 			// 
 			// btnEarthquake
 			// 
-			this.btnEarthquake.Location = new System.Drawing.Point(329, 39);
+			this.btnEarthquake.Location = new System.Drawing.Point(376, 39);
 			this.btnEarthquake.Name = "btnEarthquake";
-			this.btnEarthquake.Size = new System.Drawing.Size(123, 23);
+			this.btnEarthquake.Size = new System.Drawing.Size(76, 23);
 			this.btnEarthquake.TabIndex = 4;
 			this.btnEarthquake.Text = "역사지진파 ...";
 			this.btnEarthquake.UseVisualStyleBackColor = true;
@@ -579,11 +582,21 @@ namespace TortaBex
 			// 
 			this.btnImport.Location = new System.Drawing.Point(220, 39);
 			this.btnImport.Name = "btnImport";
-			this.btnImport.Size = new System.Drawing.Size(103, 23);
+			this.btnImport.Size = new System.Drawing.Size(75, 23);
 			this.btnImport.TabIndex = 3;
 			this.btnImport.Text = "불러오기 ...";
 			this.btnImport.UseVisualStyleBackColor = true;
 			this.btnImport.Click += new System.EventHandler(this.OnClickedBtnImport);
+			// 
+			// btnExport
+			// 
+			this.btnExport.Location = new System.Drawing.Point(298, 39);
+			this.btnExport.Name = "btnExport";
+			this.btnExport.Size = new System.Drawing.Size(75, 23);
+			this.btnExport.TabIndex = 19;
+			this.btnExport.Text = "내보내기 ...";
+			this.btnExport.UseVisualStyleBackColor = true;
+			this.btnExport.Click += new System.EventHandler(this.OnClickedBtnExport);
 			// 
 			// grpSine
 			// 
@@ -795,6 +808,7 @@ namespace TortaBex
 			this.ClientSize = new System.Drawing.Size(1102, 394);
 			this.Controls.Add(this.grpSine);
 			this.Controls.Add(this.btnImport);
+			this.Controls.Add(this.btnExport);
 			this.Controls.Add(this.btnEarthquake);
 			this.Controls.Add(this.btnAdd);
 			this.Controls.Add(this.btnModify);
@@ -1971,6 +1985,7 @@ namespace TortaBex
 			// 지진파 Equake.
 			btnEarthquake.Enabled = rdoAccel.Checked;
 			btnImport.Enabled = rdoAccel.Checked;
+			btnExport.Enabled = rdoAccel.Checked;
 			grpScale.Enabled = rdoAccel.Checked;
 
 			this.ChartRedraw();

@@ -204,8 +204,9 @@ namespace TortaBex
         private MTreeNode SetNode(TreeType nType, uint key, string Name, bool extend, bool Check, int nIndex)
         {
             MTreeNode defTSetNode = trvTSetTree.GetDefaultNode(Name, extend, Check, nIndex);
-            // Nodes start unchecked and cannot be toggled by the user. Checked state is put back
-            // by UpdateBuffer after a rebuild.
+            // Nodes start unchecked and the user's checks are not passed on to parent or children
+            // by the tree (BeforeCheck cascades them). Checked state is put back by UpdateBuffer
+            // after a rebuild.
             defTSetNode.InteractiveCheckBox = false;
             defTSetNode.Checked = false;
             defTSetNode.SetInfo((uint)nType, key);
@@ -265,7 +266,7 @@ namespace TortaBex
         }       
 
         //
-        // 버퍼를 기준으로 TreeUpdate
+        // 버퍼를 기준으로 TreeUpdate; true when the tree was rebuilt
         //
         public bool UpdateBuffer()
         {
@@ -283,7 +284,6 @@ namespace TortaBex
            
             int nKeyCount = db.UpdateKey.Count;
 
-            bool bRefresh = false;
             bool bAllRefresh = false;
             int nCommand = 0;
 
@@ -317,7 +317,7 @@ namespace TortaBex
                 RestoreTreeInfo(ref dicCollapseNodes, new NodeAction(NodeCollapse));
             }
 
-            return bRefresh;
+            return bAllRefresh;
         }
 
         public void GetCheckedThrdK(ref List<uint> lstThrdK)
@@ -332,6 +332,11 @@ namespace TortaBex
                     lstThrdK.Add(Node.NKey);
                 }                
             }
+        }
+
+        public MTreeNode GetThrdNode(uint thrdK)
+        {
+            return trvTSetTree.FindNode2((uint)TreeType._THRD, thrdK);
         }
 
         public uint GetSelectedThrdK()

@@ -24,16 +24,15 @@ namespace MLib
             SetFilePathNameExt(pszFilePathNameExt);
         }
         /// <summary>
-        /// Only a backslash separates folders, so a path using forward slashes keeps everything in
-        /// the name part. The folder keeps its trailing backslash, so "C:\a\b.txt" gives "C:\",
-        /// "a"?? no: it gives folder "C:\a\", name "b" and extension "txt".
+        /// A backslash or this platform's separator separates folders. The folder keeps its
+        /// trailing separator, so "C:\a\b.txt" gives folder "C:\a\", name "b" and extension "txt".
         /// </summary>
         public void SetFilePathNameExt(string pszFilePathNameExt)
         {
             string fileNameExt = pszFilePathNameExt;
             int nLen = fileNameExt.Length;
 
-            int nIdx_Last1 = fileNameExt.LastIndexOf('\\');
+            int nIdx_Last1 = fileNameExt.LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar });
             string fileNameExt2;
             if (nIdx_Last1 != -1)
             {

@@ -9,8 +9,8 @@ namespace gdbAdapter
     /// <summary>
     /// Text data files of the dynamic dialogs. One point per line, two numbers separated by blanks, tabs or a
     /// comma (period and value for a spectrum, time and value for a time history). Lines starting with ';', '#',
-    /// '*' or '$' are comments; header lines KEY=VALUE give NAME, DESC, TYPE (time history: 1 normalized
-    /// acceleration, 2 acceleration, 3 force) and DT (for records holding one value per line, time = i * DT).
+    /// '*' or '$' are comments; header lines KEY=VALUE give NAME, DESC, TYPE (time history: 1 or 2 normalized
+    /// acceleration, 3 force, as THFunctionForm takes them) and DT (for records holding one value per line, time = i * DT).
     /// </summary>
     public partial class CDynaAdapter
     {
@@ -87,7 +87,7 @@ namespace gdbAdapter
 
         /// <summary>
         /// Imports a time-history function from a file the user picks. Fills the lists, the name and description;
-        /// returns the data type of the TYPE header (1 normalized acceleration, 2 acceleration, 3 force; 1 when
+        /// returns the data type of the TYPE header (1 or 2 normalized acceleration, 3 force; 1 when
         /// absent), or 0 when nothing was read.
         /// </summary>
         public static int ImportTHPDData(ref string sName, ref string sDesc, List<double> aTime, List<double> aValue)

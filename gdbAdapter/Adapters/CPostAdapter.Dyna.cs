@@ -24,8 +24,9 @@ namespace gdbAdapter
 
         /// <summary>
         /// FLIP time-history (or histogram) result of a graph: <paramref name="nKind"/> 1/2 is a plot graph
-        /// (PGRPH key), 3 a node output set, 4 an element output set. The curve is the result record
-        /// (T_FTHR_CS) stored for that kind and key; false when there is none.
+        /// (PGRPH key), 3 a node output set, 4 an element output set; 5 is a result function (THRD key) of
+        /// THResultGraph. The curve is the result record (T_FTHR_CS) stored for that kind and key; false when
+        /// there is none.
         /// </summary>
         public bool GetFLIPTimeHistoryData(int nKind, uint key, List<double> x, List<double> y)
         {

@@ -133,6 +133,30 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void TimeHistoryFunction_ImportType2_ShowsAsNormalizedAcceleration()
+        {
+            NewDoc();
+            string path = Path.Combine(Path.GetTempPath(), "dyna_th_" + Guid.NewGuid().ToString("N") + ".thd");
+            File.WriteAllText(path, "TYPE=2\n0 0\n0.01 0.3\n");
+            Func<string, string> pick = CDynaAdapter.PickFile;
+            CDynaAdapter.PickFile = _ => path;
+            var form = new THFunctionForm();
+            form.Show();
+            try
+            {
+                Ctl<RadioButton>(form, "rdoForce").Checked = true;
+                Call(form, "OnClickBtnImport", null, EventArgs.Empty);
+                Assert.True(Ctl<RadioButton>(form, "rdoNormalAccel").Checked);
+            }
+            finally
+            {
+                form.Close();
+                CDynaAdapter.PickFile = pick;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void DampingRatioCalculator_FollowsRayleighRatio()
         {
             NewDoc();
@@ -277,6 +301,66 @@ namespace SWX.Tests
                 Assert.True(db.dynaAdapter.GetThgo(data.ThgoK, new T_THGO_CS()));
             }
             finally { form.Close(); }
+        }
+
+        [Fact]
+        public void SeismicFunction_ExportedThenImported_GivesTheSamePointsNamedAfterTheFile()
+        {
+            DBAdapter db = NewDoc(64, 1);
+            var time = new List<double> { 0, 0.01, 0.02, 0.03, 0.04, 0.05, 0.06 };
+            var value = new List<double> { 0, 0.12, -0.3, 0.25, -0.05, 0.4, -0.2 };
+            Assert.True(db.dynaAdapter.AddFtfc(new T_FTFC_CS { strName = "WAVE-A", aTime = time, aValue = value }));
+            string name = "wave_" + Guid.NewGuid().ToString("N");
+            string path = Path.Combine(Path.GetTempPath(), name + ".txt");
+            var form = new FLIPTHFunctionForm();
+            form.Show();
+            try
+            {
+                Select(Ctl<ListView>(form, "lstFunction"), "WAVE-A");
+                TableTests.WithModal<FLIPExportFTFCForm>(() => Ctl<Button>(form, "btnExport").PerformClick(),
+                    dlg => { Assert.True((bool)Call(dlg, "ExportData", path)); dlg.Close(); });
+                Ctl<TextBox>(form, "txtName").Text = "";
+                TableTests.WithModal<FLIPImportFTFCForm>(() => Ctl<Button>(form, "btnImport").PerformClick(),
+                    dlg => { Ctl<TextBox>(dlg, "txtFilePath").Text = path; Ctl<Button>(dlg, "btnImport").PerformClick(); });
+                Ctl<Button>(form, "btnAdd").PerformClick();
+                var data = new T_FTFC_CS();
+                Assert.True(db.dynaAdapter.GetFtfc(db.dynaAdapter.GetFtfcKey(name), data));
+                Assert.Equal(time, data.aTime.Select(t => Math.Round(t, 9)));
+                Assert.Equal(value, data.aValue);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ResultGraph_DynamicModule_ListsTheResultFunctionsAndDrawsTheCheckedOne()
+        {
+            NewDoc();
+            GdbDocument doc = GdbDocument.Current;
+            uint tset = doc.Table<T_TSET_CS>().Add(new T_TSET_CS { strName = "TH-1" });
+            uint style = doc.Table<T_THGO_CS>().Add(new T_THGO_CS { nLineColor = 255, fLineWidth = 2 });
+            uint a = doc.Table<T_THRD_CS>().Add(new T_THRD_CS { TsetK = tset, SelKey = 3, ThgoK = style });
+            uint b = doc.Table<T_THRD_CS>().Add(new T_THRD_CS { TsetK = tset, SelKey = 5, ThgoK = style });
+            doc.Table<T_FTHR_CS>().Add(new T_FTHR_CS { nKind = 5, OutK = a, aX = { 0, 0.1 }, aY = { 0, 0.9 } });
+            doc.Table<T_FTHR_CS>().Add(new T_FTHR_CS { nKind = 5, OutK = b, aX = { 0, 0.1, 0.2 }, aY = { 0, 0.004, -0.002 } });
+            TortaBex.EventHandler.OnCommand(null, "THRESULTGRAPH", null, null);
+            var graph = Assert.IsType<THResultGraph>(MLib.MFormBase.FindFormByName("THRESULTGRAPH"));
+            try
+            {
+                var tree = (THResultGraphTree)typeof(THResultGraph).GetField("_tree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(graph);
+                Assert.Equal("Node 3", tree.GetThrdNode(a).Text);
+                tree.GetThrdNode(b).Checked = true;
+                graph.btnApply_Click(null, EventArgs.Empty);
+                var drawn = (System.Collections.IDictionary)typeof(FLIPTHResultGraph).GetField("_mapSeries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(graph);
+                var series = drawn.Values.Cast<Syncfusion.Windows.Forms.Chart.ChartSeries>().Single();
+                Assert.Equal("TH-1 Node 5", series.Text);
+                Assert.Equal(new[] { 0, 0.004, -0.002 }, series.Points.Select(p => p.YValues[0]));
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0), series.Style.Interior.BackColor);
+            }
+            finally { graph.Close(); }
         }
 
         [Fact]

@@ -69,6 +69,14 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void FileCtrl_SplitsAtThisPlatformsSeparator()
+        {
+            MFileCtrl file = new MFileCtrl(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "quake.txt"));
+
+            Assert.Equal("quake", file.GetFileName());
+        }
+
+        [Fact]
         public void ComboBoxStrNData_KeepsOneItemPerKey()
         {
             using (MComboBoxStrNData combo = new MComboBoxStrNData())
