@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using gdbAdapter;
 using GTS2D_adp;
@@ -28,9 +29,12 @@ namespace GTS2D
             };
             _jobs["ONCURVEDIAGRAM"] = () =>
             {
+                // OK only closes the dialog: a diagram was made when the table holds one more.
+                int made = GdbDocument.Current.Table<T_OCUV_CS>().Count;
                 using (OnCurveDiagDlg dlg = new OnCurveDiagDlg(0))
                 {
-                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                    dlg.ShowDialog(this);
+                    if (GdbDocument.Current.Table<T_OCUV_CS>().Count > made)
                         ShowOnCurveDiagTable();
                 }
             };
@@ -45,9 +49,16 @@ namespace GTS2D
             _jobs["FLOWQUANTITY"] = () => new SeepageResultDlg().Show(this);
             _jobs["RESULTFILEMANAGER"] = () =>
             {
+                // The four options (model data, minimum safety, centre-radius safety, slice data) are kept with the document.
                 using (ResultFileSetting dlg = new ResultFileSetting())
                 {
-                    dlg.ShowDialog(this);
+                    dlg.SetData(GdbDocument.Current.GetSetting("ResultFileOption", "0 0 0 0").Split(' ').Select(v => v == "1").ToList());
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                    {
+                        List<bool> options = null;
+                        dlg.GetData(ref options);
+                        GdbDocument.Current.SetSetting("ResultFileOption", string.Join(" ", options.Select(b => b ? "1" : "0")));
+                    }
                 }
             };
             _jobs["POSTTREE"] = () => ShowPostTree();
@@ -62,7 +73,7 @@ namespace GTS2D
             GTS2D_cmd.DockingPaneManager panes = GTS2D_cmd.DockingPaneManager.GetInstance();
             BCGSoft.ControlBars.DockingPane pane = panes.CreateDockingPane(table.Table);
             table.SetDockingPane(pane);
-            panes.AttachDockingPane(BCGSoft.ControlBars.DockingPaneState.Floating, pane);
+            panes.AttachDockingPane(BCGSoft.ControlBars.DockingPaneState.Docked, pane);
         }
 
         /// <summary>Docks the result pages of the current screen (POSTTREE), or brings them forward.</summary>

@@ -55,7 +55,6 @@ namespace GTS2D
             pickBar.Controls.AddRange(new Control[] { _pickType, _pickIds, pick });
 
             _view.Dock = DockStyle.Fill;
-            _view.BackColor = Color.White;
             _workArea.Dock = DockStyle.Fill;
             _workArea.Controls.Add(_view);
             _workArea.Controls.Add(pickBar);

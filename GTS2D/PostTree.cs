@@ -83,7 +83,7 @@ namespace GTS2D
                     Page(node, "IDS_PILE_MEMBER_MAX", () => new PileDisplReaction(false, PileDlgType._MemberMax, CurrentCase, fdniK));
                     for (int i = 0; i < fdni.Value.aPile.Count; i++)
                     {
-                        int pileID = i + 1;
+                        int pileID = i;
                         TreeNode pile = node.Nodes.Add(fdni.Value.aPile[i].strName);
                         Page(pile, "IDS_PILE_MEMBER", () => new PileMemberDisplReaction(fdniK, CurrentCase, (uint)pileID));
                         Page(pile, "IDS_DISPLACEMENT", () => new GTS2D_post.Foundation.Chart.Displacement(CurrentCase, pileID, fdniK, 0));

@@ -58,10 +58,9 @@ namespace MLib
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            using (MColorTable table = new MColorTable(this, _isInitBlack))
-            {
-                table.ShowDialog(FindForm());
-            }
+            // Shown, not shown modally: a modal table disables the owner form under Mono, and the
+            // owners' EnabledChanged handlers would then clear their styles and skip the change.
+            new MColorTable(this, _isInitBlack).Show(FindForm());
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

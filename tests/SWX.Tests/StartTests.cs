@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -48,6 +50,35 @@ namespace SWX.Tests
 
             _form.ExecuteCommand("LINE");
             Assert.Contains("LINE is not part of this program.", Messages());
+        }
+
+        [Fact]
+        public void IdsPickedInTheBarShowInTheView()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                GdbDocument.Current.Table<T_NODE_CS>().Add(new T_NODE_CS { x = i });
+            }
+            int before = Ink(_form.View);
+            TextBox ids = (TextBox)typeof(FormMain).GetField("_pickIds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_form);
+            ids.Text = "1 to 3";
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(ids, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.True(Ink(_form.View) > before);
+        }
+
+        /// <summary>Pixels of the view's text corner that differ from its background.</summary>
+        private static int Ink(Control view)
+        {
+            using (Bitmap bmp = new Bitmap(view.Width, view.Height))
+            {
+                view.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                int n = 0;
+                for (int x = 0; x < Math.Min(200, bmp.Width); x++)
+                    for (int y = 0; y < Math.Min(40, bmp.Height); y++)
+                        if (bmp.GetPixel(x, y).ToArgb() != view.BackColor.ToArgb()) n++;
+                return n;
+            }
         }
 
         [Fact]

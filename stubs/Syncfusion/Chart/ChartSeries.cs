@@ -18,7 +18,7 @@ namespace Syncfusion.Windows.Forms.Chart
             Text = name;
             _type = type;
             Points = new ChartPointIndexer();
-            Style = new ChartStyleInfo();
+            Style = new ChartStyleInfo { Changed = () => Chart?.Redraw() };
             ConfigItems = new ChartConfigItems();
             FancyToolTip = new ChartFancyToolTipInfo();
             Visible = true;

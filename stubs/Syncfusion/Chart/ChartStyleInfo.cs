@@ -13,8 +13,17 @@ namespace Syncfusion.Windows.Forms.Chart
             TextFormat = string.Empty;
         }
 
-        /// <summary>Series colour; null means the chart palette picks one.</summary>
-        public BrushInfo Interior { get; set; }
+        private BrushInfo _interior;
+
+        /// <summary>Series colour; null means the chart palette picks one. A change redraws the series' chart.</summary>
+        public BrushInfo Interior
+        {
+            get { return _interior; }
+            set { _interior = value; Changed?.Invoke(); }
+        }
+
+        /// <summary>Set by the series that owns the style.</summary>
+        internal System.Action Changed;
 
         public ChartLineInfo Border { get; private set; }
         public ChartSymbolInfo Symbol { get; private set; }
