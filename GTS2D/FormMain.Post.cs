@@ -94,6 +94,27 @@ namespace GTS2D
             return subModule;
         }
 
+        /// <summary>
+        /// Slip circles (PCICL keys, e.g. "1 3") typed in the pick bar on a POST screen, picked as a pick in the
+        /// post view is: into the current post selection group (that of the select button of the active dialog).
+        /// </summary>
+        public bool PickSlipCircles(string idList)
+        {
+            DBAdapter doc = DBAdapter.GetDocPoint();
+            if (!doc.isConnectDB() || !doc.mainAdapter.IsPostMode())
+            {
+                return false;
+            }
+            List<uint> picked = new List<uint>();
+            List<uint> circles = new List<uint>(GdbDocument.Current.Table<T_PCICL_CS>().KeyList());
+            if (!MLib.MIDListParser.StringToIntList(idList, circles, picked) || picked.Count == 0)
+            {
+                return false;
+            }
+            doc.PostSelectControl.AddSelectedKey(PostSelectType.RADIUS, picked.ToArray());
+            return true;
+        }
+
         /// <summary>The post view names its current object (_POST_CURRENT: nDBID the PostSelectType, nCMD the key); the post selection follows.</summary>
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {

@@ -43,10 +43,11 @@ namespace GTS2D
             file.DropDownItems.Add(TM._LS("IDS_EXIT"), null, (s, e) => ExecuteCommand("EXITSOILWORKS"));
             menu.Items.Add(file);
 
-            // The model view is a plain stand-in: ids typed here are picked as a pick in the view would.
+            // The model view is a plain stand-in: ids typed here are picked as a pick in the view would
+            // (slip circles, RADIUS, on a POST screen).
             FlowLayoutPanel pickBar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             _pickType.DropDownStyle = ComboBoxStyle.DropDownList;
-            _pickType.Items.AddRange(new object[] { SelectType._NODE, SelectType._1D_ELEM, SelectType._2D_ELEM, SelectType._MESH });
+            _pickType.Items.AddRange(new object[] { SelectType._NODE, SelectType._1D_ELEM, SelectType._2D_ELEM, SelectType._MESH, PostSelectType.RADIUS });
             _pickType.SelectedIndex = 0;
             _pickIds.Width = 300;
             _pickIds.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) PickIds(); };
@@ -179,7 +180,7 @@ namespace GTS2D
 
         private void PickIds()
         {
-            if (!_view.Pick((SelectType)_pickType.SelectedItem, _pickIds.Text))
+            if (_pickType.SelectedItem is PostSelectType ? !PickSlipCircles(_pickIds.Text) : !_view.Pick((SelectType)_pickType.SelectedItem, _pickIds.Text))
             {
                 Message(string.Format(TM._LS("IDS_PICK_FAILED_"), _pickIds.Text));
             }

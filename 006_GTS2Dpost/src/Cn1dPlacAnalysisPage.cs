@@ -57,6 +57,9 @@ namespace GTS2D_post
             InitializeComponent();
 
             ApplyLanguage();
+            // Mono selects the bound combos' first items before Load; their handlers wait for
+            // InitCtrls, so the stored reference lists are read before a redraw saves them.
+            _isInitChanging = true;
             // The post selection observer attached on load is detached on dispose.
             Disposed += new EventHandler(OnDisposed);
 
@@ -227,6 +230,9 @@ namespace GTS2D_post
                         cmbCalcPosition.AddItem(allXKeys[xIdx], string.Format("X = {0}", tempXInfo.X));
                 }
             }
+            // Mono drops the bound combo's selection as rows are added: the first position is shown.
+            if (cmbCalcPosition.Items.Count > 0)
+                cmbCalcPosition.SelectedIndex = 0;
 
             _isInitChanging = false;
         }
@@ -322,6 +328,8 @@ namespace GTS2D_post
             cmbResultType.ResetItem();
             cmbResultType.AddItem((uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DEGREE_STANDARD, TM._LS("압밀도 기준", "IDS_POST_CN1D_DPAC_DEGREE_STANDARD"));
             cmbResultType.AddItem((uint)EN_CN1D_DPAC_RESULT_TYPE.DPAC_DATE_STANDARD, TM._LS("압밀기간 기준", "IDS_POST_CN1D_DPAC_DATE_STANDARD"));
+            // Under Mono the refilled combo keeps no selection: the degree criterion the grid starts with.
+            cmbResultType.SelectedIndex = 0;
 
             InitializeValueTable();
 

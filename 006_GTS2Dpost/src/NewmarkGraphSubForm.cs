@@ -566,10 +566,11 @@ namespace GTS2D_post
             {
                 Cursor = Cursors.WaitCursor;
 
-                // The file is opened only when the export reports success. The wait cursor is
-                // reset afterward, but not if an exception is thrown.
+                // The file is opened only when the export reports success (where shell32 is there:
+                // under Mono it stays written, unopened). The wait cursor is reset afterward, but
+                // not if an exception is thrown.
                 if (_ChartManager.ExportExcelEx(dlg.FileName, MAFExcelChartType.DataAndPlotAreaChart, true, true))
-                    ShellExecute(0, "open", dlg.FileName, "", "", 1);
+                    try { ShellExecute(0, "open", dlg.FileName, "", "", 1); } catch (DllNotFoundException) { }
 
                 Cursor = Cursors.Default;
             }

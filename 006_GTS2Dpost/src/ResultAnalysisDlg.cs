@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using gdbAdapter;
+using MIDAS.CDS.BaseData;
 using MIDAS.CDS.PlaneDraw.ChartData;
 using GTS2D_adp;
 
@@ -26,6 +29,12 @@ namespace GTS2D_post
 		// 해당 위치에 누적 되는 하중
 		List<double> _lstLoad = new List<double>();
 
+		// Keys of the result combo: the list of each, drawn against _lstTime.
+		const uint RESULT_SETTLEMENT = 1, RESULT_COMPACTION = 2, RESULT_LOAD = 3;
+
+		// Set while the combos are refilled, so that their handlers do not redraw.
+		bool _isListChanging;
+
 		public ResultAnalysisDlg()
 		{
 			InitializeComponent();
@@ -34,7 +43,7 @@ namespace GTS2D_post
 			
 			InitHandler();
 
-			// Result data is loaded before the check-location combo is filled.
+			// Result data is loaded before the check-location combo is filled; the chart follows.
 			ResetDlg();
 		}
 
@@ -49,18 +58,30 @@ namespace GTS2D_post
 
 		private void InitHandler()
 		{
-			
+			cmbCheckLocation.SelectedIndexChanged += new EventHandler(OnSelectedIndexChangedCmbCheckLocation);
+			cmbResultAnalysis.SelectedIndexChanged += new EventHandler(OnSelectedIndexChangedCmbResultAnalysis);
+			btnGraph.Click += new EventHandler(OnClickedBtnGraph);
 		}
 
 		/// <summary>
-		/// Adds one entry for each PXpntK whose StlpK is found, keyed and labelled by that StlpK,
-		/// e.g. "x = 12" for key 12. Keys without one are skipped.
+		/// Fills the result combo (settlement, degree of consolidation, load; the choice is kept) and
+		/// adds one location for each PXpntK of the current set whose StlpK is found, keyed by the
+		/// PXpntK and labelled by the location's X, e.g. "X = 12.5". The current check point is selected.
 		/// </summary>
 		private void InitCombo()
 		{
 			var dao = DBAdapter.GetDocPoint();
 			if (!dao.isConnectDB())
 				return;
+			_isListChanging = true;
+			uint unResultK = cmbResultAnalysis.GetCurSelKey();
+			cmbResultAnalysis.ResetItem();
+			cmbResultAnalysis.AddItem(RESULT_SETTLEMENT, string.Format(TM._LS("IDS_POST_SETTLE_"), cAdapter.GetCurLengthString()));
+			cmbResultAnalysis.AddItem(RESULT_COMPACTION, TM._LS("IDS_POST_CONSOLDEGREE_PERCENT"));
+			cmbResultAnalysis.AddItem(RESULT_LOAD, string.Format(TM._LS("IDS_POST_LOAD_"), cAdapter.GetUnitSystem(D_UNITSYS._STRESS)));
+			if (!cmbResultAnalysis.SetCurrentSelByKey(unResultK))
+				cmbResultAnalysis.SelectedIndex = 0;
+			cmbCheckLocation.ResetItem();
 			//------------------------------------------------------------------------------
 			uint unP1dcsK = 0;
 			
@@ -72,21 +93,30 @@ namespace GTS2D_post
 				
 				dao.postAdapter.GetPXpntKeyList(unP1dcsK, out arrExtPXpntK);
 				
-				// A null key list leaves the combo as it was.
+				// A null key list leaves the combo empty.
 				if (arrExtPXpntK == null)
+				{
+					_isListChanging = false;
 					return;
+				}
 				
 				foreach(uint unPXpntK in arrExtPXpntK)
 				{
 					uint strtK = 0;
+					T_STLP_CS stlp = new T_STLP_CS();
 					
-					if(dao.postAdapter.GetStlpKByPXpntK(unPXpntK, ref strtK))
+					if(dao.postAdapter.GetStlpKByPXpntK(unPXpntK, ref strtK) && dao.bndrAdapter.GetStlp(strtK, stlp))
 					{
-						cmbCheckLocation.AddItem(strtK , string.Format("x = {0}" , strtK));
+						cmbCheckLocation.AddItem(unPXpntK , string.Format("X = {0}" , stlp.X));
 						isExist = true;	
 					}
 				}
+
+				uint unCurPXpntK = 0;
+				if (isExist && dao.postViewAdapter.GetCurrentPXpntK(ref unCurPXpntK))
+					cmbCheckLocation.SetCurrentSelByKey(unCurPXpntK);
 			}
+			_isListChanging = false;
 		}
 
 		/// <summary>
@@ -335,11 +365,111 @@ namespace GTS2D_post
 		}
 
 
+		/// <summary>
+		/// Draws the chosen result of the chosen location against time (days), with each stage's
+		/// start marked by a dashed line and its name. Without times or values the chart stays empty.
+		/// </summary>
+		private void ChartRedraw()
+		{
+			chartDrawCtrl.Clear();
+			chartDrawCtrl.ClearAssist();
+
+			uint unResultK = cmbResultAnalysis.GetCurSelKey();
+			List<double> lstValue = unResultK == RESULT_LOAD ? _lstLoad : unResultK == RESULT_COMPACTION ? _lstCompaction : _lstSettlement;
+			int iCount = Math.Min(_lstTime.Count, lstValue.Count);
+			if (iCount < 1)
+				return;
+
+			chartDrawCtrl.AxisPrimaryX_Title = TM._LS("IDS_POST_TIME_DAY");
+			chartDrawCtrl.AxisPrimaryX_TitleLocation = TickMarkLabelType.Outside;
+			chartDrawCtrl.AxisPrimaryY_Title = cmbResultAnalysis.GetCurSelStr();
+			chartDrawCtrl.AxisPrimaryY_TitleLocation = TickMarkLabelType.Outside;
+			chartDrawCtrl.Option_Title = string.Format("{0} : {1}", cmbCheckLocation.GetCurSelStr(), cmbResultAnalysis.GetCurSelStr());
+
+			DataSeries series = new DataSeries();
+			series.name = cmbResultAnalysis.GetCurSelStr();
+			series.useYAxis = UseAxis.Primary;
+			PatternLine line = series.formatDataSeries.Line;
+			line.ViewType = PatternViewType.Full;
+			line.Width = 2;
+			line.Color = Color.Blue;
+			series.formatDataSeries.Line = line;
+
+			double dMin = double.MaxValue, dMax = double.MinValue;
+			for (int i = 0; i < iCount; i++)
+			{
+				series.xValues.Add(_lstTime[i]);
+				series.yValues.Add(lstValue[i]);
+				dMin = Math.Min(dMin, lstValue[i]);
+				dMax = Math.Max(dMax, lstValue[i]);
+			}
+			chartDrawCtrl.Add(series);
+
+			for (int i = 0; i < _lstStageInterval.Count; i++)
+			{
+				double dStart = _lstStageInterval[i].dStartTime;
+
+				ChartAssistData assistLine = new ChartAssistData();
+				assistLine.assistType = ChartAssistType.Line;
+				assistLine.line.Color = Color.Red;
+				assistLine.line.Style = LType.Dashed;
+				assistLine.line.Width = 1;
+				assistLine.xValues.Add(dStart);
+				assistLine.yValues.Add(dMin);
+				assistLine.xValues.Add(dStart);
+				assistLine.yValues.Add(dMax);
+				chartDrawCtrl.AddAssist(assistLine);
+
+				ChartAssistData assistText = new ChartAssistData();
+				assistText.assistType = ChartAssistType.Text;
+				assistText.font.Color = Color.Red;
+				assistText.font.Size = 8;
+				assistText.locationType = TitleLocationType.Right;
+				assistText.SetValue(dStart, dMax);
+				assistText.name = _lstStageName[i];
+				chartDrawCtrl.AddAssist(assistText);
+			}
+		}
+
 		public void ResetDlg()
 		{
 			UpdateResultData();
 
 			InitCombo();
+
+			ChartRedraw();
+		}
+
+		/// <summary>
+		/// The chosen location becomes the current check point (its whole depth: no current layer),
+		/// and its result is drawn.
+		/// </summary>
+		private void OnSelectedIndexChangedCmbCheckLocation(object sender, EventArgs e)
+		{
+			if (_isListChanging)
+				return;
+			var dao = DBAdapter.GetDocPoint();
+			if (!dao.isConnectDB())
+				return;
+			dao.postViewAdapter.SetCurrentPXpntK(cmbCheckLocation.GetCurSelKey());
+			UpdateResultData();
+			ChartRedraw();
+		}
+
+		private void OnSelectedIndexChangedCmbResultAnalysis(object sender, EventArgs e)
+		{
+			if (_isListChanging)
+				return;
+			ChartRedraw();
+		}
+
+		/// <summary>
+		/// Reads the stored results of the current check point again and draws the chosen one.
+		/// </summary>
+		private void OnClickedBtnGraph(object sender, EventArgs e)
+		{
+			UpdateResultData();
+			ChartRedraw();
 		}
 
 		/// <summary>

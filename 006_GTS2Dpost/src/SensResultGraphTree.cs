@@ -331,7 +331,8 @@ namespace GTS2D_post
         private MTreeNode SetNode(uint nType, uint key, string Name, bool extend, bool Check, int nIndex)
         {
             MTreeNode returnNode = trvTSetTree.GetDefaultNode(Name, extend, Check, nIndex);
-            // The box cannot be toggled by the user, and every node starts unchecked.
+            // The box is not linked to its parent's and children's boxes, and every node starts
+            // unchecked.
             returnNode.InteractiveCheckBox = false;
             returnNode.Checked = false;
             returnNode.SetInfo(nType, key);

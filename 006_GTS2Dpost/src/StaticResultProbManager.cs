@@ -2116,9 +2116,9 @@ namespace GTS2D_post
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 ChtManager.ExportDocEx(sfd.FileName, true);
-                // The saved file is opened with its associated application. The return code of
-                // ShellExecute is ignored.
-                ShellExecute(0, "open", sfd.FileName, "", "", 1);
+                // The saved file is opened with its associated application where shell32 is there
+                // (under Mono it stays written, unopened). The return code of ShellExecute is ignored.
+                try { ShellExecute(0, "open", sfd.FileName, "", "", 1); } catch (DllNotFoundException) { }
             }
         }
 
@@ -2138,7 +2138,7 @@ namespace GTS2D_post
                 bool bShowLegend = (TBCase == 0) ? false : true;
 
                 if (ChtManager.ExportExcelEx(sfd.FileName, MAFExcelChartType.XYScatterLines, bShowSymbol, bShowLegend))
-                    ShellExecute(0, "open", sfd.FileName, "", "", 1);
+                    try { ShellExecute(0, "open", sfd.FileName, "", "", 1); } catch (DllNotFoundException) { }
             }
         }
         #endregion

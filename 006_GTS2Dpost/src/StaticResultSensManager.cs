@@ -1401,7 +1401,8 @@ namespace GTS2D_post
             if ( fileDlg.ShowDialog() == DialogResult.OK )
             {
                 ChtManager.ExportDocEx( fileDlg.FileName, true );
-                ShellExecute( 0, "open", fileDlg.FileName, "", "", 1 );
+                // No shell32 under Mono: the file stays written, unopened.
+                try { ShellExecute( 0, "open", fileDlg.FileName, "", "", 1 ); } catch ( DllNotFoundException ) { }
             }
         }
         private void btnPrintChartOnExcel_Click(object sender, EventArgs e)
@@ -1413,7 +1414,7 @@ namespace GTS2D_post
             if ( fileDlg.ShowDialog() == DialogResult.OK )
             {
                 if ( ChtManager.ExportExcelEx( fileDlg.FileName, MAFExcelChartType.Line, true, true ) )
-                    ShellExecute( 0, "open", fileDlg.FileName, "", "", 1 );
+                    try { ShellExecute( 0, "open", fileDlg.FileName, "", "", 1 ); } catch ( DllNotFoundException ) { }
             }
         }
         [System.Runtime.InteropServices.DllImport("shell32.dll")]

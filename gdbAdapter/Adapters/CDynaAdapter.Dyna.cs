@@ -292,8 +292,18 @@ namespace gdbAdapter
             return string.Empty;
         }
 
-        public bool GetThgo(uint key, T_THGO_CS data) => Tbl<T_THGO_CS>().Get(key, data);
-        public bool ModifyThgo(uint key, T_THGO_CS data) => Tbl<T_THGO_CS>().Modify(key, data);
+        /// <summary>The graph style of <paramref name="key"/>; a key that has none gives the default style.</summary>
+        public bool GetThgo(uint key, T_THGO_CS data)
+        {
+            if (Tbl<T_THGO_CS>().Get(key, data)) return true;
+            if (key == 0 || data == null) return false;
+            RecordCopy.Copy(new T_THGO_CS(), data);
+            return true;
+        }
+
+        /// <summary>Stores the graph style of <paramref name="key"/>, also for a key that had none.</summary>
+        public bool ModifyThgo(uint key, T_THGO_CS data) =>
+            Tbl<T_THGO_CS>().Exist(key) ? Tbl<T_THGO_CS>().Modify(key, data) : Tbl<T_THGO_CS>().Add(key, data);
 
         /// <summary>Puts the graph styles back to their defaults.</summary>
         public void ResetThgo(uint[] keys)

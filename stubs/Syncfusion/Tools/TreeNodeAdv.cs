@@ -82,7 +82,10 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
-        /// <summary>When false the user cannot toggle the box; code still can.</summary>
+        /// <summary>
+        /// Whether the box is linked to its parent's and children's boxes; the stand-in does not link
+        /// them, either way the user can toggle the box.
+        /// </summary>
         public bool InteractiveCheckBox { get; set; }
 
         public bool Checked

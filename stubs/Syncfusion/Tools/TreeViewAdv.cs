@@ -241,8 +241,7 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// The user ticked a box: the model decides. A node whose box is not interactive, or a
-        /// change that BeforeCheck cancels, is put back.
+        /// The user ticked a box: the model decides. A change that BeforeCheck cancels is put back.
         /// </summary>
         private void OnInnerAfterCheck(object sender, TreeViewEventArgs e)
         {
@@ -256,7 +255,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 return;
             }
             CheckState wanted = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
-            if (!node.InteractiveCheckBox || !node.ChangeCheckState(wanted))
+            if (!node.ChangeCheckState(wanted))
             {
                 ShowCheckState(node);
             }
