@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using GarbeRex;
 using gdbAdapter;
 using GTS2D_adp;
 using GTS2D_post;
@@ -9,12 +11,14 @@ namespace GTS2D
     /// <summary>
     /// POSTTREE: the result pages of the post screen. The analysis set chosen at the top is the
     /// current case: it goes to the post view and, as the owner of the eSTALGPOSIF room, to the
-    /// consolidation pages that check in there. A double click docks (or shows) the page.
+    /// consolidation pages that check in there. Under the set's name are the result tables of the
+    /// result groups its steps hold. A double click docks (or shows) the page or opens the table.
     /// </summary>
     public class PostTree : UserControl, RoomMember
     {
         private readonly ComboBox _sets = new ComboBox();
         private readonly TreeView _tree = new TreeView();
+        private readonly TreeNode _tables = new TreeNode();
 
         public PostTree(string screen)
         {
@@ -31,9 +35,10 @@ namespace GTS2D
                 _sets.Items.Add(new KeyValue(set.Key, set.Value.strName));
             }
             RoomManager.INSTANCE.RegisterRoom(new Room(this, RoomType.eSTALGPOSIF));
-            _sets.SelectedIndexChanged += (s, e) => SetCurrentCase();
+            _sets.SelectedIndexChanged += (s, e) => { SetCurrentCase(); ListTables(); };
             if (_sets.Items.Count > 0)
             {
+                _tree.Nodes.Add(_tables);
                 _sets.SelectedIndex = 0;
             }
 
@@ -101,9 +106,15 @@ namespace GTS2D
             (parent == null ? _tree.Nodes : parent.Nodes).Add(node);
         }
 
-        /// <summary>Opens the page of <paramref name="node"/>: a dialog is shown, a page is docked.</summary>
+        /// <summary>Opens the page of <paramref name="node"/>: a dialog is shown, a page is docked; a table opens in its pane.</summary>
         public Control Open(TreeNode node)
         {
+            Action table = node.Tag as Action;
+            if (table != null)
+            {
+                table();
+                return null;
+            }
             Func<Control> create = node.Tag as Func<Control>;
             if (create == null)
             {
@@ -147,6 +158,28 @@ namespace GTS2D
             {
                 room.Echo(this, EchoType.eChangedPOSIF);
             }
+        }
+
+        /// <summary>
+        /// The result tables of the chosen set: each result group its steps hold names its table
+        /// (TableUtil.ResultGroupToTableName); a calculated result is a table of its own, by its key.
+        /// </summary>
+        private void ListTables()
+        {
+            _tables.Nodes.Clear();
+            _tables.Text = _sets.Text;
+            uint set = CurrentCase;
+            var steps = GdbDocument.Current.Table<T_PLSIF_CS>().Items.Where(p => p.Value.POsifK == set).Select(p => p.Key).ToList();
+            foreach (var pvtif in GdbDocument.Current.Table<T_PVTIF_CS>().Items.Where(p => steps.Contains(p.Value.nLsifK)))
+            {
+                string name = TableUtil.ResultGroupToTableName(pvtif.Value.nResultGroup);
+                bool calculated = pvtif.Value.nResultGroup == (uint)UPFResultGroup.UPF_RESULT_GROUP_CALCULATION;
+                uint pvtifK = calculated ? pvtif.Key : 0;
+                string text = calculated ? name + " (" + pvtif.Value.strName + ")" : name;
+                if (name.Length > 0 && !_tables.Nodes.ContainsKey(text))
+                    _tables.Nodes.Add(text, text).Tag = (Action)(() => TableManager.GetInstance().ShowPostTable(name, pvtifK));
+            }
+            _tables.Expand();
         }
 
         protected override void Dispose(bool disposing)

@@ -33,7 +33,7 @@ namespace GarbeRex
             if ((_controls & ActiveDialogControls.AnalysisCase) != 0)
             {
                 _analysisCase = new AnalysisCase(this, _tableCtrl);
-                _analysisCase.Dock = DockStyle.Fill;
+                _analysisCase.Dock = DockStyle.Left;
                 panel.Controls.Add(_analysisCase);
             }
 

@@ -34,17 +34,20 @@ namespace GarbeRex
             UpdateItems();
         }
 
-        /// <summary>Cases with results (key, name) and the first one chosen; the ID list from the view's pick.</summary>
+        /// <summary>Cases with results (key, name) and the post view's current one chosen (else the first); the ID list from the view's pick.</summary>
         private void UpdateItems()
         {
             _dtCase = _tableCtrl.GetAnalysisCaseDataTable();
             _cmbCase.Items.Clear();
             foreach (DataRow row in _dtCase.Rows)
                 _cmbCase.Items.Add(row[DataTableHelper.DisplayMember]);
-            if (_dtCase.Rows.Count > 0)
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint current = 0;
+            if (db.isConnectDB())
+                db.postViewAdapter.GetCurrentPOsifK(ref current);
+            if (!SelectCase(current) && _dtCase.Rows.Count > 0)
                 _cmbCase.SelectedIndex = 0;
 
-            DBAdapter db = DBAdapter.GetDocPoint();
             if (db.isConnectDB() && db.SelectControl != null)
             {
                 uint[] picked = db.SelectControl.GetCurSelectKeyArray(_tableCtrl.IsNodeTable ? SelectType._NODE : SelectType._ELEMENT);

@@ -105,11 +105,22 @@ namespace BCGSoft.ControlBars
             _item.Visible = _visible;
             ToolStripButton button = _item as ToolStripButton;
             if (button == null) return;
+            // A button with no image to show (none, or one with no visible pixel) shows its text.
+            bool image = _image != null && Shows(_image);
             button.Text = _text;
-            button.Image = _image;
-            button.DisplayStyle = _image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+            button.Image = image ? _image : null;
+            button.DisplayStyle = image ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
             button.ToolTipText = _description.Length > 0 ? _description : _text;
             button.Checked = _checked;
+        }
+
+        private static bool Shows(Bitmap image)
+        {
+            for (int y = 0; y < image.Height; y++)
+                for (int x = 0; x < image.Width; x++)
+                    if (image.GetPixel(x, y).A != 0)
+                        return true;
+            return false;
         }
     }
 }

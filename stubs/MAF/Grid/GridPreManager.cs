@@ -483,6 +483,8 @@ namespace MAF.UI.Forms.Grid
             {
                 row[col] = old;
                 row.AcceptChanges();
+                // A value the database refuses is reported as a value the column cannot take.
+                ReportError(ErrorFor(null, rowIndex, colIndex, col, value));
                 return false;
             }
             row.AcceptChanges();

@@ -622,7 +622,11 @@ namespace Syncfusion.Windows.Forms.Grid
                     if (((ChoiceItem)combo.Items[i]).Text == current)
                         combo.SelectedIndex = i;
                 }
-                if (!exclusive && combo.SelectedIndex < 0)
+                // The key that opened the cell picks the first choice that starts with it.
+                int typed = initialText == null ? -1 : choices.FindIndex(c => c.Value.StartsWith(initialText, StringComparison.CurrentCultureIgnoreCase));
+                if (typed >= 0)
+                    combo.SelectedIndex = typed;
+                else if (!exclusive && (combo.SelectedIndex < 0 || initialText != null))
                     combo.Text = initialText ?? current;
                 editor = combo;
             }
@@ -650,7 +654,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 else tb.SelectAll();
             }
             ComboBox cb = editor as ComboBox;
-            if (cb != null && cb.DropDownStyle == ComboBoxStyle.DropDownList && initialText == null)
+            if (cb != null && cb.DropDownStyle == ComboBoxStyle.DropDownList)
                 cb.DroppedDown = true;
             return true;
         }
