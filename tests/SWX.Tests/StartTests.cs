@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 using gdbAdapter;
 using GTS2D;
 using GTS2D_adp;
@@ -75,6 +76,61 @@ namespace SWX.Tests
             {
                 Assert.Contains("Tunnel PRE", doc.MainDocumentPart.Document.Body.InnerText);
             }
+        }
+
+        // Three nodes, a triangle and a beam, a result set of two steps with stored displacements.
+        private const string ReportDocument = @"<gdb module='8' subModule='0'>
+  <setting name='PostEnable' value='1'/><setting name='PostMode' value='1'/>
+  <NODE key='1' x='0' z='0'/><NODE key='2' x='4.5' z='0'/><NODE key='3' x='4.5' z='2.25'/>
+  <GMAT key='1' strName='Clay'/><SPRO key='2' strName='Wall' nElemType='1'/>
+  <ELEM key='7' nType='20' GmatK='1' aNodeK='1 2 3'/><ELEM key='5' nType='12' SproK='2' aNodeK='1 2'/>
+  <POSIF key='1' strName='Stage' nAcasK='1'/>
+  <PLSIF key='1' POsifK='1' strName='Step 1' dSetValue='1'/><PLSIF key='2' POsifK='1' strName='Step 2' dSetValue='2'/>
+  <DISP key='1' nLsifK='1' EntityK='3' aValue='0.011 0 0.02 0.023 0 0.001 0 0 0 0 0 0 0'/>
+  <DISP key='2' nLsifK='2' EntityK='3' aValue='0.035 0 0.05 0.061 0 0.002 0 0.004 0 0.003 0.005 0 0.0001'/>
+</gdb>";
+
+        /// <summary>The cell texts of each table of the saved report.</summary>
+        private string[][][] ReportTables(string name)
+        {
+            string path = Path.Combine(_dir, name);
+            Assert.Equal(0, _form.WriteReport(path));
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(path, false))
+            {
+                return doc.MainDocumentPart.Document.Body.Elements<W.Table>()
+                    .Select(t => t.Elements<W.TableRow>().Select(r => r.Elements<W.TableCell>().Select(c => c.InnerText).ToArray()).ToArray()).ToArray();
+            }
+        }
+
+        [Fact]
+        public void ReportOfAPostDocumentHoldsItsNodeElementAndLastStepDisplacementTables()
+        {
+            string model = Path.Combine(_dir, "report.scb");
+            File.WriteAllText(model, ReportDocument);
+            Assert.True(_form.OpenDocument(model));
+            Assert.Equal("Consolidation POST", _form.ScreenName());
+
+            string[][][] tables = ReportTables("post.docx");
+            Assert.Equal(3, tables.Length);
+            Assert.Equal(new[] { "3", "4.5", "2.25" }, tables[0][3]);
+            Assert.Equal(new[] { "7", "1", GarbeRex.CTCtrlElem2DType.D_TRI, "1", "2", "3" }, tables[1][2]);
+            // Only the last step of the set: node 3 with its absolute, then relative values.
+            Assert.Equal(2, tables[2].Length);
+            Assert.Equal(new[] { "3", "4.5", "2.25", "0.035", "0.05", "0.061", "0.002", "0.004", "0.003", "0.005", "0.0001" }, tables[2][1]);
+        }
+
+        [Fact]
+        public void ReportOfAPreScreenHoldsTheNodeAndElementTablesOnly()
+        {
+            string model = Path.Combine(_dir, "report.scb");
+            File.WriteAllText(model, ReportDocument);
+            Assert.True(_form.OpenDocument(model));
+            _form.ExecuteCommand("PREMODE");
+
+            string[][][] tables = ReportTables("pre.docx");
+            Assert.Equal(2, tables.Length);
+            // A beam's attribute is its property and its type the property's; its row has no third node.
+            Assert.Equal(new[] { "5", "2", GarbeRex.CTCtrlElem1DType.D_BEAM, "1", "2", "" }, tables[1][1]);
         }
     
 

@@ -9,9 +9,9 @@ using Xunit;
 namespace SWX.Tests
 {
     /// <summary>
-    /// The program reads its string resources from Resources/ in the program folder
-    /// (Application.StartupPath); under the test host that is the host's folder, so the files the
-    /// build ships next to the exe are put there once.
+    /// The program reads its string resources from Resources/ and the report's table styles from DBase/
+    /// in the program folder (Application.StartupPath); under the test host that is the host's folder,
+    /// so the files the build ships next to the exe are put there once.
     /// </summary>
     public static class ProgramFolder
     {
@@ -23,19 +23,22 @@ namespace SWX.Tests
 
         public static void Ensure()
         {
-            string from = Path.Combine(Bin, "Resources");
-            string to = Path.Combine(Application.StartupPath, "Resources");
-            if (from == to)
+            foreach (string folder in new[] { "Resources", "DBase" })
             {
-                return;
-            }
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-            {
-                string target = Path.Combine(to, Path.GetFileName(file));
-                if (!File.Exists(target) || new FileInfo(target).Length != new FileInfo(file).Length)
+                string from = Path.Combine(Bin, folder);
+                string to = Path.Combine(Application.StartupPath, folder);
+                if (from == to)
                 {
-                    File.Copy(file, target, true);
+                    return;
+                }
+                Directory.CreateDirectory(to);
+                foreach (string file in Directory.GetFiles(from))
+                {
+                    string target = Path.Combine(to, Path.GetFileName(file));
+                    if (!File.Exists(target) || new FileInfo(target).Length != new FileInfo(file).Length)
+                    {
+                        File.Copy(file, target, true);
+                    }
                 }
             }
         }
