@@ -264,11 +264,8 @@ namespace gdbAdapter
             return true;
         }
 
-        public bool GetPStse(uint plsifK, uint pstseK, T_PSTSE_CS data)
-        {
-            T_PSTSE_CS row = Tbl<T_PSTSE_CS>().Get(pstseK);
-            return row != null && row.PLsifK == plsifK && Tbl<T_PSTSE_CS>().Get(pstseK, data);
-        }
+        /// <summary>A sensitivity record by its own key; callers pass its step or its set as the first key.</summary>
+        public bool GetPStse(uint plsifK, uint pstseK, T_PSTSE_CS data) => Tbl<T_PSTSE_CS>().Get(pstseK, data);
 
         public int GetPStseKeyList(uint plsifK, out uint[] keys)
         {

@@ -60,7 +60,7 @@ namespace gdbAdapter
     {
         STATIC = 0,
         STAGE = 1,
-        CN1D = 2,
+        EIGEN = 2,
         CN3D = 3,
         EQUIVALENT_LINEAR = 4,
         SLOPE = 5,
@@ -69,7 +69,7 @@ namespace gdbAdapter
         THFNS = 7,
         /// <summary>Nonlinear time history.</summary>
         THNL = 8,
-        EIGEN = 9,
+        CN1D = 9,
         RESPONSE_SPECTRUM = 10,
         _END = 11,
     }

@@ -9,19 +9,19 @@ namespace gdbAdapter
     {
         EN_STATIC = 0,
         EN_STAGE_CONST = 1,
-        EN_CN1D = 2,
         CN3D = 3,
         EQUIVALENT_LINEAR = 4,
         EN_SLOPE = 5,
         EN_SEEPAGE = 6,
         EN_DYNAMIC = 7,
+        EN_CN1D = 9,
     }
 
     /// <summary>Analysis actually run for an analysis case (first value of Convert2ActlTypeByAcasType).</summary>
     public enum EN_ACTUAL_ANALYSIS_TYPE
     {
         EN_NONE = 0,
-        EN_CN1D = 1,
+        EN_CN1D = 9,
     }
 
     /// <summary>Analysis kinds named in the post pages: ANAL_CN3D as an actual analysis, the others as the views of the total consolidation analysis.</summary>

@@ -263,8 +263,9 @@ namespace MAF.UI.Forms.Chart
             return Export(() => ChartComponent.SaveImage(fileName, ImageFormat.Gif));
         }
 
-        /// <summary>Writes the series as tab-separated columns (X and Y per series), which a
-        /// spreadsheet opens. The chart kind, symbols and legend flags have no meaning in text.</summary>
+        /// <summary>Writes the series as tab-separated columns (X and Y per series; a histogram's
+        /// class centres and counts, as drawn), which a spreadsheet opens. The chart kind, symbols and
+        /// legend flags have no meaning in text.</summary>
         public bool ExportExcelEx(string fileName, MAFExcelChartType chartType, bool showSymbol, bool showLegend)
         {
             return Export(() =>
@@ -273,12 +274,21 @@ namespace MAF.UI.Forms.Chart
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(ChartComponent.Text);
                 sb.AppendLine(string.Join("\t", series.Select(s => s.Text + " " + ChartComponent.PrimaryXAxis.Title + "\t" + s.Text + " " + ChartComponent.PrimaryYAxis.Title)));
-                int rows = series.Count == 0 ? 0 : series.Max(s => s.Points.Count);
+                List<double[][]> columns = series.Select(s => Columns(s)).ToList();
+                int rows = columns.Count == 0 ? 0 : columns.Max(c => c[0].Length);
                 for (int r = 0; r < rows; r++)
-                    sb.AppendLine(string.Join("\t", series.Select(s => r < s.Points.Count
-                        ? s.Points[r].X.ToString("G15") + "\t" + s.Points[r].YValues[0].ToString("G15") : "\t")));
+                    sb.AppendLine(string.Join("\t", columns.Select(c => r < c[0].Length
+                        ? c[0][r].ToString("G15") + "\t" + c[1][r].ToString("G15") : "\t")));
                 File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
             });
+        }
+
+        private static double[][] Columns(ChartSeries s)
+        {
+            if (s.Type != ChartSeriesType.Histogram)
+                return new[] { s.Points.Select(p => p.X).ToArray(), s.Points.Select(p => p.YValues[0]).ToArray() };
+            ChartControl.HistogramClasses(s, out double[] centers, out double[] counts, out _, out _);
+            return new[] { centers, counts };
         }
 
         /// <summary>Writes a Word-readable RTF document holding the chart picture, under the

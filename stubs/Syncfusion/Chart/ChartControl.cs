@@ -412,14 +412,8 @@ namespace Syncfusion.Windows.Forms.Chart
         private CurveItem AddHistogram(GraphPane pane, ChartSeries s, string label, Color color)
         {
             HistogramConfigItem cfg = s.ConfigItems.HistogramItem;
-            int n = Math.Max(1, cfg.NumberOfIntervals);
             double[] xs = s.Points.Select(p => p.X).Where(x => !double.IsNaN(x)).ToArray();
-            double min = xs.Length > 0 ? xs.Min() : 0, max = xs.Length > 0 ? xs.Max() : 1;
-            if (max <= min) max = min + 1;
-            double width = (max - min) / n;
-            double[] centers = new double[n], counts = new double[n];
-            for (int i = 0; i < n; i++) centers[i] = min + width * (i + 0.5);
-            foreach (double x in xs) counts[Math.Min(n - 1, (int)((x - min) / width))]++;
+            double width = HistogramClasses(s, out double[] centers, out double[] counts, out double min, out double max);
 
             pane.BarSettings.MinClusterGap = 0;
             BarItem bar = pane.AddBar(label, centers, counts, color);
@@ -448,6 +442,23 @@ namespace Syncfusion.Windows.Forms.Chart
                 }
             }
             return bar;
+        }
+
+        /// <summary>The histogram's classes (their centres and the counts of the x values in them, from
+        /// min to max); returns the class width. The chart draws them and ChartManager exports them.</summary>
+        internal static double HistogramClasses(ChartSeries s, out double[] centers, out double[] counts, out double min, out double max)
+        {
+            int n = Math.Max(1, s.ConfigItems.HistogramItem.NumberOfIntervals);
+            double[] xs = s.Points.Select(p => p.X).Where(x => !double.IsNaN(x)).ToArray();
+            min = xs.Length > 0 ? xs.Min() : 0;
+            max = xs.Length > 0 ? xs.Max() : 1;
+            if (max <= min) max = min + 1;
+            double width = (max - min) / n;
+            centers = new double[n];
+            counts = new double[n];
+            for (int i = 0; i < n; i++) centers[i] = min + width * (i + 0.5);
+            foreach (double x in xs) counts[Math.Min(n - 1, (int)((x - min) / width))]++;
+            return width;
         }
 
         private static double Y(ChartPoint p)
