@@ -50,7 +50,7 @@ namespace GarbeRex
 
             if (db.isConnectDB() && db.SelectControl != null)
             {
-                uint[] picked = db.SelectControl.GetCurSelectKeyArray(_tableCtrl.IsNodeTable ? SelectType._NODE : SelectType._ELEMENT);
+                uint[] picked = db.SelectControl.GetCurSelectKeyArray(IsNodeKeyed ? SelectType._NODE : SelectType._ELEMENT);
                 if (picked != null && picked.Length > 0)
                     _txtID.Text = MIDListParser.IntListToOpString(picked.ToList());
             }
@@ -59,7 +59,7 @@ namespace GarbeRex
         private void ApplyLanguage()
         {
             _lblCase.Text = TM._LS("IDS_TB_ANALCASE");
-            _lblID.Text = _tableCtrl.IsNodeTable ? TM._LS("IDS_NODE") : TM._LS("IDS_ELEMENT");
+            _lblID.Text = IsNodeKeyed ? TM._LS("IDS_NODE") : TM._LS("IDS_ELEMENT");
         }
 
         void ObserverLanguage.LangUpdate()
@@ -99,7 +99,13 @@ namespace GarbeRex
             }
         }
 
-        /// <summary>The nodes (node tables) or elements of the ID list that are in the model; all of them when the list is empty.</summary>
+        /// <summary>True when the table's rows are nodes: a node table, or a table whose keys are nodes (a node result calculation).</summary>
+        private bool IsNodeKeyed
+        {
+            get { return _tableCtrl.IsNodeTable || _tableCtrl.KeyTypeName == "Node"; }
+        }
+
+        /// <summary>The nodes (tables keyed by node) or elements of the ID list that are in the model; all of them when the list is empty.</summary>
         public List<uint> SelectedIDKeys
         {
             get
@@ -108,7 +114,7 @@ namespace GarbeRex
                 if (!db.isConnectDB())
                     return new List<uint>();
                 uint[] keys;
-                if (_tableCtrl.IsNodeTable)
+                if (IsNodeKeyed)
                     db.meshAdapter.GetNodeKeyList(out keys);
                 else
                     db.meshAdapter.GetElemKeyList(out keys);
