@@ -204,11 +204,11 @@ namespace TortaBex
 			}
 			else if (this.rdo8.Checked)	// 8
 			{
-				seis = 0.1;
+				seis = 0.2;
 			}
 			else if (this.rdo9.Checked)	// 9
 			{
-				seis = 0.1;
+				seis = 0.4;
 			}
 
 			this.edtKh.SetValue(seis);
