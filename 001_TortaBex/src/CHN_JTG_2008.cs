@@ -884,8 +884,8 @@ namespace TortaBex
 							else { dy = (Tp / dX) * 0.5; }
 
 							if (dX > 0.1 + dBase && dX < 0.1 + dInc - dBase) { period.Add(0.1); accel.Add(Sa); }
-							if (dX > Tp + dBase && dX < Tp + dInc - dBase) { period.Add(Tp); accel.Add(Sa * (1.0 - 2.5 * (dX - 0.1))); }
-							if (dX > 0.3 + dBase && dX < 0.3 + dInc - dBase) { period.Add(0.3); accel.Add(Sa * (1.0 - 2.5 * (dX - 0.1))); }
+							if (dX > Tp + dBase && dX < Tp + dInc - dBase) { period.Add(Tp); accel.Add(Sa * (1.0 - 2.5 * (Tp - 0.1))); }
+							if (dX > 0.3 + dBase && dX < 0.3 + dInc - dBase) { period.Add(0.3); accel.Add(Sa * (Tp / 0.3) * 0.5); }
 
 							period.Add(dX);
 							accel.Add(Sa * dy);
@@ -905,7 +905,7 @@ namespace TortaBex
 							else { dy = (Tp / dX) * 0.5; }
 
 							if (dX > 0.1 + dBase && dX < 0.1 + dInc - dBase) { period.Add(0.1); accel.Add(Sa); }
-							if (dX > 0.3 + dBase && dX < 0.3 + dInc - dBase) { period.Add(0.3); accel.Add(Sa * (1.0 - 2.5 * (dX - 0.1))); }
+							if (dX > 0.3 + dBase && dX < 0.3 + dInc - dBase) { period.Add(0.3); accel.Add(Sa * 0.5); }
 							if (dX > Tp + dBase && dX < Tp + dInc - dBase) { period.Add(Tp); accel.Add(Sa * 0.5); }
 
 							period.Add(dX);
