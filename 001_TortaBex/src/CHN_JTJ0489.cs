@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace TortaBex
@@ -410,8 +411,18 @@ namespace TortaBex
             // and the tolerance is 0.001.
             double sectStep = (perMax - perMin) / divCount;
             double subSectStep = sectStep / divCount;
-            double Ci = double.Parse(this.cmbCi.Text);
-            double Cs = double.Parse(this.cmbCs.Text);
+            double Ci;
+            if (!double.TryParse(this.cmbCi.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Ci))
+            {
+                MessageBox.Show(this.lblCi.Text, GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
+            double Cs;
+            if (!double.TryParse(this.cmbCs.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Cs))
+            {
+                MessageBox.Show(this.lblCs.Text, GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
             double Kh = (double)this.edtKh.GetValue();
             double k = (double)this.edtK.GetValue();
             double Tg = (double)this.edtTg.GetValue();
