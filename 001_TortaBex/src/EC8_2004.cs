@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Globalization;
 using GTS2D_adp;
 
 namespace TortaBex
@@ -531,8 +532,13 @@ namespace TortaBex
             double q = edtQ.GetValue();
             double B = edtB.GetValue();
             // cmbI is editable rather than a drop-down list, so whatever text it holds is parsed
-            // here. Text that is not a number makes Parse throw.
-            double I = System.Double.Parse( cmbI.Text);
+            // here. Text that is not a number is reported and no spectrum is made.
+            double I;
+            if (!System.Double.TryParse(cmbI.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out I))
+            {
+                MessageBox.Show(lblI.Text, DBAdapter.GetProductName());
+                return false;
+            }
 
             // Tb is a divisor in the rising segment and q is a divisor in the design formulas, so
             // both must be positive.
@@ -899,6 +905,12 @@ namespace TortaBex
             cmbSType.SelectedIndex = 0;
             cmbGType.SelectedIndex = 1;
             cmbI.SelectedIndex = 1;
+
+            cmbSType.SelectedIndexChanged += new System.EventHandler(this.OnSelChangedSTypeCombo);
+            cmbGType.SelectedIndexChanged += new System.EventHandler(this.OnSelChangedGTypeCombo);
+            rdoType1.CheckedChanged += new System.EventHandler(this.OnChangeParamType);
+            rdoType2.CheckedChanged += new System.EventHandler(this.OnChangeParamType);
+            rdoUser.CheckedChanged += new System.EventHandler(this.OnChangeParamType);
 
             CtrlManager();
 		}
