@@ -425,7 +425,7 @@ namespace TortaBex
                 // never used for a second modify.
                 if (curCmd == D_CMD.EOUT_ADD) { this.InsertItem(newKey); }
                 else if (curCmd == D_CMD.EOUT_DEL) { this.DeleteItem(newKey); }
-                else if (curCmd == D_CMD.EOUT_MFS) { this.ModifyItem(newKey, oldKey); oldKey = 0; }
+                else if (curCmd == D_CMD.EOUT_MFS) { this.ModifyItem(oldKey, newKey); oldKey = 0; }
                 else if (curCmd == D_CMD.EOUT_MFD) { oldKey = newKey; }
             }
         }
