@@ -686,11 +686,11 @@ namespace TortaBex
                 }
                 else if (cmd == D_CMD.EOUT_MFS)
                 {
-                    // The key of this EOUT_MFS entry goes in as ModifyItem's first parameter and
-                    // the key remembered from EOUT_MFD as its second, so the row matched is the
-                    // one whose stored key equals the MFS key. oldKey is reset so a later MFS
+                    // The key remembered from EOUT_MFD goes in as ModifyItem's first parameter and
+                    // the key of this EOUT_MFS entry as its second, so the row matched is the
+                    // one whose stored key equals the MFD key. oldKey is reset so a later MFS
                     // without a preceding MFD starts from zero.
-                    ModifyItem(key, oldKey);
+                    ModifyItem(oldKey, key);
                     oldKey = 0;
                 }
                 else if (cmd == D_CMD.EOUT_MFD)
