@@ -139,7 +139,7 @@ namespace TortaBex {
                 return;
 
             // bfKey carries the key of an FTGA_MFD entry forward to the FTGA_MFS entry after it.
-            // For a buffer of [MFD 7, MFS 5] this calls ModifyItem(5, 7). An MFS with no MFD
+            // For a buffer of [MFD 7, MFS 5] this calls ModifyItem(7, 5). An MFS with no MFD
             // before it passes 0.
             uint key = 0, bfKey = 0;
             for (int i = 0; i < pDB.NCurrentBufferSize; i++) {
@@ -153,7 +153,7 @@ namespace TortaBex {
                     this.DeleteItem(key);
                 }
                 else if (nCMD == gdbAdapter.D_CMD.FTGA_MFS) {
-                    this.ModifyItem(key, bfKey);
+                    this.ModifyItem(bfKey, key);
                     // This resets the pair so a later MFS cannot reuse a stale MFD key.
                     bfKey = 0;
                 }
@@ -208,7 +208,7 @@ namespace TortaBex {
             this.lstFtga.EnsureVisible(this.lstFtga.Items[this.lstFtga.Items.Count - 1].Index);
         }
         private void DeleteItem(uint key) {
-            int nItem = this.lstFtga.SelectedItems.Count;
+            int nItem = this.lstFtga.Items.Count;
             if (nItem < 1)
                 return;
 
