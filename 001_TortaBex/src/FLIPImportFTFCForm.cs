@@ -369,14 +369,15 @@ namespace TortaBex
 			waveNum = nd = 0;
 			dt = 0;
 
-			if( str == String.Empty ) return ErrorFRM1();
+			if( String.IsNullOrEmpty( str ) ) return ErrorFRM1();
 
 			// 501  0.0200   248
 			int pos = 0;
 			// Header fields are cut by fixed width from the FRM1 layout: with "I8, 8X, I8, 8X,
 			// F15.8" the first count is columns 0-7, the second 16-23, and dt is everything from
-			// column 32 on. A line shorter than these widths throws from Substring instead of
-			// reporting a parse error.
+			// column 32 on. A line shorter than these widths is reported as a parse error.
+			if( str.Length < _frm1Format.waveNum + _frm1Format.empty1 + _frm1Format.nd + _frm1Format.empty2 )
+				return ErrorFRM1();
 			String chGet = str.Substring( 0, _frm1Format.waveNum );
 			if( !uint.TryParse( chGet, out waveNum ) ) return ErrorFRM1();
 			pos = _frm1Format.waveNum;
