@@ -349,7 +349,7 @@ namespace TortaBex
 
         private void DeleteItem(uint key)
         {
-            int iCount = lstFunction.SelectedItems.Count;
+            int iCount = lstFunction.Items.Count;
 
             if (iCount < 1)
             {
@@ -847,8 +847,16 @@ namespace TortaBex
 
             if (_selKey > 0)
             {
-                // FindItemWithText matches the first item whose text starts with the name.
-                ListViewItem selItem = lstFunction.FindItemWithText(_data.strName);
+                // The item is matched on the key stored in SubItems[1].
+                ListViewItem selItem = null;
+                foreach (ListViewItem item in lstFunction.Items)
+                {
+                    if (item.SubItems[1].Text == _selKey.ToString())
+                    {
+                        selItem = item;
+                        break;
+                    }
+                }
                 selItem.Selected = true;
                 selItem.EnsureVisible();
             }
