@@ -1073,8 +1073,10 @@ namespace TortaBex
 				else if( nCmd == gdbAdapter.D_CMD.NOUT_MFD ) {
 					if( docPoint.stagAdapter.GetNout( nKey, noutCS ) ) {
 						MLib.MTreeNode treeNode = mTreeView.FindNode( EnumTypeNout, nKey );
-						// FindNode's result is used without a null check.
-						treeNode.Text = noutCS.strName;
+						// FindNode returns null for a set that has no tree node.
+						if( treeNode != null ) {
+							treeNode.Text = noutCS.strName;
+						}
 						if( _mapSeries.Keys.Contains( new KeyValuePair<int, uint>( (int)EnumTypeNout, nKey ) ) ) {
 							bNeedRedraw = true;
 						}
@@ -1112,7 +1114,9 @@ namespace TortaBex
 				else if( nCmd == gdbAdapter.D_CMD.EOUT_MFD ) {
 					if( docPoint.stagAdapter.GetEout( nKey, eoutCS ) ) {
 						MLib.MTreeNode treeNode = mTreeView.FindNode( EnumTypeEout, nKey );
-						treeNode.Text = eoutCS.strName;
+						if( treeNode != null ) {
+							treeNode.Text = eoutCS.strName;
+						}
 						if( _mapSeries.Keys.Contains(new KeyValuePair<int,uint>( (int)EnumTypeEout, nKey ) ) ) {
 							bNeedRedraw = true;
 						}
