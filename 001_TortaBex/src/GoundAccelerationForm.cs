@@ -171,8 +171,8 @@ namespace TortaBex
                 {
                     // A modify arrives as an MFD entry carrying one key followed by an MFS entry
                     // carrying the other, so oldKey must be kept across iterations; an MFS with no
-                    // preceding MFD passes 0 as the second argument.
-                    this.ModifyItem(_key, oldKey);
+                    // preceding MFD passes 0 as the first argument.
+                    this.ModifyItem(oldKey, _key);
                     // Reset so a later MFS cannot reuse the key of an earlier, already handled
                     // modify.
                     oldKey = 0;
