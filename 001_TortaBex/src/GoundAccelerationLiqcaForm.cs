@@ -125,9 +125,9 @@ namespace TortaBex
                 else if (command == D_CMD.FTGA_MFS)
                 {
                     // An FTGA_MFD entry only records its key in oldKey. The FTGA_MFS entry that
-                    // follows passes its own key and that recorded key to ModifyItem, then clears
+                    // follows passes that recorded key and its own key to ModifyItem, then clears
                     // oldKey so the next pair starts fresh.
-                    ModifyItem(key, oldKey);
+                    ModifyItem(oldKey, key);
                     oldKey = 0;
                 }
                 else if (command == D_CMD.FTGA_MFD) oldKey = key;
