@@ -40,13 +40,18 @@ namespace TortaBex
 		/// </summary>
 		private bool SetValue()
 		{
-			double Ss = double.Parse(cmbSs.Text);//소주기 1차 스펙트럼 가속
-			if( Ss <= 0.0 )
+			double Ss;//소주기 1차 스펙트럼 가속
+			if( !double.TryParse(cmbSs.Text, out Ss) || Ss <= 0.0 )
 			{
 				MessageBox.Show( string.Format("{0} > 0",lblSs.Text), DBAdapter.GetProductName() );
 				return false;
 			}
-			double S1 = double.Parse(cmbS1.Text);//장주기 1차 스펙트럼 가속
+			double S1;//장주기 1차 스펙트럼 가속
+			if( !double.TryParse(cmbS1.Text, out S1) )
+			{
+				MessageBox.Show( string.Format("S1 = {0}",cmbS1.Text), DBAdapter.GetProductName() );
+				return false;
+			}
 
 			int Site = 0;//지진구역
 			if(rdoA.Checked)		Site = 0;
