@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using GTS2D_adp;
 
@@ -56,10 +57,11 @@ namespace TortaBex {
 
             double Sds = edtSds.GetValue();
             double Sd1 = edtSd1.GetValue();
-            // Ie and R are parsed from editable combo text, so non-numeric text makes double.Parse
-            // throw before the checks below.
-            double Ie = double.Parse(cmbIe.Text);
-            double R = double.Parse(cmbR.Text);
+            // Ie and R are parsed from editable combo text; text that is not a number becomes 0
+            // and fails the checks below.
+            double Ie, R;
+            if (!double.TryParse(cmbIe.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Ie)) Ie = 0.0;
+            if (!double.TryParse(cmbR.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out R)) R = 0.0;
             // Sds divides Sd1 in design_T0, so it must be positive.
             if (Sds <= 0) {
                 MessageBox.Show(string.Format("{0} > 0", lblSds.Text), DBAdapter.GetProductName());
