@@ -280,7 +280,12 @@ namespace TortaBex
             int nSite = cmbSite.SelectedIndex;
             double dFa = edtFA.GetValue(),
                 dFv = edtFV.GetValue(),
-                dI = double.Parse(cmbI.Text);
+                dI;
+            if (!double.TryParse(cmbI.Text, out dI))
+            {
+                MessageBox.Show(string.Format("{0} > 0", lblI.Text), DBAdapter.GetProductName());
+                return false;
+            }
 
             if (nSite == 5)
             {
@@ -429,31 +434,33 @@ namespace TortaBex
                 // hitting it, so nothing is added then.
                 if (dD > dTS + fDeltaT && dD < dTS + dH - fDeltaT)
                 {
+                    double dSdTS;
                     if (nSite == 0)
                     {
-                        dSd = 2.8 * dZoneFactor;
+                        dSdTS = 2.8 * dZoneFactor;
                     }
                     else
                     {
-                        dSd = dFa * 2.5 * dZoneFactor;
+                        dSdTS = dFa * 2.5 * dZoneFactor;
                     }
                     period.Add(dTS);
-                    accel.Add(dSd);
+                    accel.Add(dSdTS);
                 }
                 // Same for TC, again using the plateau value, which is the value where the plateau
                 // ends. For S1, TC is 0.3 and a sample already lands there, so no point is added.
                 if (dD > dTC + fDeltaT && dD < dTC + dH - fDeltaT)
                 {
+                    double dSdTC;
                     if (nSite == 0)
                     {
-                        dSd = 2.8 * dZoneFactor;
+                        dSdTC = 2.8 * dZoneFactor;
                     }
                     else
                     {
-                        dSd = dFa * 2.5 * dZoneFactor;
+                        dSdTC = dFa * 2.5 * dZoneFactor;
                     }
                     period.Add(dTC);
-                    accel.Add(dSd);
+                    accel.Add(dSdTC);
                 }
 
                 period.Add(dD);
