@@ -238,7 +238,8 @@ namespace TortaBex
         private void SetFaFvSdsSd1()
         {
             int nSCls = cmbSite.SelectedIndex;
-            double dZF = double.Parse(cmbZF.Text);
+            double dZF;
+            if (!double.TryParse(cmbZF.Text, out dZF)) return;
             double dFa = 0.0;
             double dFv = 0.0;
             double dSds = 0.0;
