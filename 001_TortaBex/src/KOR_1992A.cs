@@ -259,8 +259,9 @@ namespace TortaBex {
             double A = rdoArea1.Checked ? 0.08 : 0.12;
             // These boxes are editable, so typed text is parsed; R is a divisor below, hence the
             // positive checks.
-            double I = double.Parse(cmbI.Text);
-            double R = double.Parse(cmbR.Text);
+            double I, R;
+            double.TryParse(cmbI.Text, out I);
+            double.TryParse(cmbR.Text, out R);
             if(0.0 >= I) {
                 System.Windows.Forms.MessageBox.Show(string.Format("{0} > 0", lblI.Text), GTS2D_adp.DBAdapter.GetProductName());
                 return false;
