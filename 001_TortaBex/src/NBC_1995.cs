@@ -32,7 +32,7 @@ namespace TortaBex {
 
         /// <summary>
         /// Fills 101 evenly spaced samples from 0 to the maximum period plus the plateau corner.
-        /// Returns false, leaving the lists empty, when the maximum period is not positive.
+        /// Returns false, leaving the lists empty, when the maximum period is not positive or the velocity ratio is not a number.
         /// </summary>
         public bool MakeSpectrumData(ref string funcName, ref string funcDesc, ref System.Collections.Generic.List<double> period, ref System.Collections.Generic.List<double> accel) {
             funcName = "NBC1995";
@@ -64,7 +64,11 @@ namespace TortaBex {
             } else if(zoneA < zoneV) {
                 coeffC = 2.1;
             }
-            double velRatio = double.Parse(cmbV.Text);
+            double velRatio;
+            if(!double.TryParse(cmbV.Text, out velRatio)) {
+                System.Windows.Forms.MessageBox.Show(lblV.Text, GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
 
             // Period where 1.2814 / T meets the plateau; with Za equal to Zv it is 1.2814 / 3.0 =
             // 0.42713 s.
