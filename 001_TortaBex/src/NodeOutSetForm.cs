@@ -706,7 +706,7 @@ namespace TortaBex
         private void DeleteItem(UInt32 key)
         {
             var itemList = lstOutset.SelectedItems;
-            if (itemList.Count < 1)
+            if (lstOutset.Items.Count < 1)
                 return;
             List<Int32> deleteList = new List<Int32>();
             UInt32 skey = 0;
