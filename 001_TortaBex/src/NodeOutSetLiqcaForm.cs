@@ -397,10 +397,10 @@ namespace TortaBex
                     DeleteItem(key);
                 else if (command == D_CMD.NOUT_MFS)
                 {
-                    // ModifyItem takes (oldKey, newKey), so here the MFS key is matched against
-                    // the list's stored key and the MFD key is the one loaded from the database
+                    // ModifyItem takes (oldKey, newKey), so here the MFD key is matched against
+                    // the list's stored key and the MFS key is the one loaded from the database
                     // and written back into the row.
-                    ModifyItem(key, modKey);
+                    ModifyItem(modKey, key);
                     modKey = 0;
                 }
                 else if (command == D_CMD.NOUT_MFD)
