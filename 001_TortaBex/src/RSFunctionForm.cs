@@ -381,7 +381,6 @@ namespace TortaBex
         private void DeleteItem(uint key)
         {
             int sel = this.lstFunction.SelectedItems.Count;
-            if (sel < 1) return;
 
             List<int> items = new List<int>();
             uint ncomKey = 0;
@@ -418,8 +417,8 @@ namespace TortaBex
             // 삭제 후 선택
             {
                 int targetIndex = -1;
-                // The row that now sits where the first deleted row was gets selected, or the last
-                // row when that index is past the end. With 5 rows and row 4 deleted, 4 rows
+                // When a row was selected, the row that now sits where the first deleted row was
+                // gets selected, or the last row when that index is past the end. With 5 rows and row 4 deleted, 4 rows
                 // remain and row 3 is selected. This selection is not guarded, so it reloads the
                 // dialog through SelectedIndexChanged.
                 if (items.Count > 0 && this.lstFunction.Items.Count > 0)
@@ -430,7 +429,7 @@ namespace TortaBex
                         targetIndex = this.lstFunction.Items.Count - 1;
                 }
 
-                if (targetIndex >= 0)
+                if (targetIndex >= 0 && sel > 0)
                 {
                     this.lstFunction.Items[targetIndex].Selected = true;
                     this.lstFunction.EnsureVisible(targetIndex);
@@ -1011,9 +1010,13 @@ namespace TortaBex
                         record[j] = dt.Rows[i][j];
                     }
 
-                    // A failed insert returns while the grid is still locked and updating.
+                    // A failed insert releases the lock and ends the update before returning.
                     if (!GManager.InsertRecord(record))
+                    {
+                        GManager.UnLockUniqueContraints();
+                        GManager.EndUpdate();
                         return false;
+                    }
                 }
 
                 GManager.UnLockUniqueContraints();
@@ -1047,6 +1050,10 @@ namespace TortaBex
                         }
                     }
                 }
+
+                if (rowIndex - 1 + iClipboardRows > GManager.GetDataTable().Rows.Count ||
+                    colIndex - 1 + iClipboardCols > GManager.GetDataTable().Columns.Count)
+                    return false;
 
                 GManager.BeginUpdate();
                 GManager.LockUniqueContraints();
