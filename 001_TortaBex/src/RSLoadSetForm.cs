@@ -170,10 +170,10 @@ namespace TortaBex
                 {
                 	// The MFS entry pairs with the MFD entry that came before it, which set
                 	// oldKey, so the buffer must keep MFD before MFS. Because the arguments are
-                	// passed as (key, oldKey), ModifyItem gets the MFS key as its first parameter
-                	// and the MFD key as its second. oldKey is cleared after use so that a
+                	// passed as (oldKey, key), ModifyItem gets the MFD key as its first parameter
+                	// and the MFS key as its second. oldKey is cleared after use so that a
                 	// following MFS cannot reuse a stale key.
-                	ModifyItem(key, oldKey);
+                	ModifyItem(oldKey, key);
                 	oldKey = 0;
                 }
                 else if (cmd == (int)D_CMD.SPLC_MFD)
