@@ -356,9 +356,8 @@ namespace TortaBex
         private void DeleteItem(uint key)
         {
             int nSel = lstFunction.SelectedItems.Count;
-            // Nothing happens unless some item is selected, even when the key is present in the
-            // list.
-            if (nSel < 1) return;
+            // Nothing happens when the list is empty; without a selection the key is still removed.
+            if (nSel < 1 && lstFunction.Items.Count < 1) return;
 
             List<int> nIndxs = new List<int>();
 
@@ -400,7 +399,7 @@ namespace TortaBex
                     nIdx = lstFunction.Items.Count - 1;
             }
 
-            if (nIdx >= 0)
+            if (nIdx >= 0 && nSel > 0)
             {
                 lstFunction.Items[nIdx].Selected = true;
                 lstFunction.EnsureVisible(nIdx);
@@ -1158,6 +1157,7 @@ namespace TortaBex
                     }
                     if (!GManager.InsertRecord(dr))
                     {
+                        GManager.UnLockUniqueContraints();
                         GManager.EndUpdate();
                         return false;
                     }
@@ -1200,7 +1200,7 @@ namespace TortaBex
 
                 // DataTable에 복사할 Row 를 붙여 넣는다.
                 DataTable table = GManager.GetDataTable();
-                for (int iRow = 0; iRow < rowCnt; iRow++)
+                for (int iRow = 0; iRow < rowCnt && rowIndex - 1 + iRow < table.Rows.Count; iRow++)
                 {
                     for (int iCol = 0; iCol < colCnt; iCol++)
                     {
