@@ -911,7 +911,7 @@ namespace TortaBex
 					// A modify arrives as two buffer entries. FTFC_MFD records the old key, then
 					// FTFC_MFS carries the new key, and ModifyItem is called with (old, new).
 					// keyPrev is reset so a later MFS cannot reuse a stale key.
-					this.ModifyItem(key, keyPrev);
+					this.ModifyItem(keyPrev, key);
 					keyPrev = 0;
 				}
 				else if (nCMD == gdbAdapter.D_CMD.FTFC_MFD)
@@ -1247,9 +1247,20 @@ namespace TortaBex
 			// 고유번호가 있을 경우 해당 Item을 Select시킨다.
 			if (_selKey > 0)
 			{
-				ListViewItem curItem = lstFunction.FindItemWithText(this.SelData.strName);
-				curItem.Selected = true;
-				curItem.EnsureVisible();
+				ListViewItem curItem = null;
+				foreach (ListViewItem item in lstFunction.Items)
+				{
+					if (item.Text == this.SelData.strName)
+					{
+						curItem = item;
+						break;
+					}
+				}
+				if (curItem != null)
+				{
+					curItem.Selected = true;
+					curItem.EnsureVisible();
+				}
 			}
 		}
 
@@ -1546,6 +1557,7 @@ namespace TortaBex
 
 					if (!GManager.InsertRecord(row))
 					{
+						GManager.UnLockUniqueContraints();
 						GManager.EndUpdate();
 						return false;
 					}
@@ -1588,6 +1600,10 @@ namespace TortaBex
 				DataTable table = GManager.GetDataTable();
 				for (int r = 0; r < rowCnt; r++)
 				{
+					if ((rowIndex - 1 + r) >= table.Rows.Count)
+					{
+						break;
+					}
 					for (int c = 0; c < colCnt; c++)
 					{
 						// Grid row and column indices are 1-based, while DataTable indices are
