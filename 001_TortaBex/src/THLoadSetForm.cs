@@ -816,7 +816,7 @@ namespace TortaBex
                 }
                 else if (cmd == D_CMD.THLC_MFS)
                 {
-                    ModifyItem(newkey, oldkey);
+                    ModifyItem(oldkey, newkey);
                     oldkey = 0;
                 }
                 else if (cmd == D_CMD.THLC_MFD)
@@ -876,7 +876,6 @@ namespace TortaBex
         private void DeleteItem(uint key)
         {
             int count = lstThlc.SelectedItems.Count;
-            if (count < 1) return;
 
             List<int> idxes = new List<int>();
             uint cmpkey = 0;
@@ -928,7 +927,7 @@ namespace TortaBex
             }
             
             // 다음 항목을 찾은 경우 선택
-            if( resIndex >= 0)
+            if( resIndex >= 0 && count > 0)
             {
                 lstThlc.Items[resIndex].Selected = true;
                 lstThlc.EnsureVisible(resIndex);
