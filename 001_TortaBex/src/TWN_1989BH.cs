@@ -288,14 +288,14 @@ namespace TortaBex {
                 case 0:
                 case 1:
                     if (dT >= 0.03 && dT < 0.15) {
-                        dfDamping = 1.0 + dfDamping * (dT - 0.03) / (0.15 - 0.03);
+                        dfDamping = 1.0 + (dfDamping - 1.0) * (dT - 0.03) / (0.15 - 0.03);
                     }
                     break;
 
                 case 2:
                 case 3:
                     if (dT >= 0.03 && dT < 0.20) {
-                        dfDamping = 1.0 + dfDamping * (dT - 0.03) / (0.20 - 0.03);
+                        dfDamping = 1.0 + (dfDamping - 1.0) * (dT - 0.03) / (0.20 - 0.03);
                     }
                     break;
 
