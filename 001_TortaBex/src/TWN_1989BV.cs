@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using GTS2D_adp;
 
@@ -67,14 +68,22 @@ namespace TortaBex {
 
 			double dDamping = this.edtDamp.GetValue();
 			double dZ = rdoS1.Checked ? 0.33 : 0.23;
-			// double.Parse throws on text that is not a number in the current culture. cmbIF and
+			// Text that is not an invariant-culture number ends the run with a message. cmbIF and
 			// cmbAY accept typed text, while cmbR is a drop-down list.
-			double dI = double.Parse(cmbIF.Text);
-			double dR = double.Parse(cmbR.Text);
+			double dI, dR;
+			if(!double.TryParse(cmbIF.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out dI)
+				|| !double.TryParse(cmbR.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out dR)) {
+				MessageBox.Show(this.lblIF.Text, GTS2D_adp.DBAdapter.GetProductName());
+				return false;
+			}
 			// Fu receives R / 1.2, not R. For example, R = 3.0 gives dR2 = 2.5, so Fumax = 2.0 and
 			// Fumin = sqrt(3) ≈ 1.732.
 			double dR2 = dR / 1.2;
-			double dAlpha = double.Parse(cmbAY.Text);
+			double dAlpha;
+			if(!double.TryParse(cmbAY.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out dAlpha)) {
+				MessageBox.Show(this.lblAY.Text, GTS2D_adp.DBAdapter.GetProductName());
+				return false;
+			}
 
 			double dSa = 0;
 			for (int nPt = 0; nPt <= nPeriod; nPt++) {
@@ -289,18 +298,17 @@ namespace TortaBex {
 		/// </summary>
 		double GetTaiwan86CFactor(int nSoil, double dDamping, double dT) {
 			double dC = 0;
-			// With damping 0.05 this gives 1.5/3 + 0.5 = 1.0, so C is unchanged outside the
-			// short-period ramp.
+			// With damping 0.05 this gives 1.5/3 + 0.5 = 1.0, so C is unchanged.
 			double a = 1.5 / (40 * dDamping + 1) + 0.5;
 			if(dT < 0.03) { a = 1; }
 			switch(nSoil) {
 				case 0:
 				case 1:
-					if(dT >= 0.03 && dT < 0.15) { a = 1 + a * (dT - 0.03) / (0.15 - 0.03); }
+					if(dT >= 0.03 && dT < 0.15) { a = 1 + (a - 1) * (dT - 0.03) / (0.15 - 0.03); }
 					break;
 				case 2:
 				case 3:
-					if(dT >= 0.03 && dT < 0.20) { a = 1 + a * (dT - 0.03) / (0.20 - 0.03); }
+					if(dT >= 0.03 && dT < 0.20) { a = 1 + (a - 1) * (dT - 0.03) / (0.20 - 0.03); }
 					break;
 			}
 			switch(nSoil) {
