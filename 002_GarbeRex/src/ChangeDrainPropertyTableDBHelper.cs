@@ -125,10 +125,8 @@ namespace GarbeRex
             {
                 return false;
             }
-            // The batch result does not depend on what AddChdp does, because it is always reported
-            // as success.
-            bool suc = true;
-            docpoint.bndrAdapter.AddChdp(dataArray, ref aKey);
+            // The batch result is the result reported by AddChdp.
+            bool suc = docpoint.bndrAdapter.AddChdp(dataArray, ref aKey);
             return suc;
         }
         #endregion
