@@ -744,6 +744,8 @@ namespace GarbeRex
                 this.pointLineWidth.Point = style.LineWidth;
 
                 int nIdx = (int)style.LineType;
+                if (nIdx == (int)System.Drawing.Drawing2D.DashStyle.Dash) nIdx = 2;
+                else if (nIdx == (int)System.Drawing.Drawing2D.DashStyle.Dot) nIdx = 1;
                 this.cmbLineType.SelectedIndex = (nIdx < 5) ? nIdx : -1;
 
                 grpGraphStyle.Enabled = true;
