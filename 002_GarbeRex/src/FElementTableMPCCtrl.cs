@@ -75,9 +75,9 @@ namespace GarbeRex
 			// The type column comes from the attribute record, not the element, so it follows the
 			// chosen attribute.
 			dr[ FElementMPCTableSchema.STR_TYPE ] = dbData_Sprocket.nElemType;
-			// The list column is written from all nodes, so it repeats the main node at its start.
+			// The list column is written from the nodes after the main one, so it does not repeat the main node.
 			dr[ FElementMPCTableSchema.STR_NODE ] = dbData.aNodeK[ 0 ];
-			dr[ FElementMPCTableSchema.STR_NODE_LIST ] = NodeKListToString( dbData.aNodeK );
+			dr[ FElementMPCTableSchema.STR_NODE_LIST ] = NodeKListToString( dbData.aNodeK.Skip( 1 ).ToList() );
 
 			return dr;
 		}
