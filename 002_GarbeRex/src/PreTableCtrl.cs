@@ -208,7 +208,7 @@ namespace GarbeRex
 
                     // activeTable can be null when the active control is not a TabbedPanel holding
                     // a grid.
-                    if (schema.FullName == activeTable.Name)
+                    if (activeTable != null && schema.FullName == activeTable.Name)
                     {
                         return _tabbedTableCtrl[i];
                     }
