@@ -189,7 +189,7 @@ namespace GarbeRex
 		/// <summary>
 		/// Returns two arrays, node records first and curve records second, matching the tab order.
 		/// Node records come from GetRebnKeyListOnNode, while curve records come from
-		/// GetNdhdKeyListOnCurv. Keys reached from several selected entities are not deduplicated.
+		/// GetRebnKeyListOnCurv. Keys reached from several selected entities are not deduplicated.
 		/// </summary>
 		protected override System.Collections.Generic.List<uint[]> GetSelectedKeyList()
 		{
@@ -211,7 +211,7 @@ namespace GarbeRex
 			System.Collections.Generic.List<uint> nCurvReleaseKeyList = new System.Collections.Generic.List<uint>();
 			foreach (uint curvKey in nCurvKeys)
 			{
-				cDoc.bndrAdapter.GetNdhdKeyListOnCurv(curvKey, out nReleaseKeyArray);
+				cDoc.bndrAdapter.GetRebnKeyListOnCurv(curvKey, out nReleaseKeyArray);
 				nCurvReleaseKeyList.AddRange(nReleaseKeyArray);
 			}
 

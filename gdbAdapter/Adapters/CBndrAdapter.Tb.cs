@@ -139,6 +139,7 @@ namespace gdbAdapter
         public bool GetRebn(uint key, T_REBN_CS data) => Tbl<T_REBN_CS>().Get(key, data);
         public int GetRebnKeyList(out uint[] keys) => Tbl<T_REBN_CS>().KeyList(out keys);
         public int GetRebnKeyListOnNode(uint geomK, out uint[] keys) => KeysWhere<T_REBN_CS>(d => d.nObjectType == 0 && d.nGeomID == geomK, out keys);
+        public int GetRebnKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_REBN_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
         public bool AddRebn(T_REBN_CS data, out uint key) => AddRecord(data, out key);
         public bool AddRebn(T_REBN_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
         public bool ModifyRebn(uint key, T_REBN_CS data) => InSet(data) && Tbl<T_REBN_CS>().Modify(key, data);
