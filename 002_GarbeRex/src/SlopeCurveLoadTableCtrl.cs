@@ -76,8 +76,8 @@ namespace GarbeRex
         }
         protected override void OnCellChanged(int rowIndex, int colIndex, object dataValue, string activeText)
         {
-			// Type, load type and the out-of-plane flag drive cell enabling, so changing any of
-			// them redraws the grid.
+			// Type, load type, the out-of-plane flag and the out-of-plane type drive cell enabling,
+			// so changing any of them redraws the grid.
 			if (colIndex == NameToModelColIndex(SlopeCurveLoadTableSchema.STR_TYPE))
 			{
 				GridManager.Refresh();						
@@ -89,6 +89,10 @@ namespace GarbeRex
 			else if (colIndex == NameToModelColIndex(SlopeCurveLoadTableSchema.STR_OUTOFPLANE))
 			{
 				GridManager.Refresh();						
+			}
+			else if (colIndex == NameToModelColIndex(SlopeCurveLoadTableSchema.STR_OUTOFPLANE_TYPE))
+			{
+				GridManager.Refresh();
 			}
         }
         protected override void OnPrepareViewStyleInfo(GridPrepareViewStyleInfoEventArgs e)
