@@ -111,15 +111,14 @@ namespace GarbeRex
 		}
 
 		/// <summary>
-		/// Restores the normal colours but leaves the cell disabled, the same Enabled value that
-		/// SetDisable sets.
+		/// Restores the normal colours and enables the cell again.
 		/// </summary>
 		private void SetEnable(GridStyleInfo style)
 		{
 			style.TextColor = this._textColor;
 			style.BackColor = this._backColor;
 
-			style.Enabled = false;
+			style.Enabled = true;
 		}
 
 		private void SetDisable(GridStyleInfo style)
