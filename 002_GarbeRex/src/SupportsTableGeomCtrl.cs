@@ -61,6 +61,7 @@ namespace GarbeRex
             dr[SupportsGeomTableSchema.STR_ID] = sppt.nGeomID;
             dr[SupportsGeomTableSchema.STR_DX] = sppt.bDX;
             dr[SupportsGeomTableSchema.STR_DZ] = sppt.bDZ;
+            dr[SupportsGeomTableSchema.STR_RY] = sppt.bRY;
 
             return dr;
         }
