@@ -85,18 +85,22 @@ namespace GarbeRex
 		public gdbAdapter.UPFOutputComp	CompID{get{return _compID;}}
 		
 		public PostDataColumnSchema(string name, string headerName, Type type, bool isHide, string format, gdbAdapter.UPFOutputComp compID)
-			:	base(name, headerName, type, isHide, format, gdbAdapter.D_UNITSYS._NONE)
+			:	base(name, headerName, type, isHide, format, ReadUnitType(compID))
 		{
 			this._compID = compID;
+		}
+
+		private static int ReadUnitType(gdbAdapter.UPFOutputComp compID)
+		{
 			GTS2D_adp.DBAdapter db = GTS2D_adp.DBAdapter.GetDocPoint();
 			int typeUnitID = 0;
 			// Fails construction when the unit type cannot be read, so a table with an unknown
-			// component is never built; the unit read here is not passed to the base, which keeps
-			// _NONE.
+			// component is never built; the unit read here is passed to the base.
 			if(db.postAdapter.GetUnitType((uint)compID, ref typeUnitID) == false)
 			{
 				throw new Exception("DB에서 UnitType 가져오기 실패");
 			}
+			return typeUnitID;
 		}
 
 		public PostDataColumnSchema(string name, Type type, gdbAdapter.UPFOutputComp compID)
