@@ -83,17 +83,9 @@ namespace GarbeRex
                 return;
             }
 
-            object propertyValue;
-            // Input type 1, or an empty value, clears the three property cells; any other type
-            // resets them to 0.0 for manual entry.
-            if (dataValue == DBNull.Value || (uint)dataValue == 1u)
-            {
-                propertyValue = DBNull.Value;
-            }
-            else
-            {
-                propertyValue = 0.0;
-            }
+            // The three property cells are reset to 0.0, the value DBDataToDataRow shows for input
+            // type 1 (where they are drawn disabled and empty); the columns take no empty value.
+            object propertyValue = 0.0;
 
             GridManager.SetDataValue(rowIndex, VBoundFETableSchema.STR_DENSITY, propertyValue);
             GridManager.SetDataValue(rowIndex, VBoundFETableSchema.STR_VELP, propertyValue);
