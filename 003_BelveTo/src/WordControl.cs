@@ -527,7 +527,7 @@ namespace BelveTo
                 return false;
             }
 
-            return true;
+            return false;
         }
 
         public bool LoadDocument_sub(System.IntPtr hParentWnd, string t_filename, int bVisiable)
@@ -3105,11 +3105,9 @@ namespace BelveTo
                         else
                         {
                             string temp = middle2.Substring(0, pivot);
-                            // The whole "code,font" string is parsed here, not only the part
-                            // before the comma. Such a string never parses as an int, so the
-                            // symbol code becomes 0 in this case.
-                            if (int.TryParse(middle2, out parsed))
-                                strToInt = Convert.ToInt32(middle2);
+                            // Only the part before the comma is parsed as the symbol code.
+                            if (int.TryParse(temp, out parsed))
+                                strToInt = Convert.ToInt32(temp);
                             else
                                 strToInt = 0;
 
@@ -3839,10 +3837,10 @@ namespace BelveTo
         public void LeftIndentImpl(float fChar)
         {
             Microsoft.Office.Interop.Word.Selection tmpWord = wd.Application.Selection;
-            tmpWord.ParagraphFormat.CharacterUnitLeftIndent = fChar;
-            // Indent is set in character units. LeftIndent is then cleared so the point-based
+            // Indent is set in character units. LeftIndent is cleared first so the point-based
             // value does not override it.
             tmpWord.ParagraphFormat.LeftIndent = 0;
+            tmpWord.ParagraphFormat.CharacterUnitLeftIndent = fChar;
         }
 
         public static void Header(string strHeader)
@@ -4394,7 +4392,7 @@ namespace BelveTo
                 if (ifContents.iAppendFlag == 0 || ifContents.iAppendFlag == 9)
                 {
                     string docXmlText = "";
-                    using (StreamReader xmlstm = new StreamReader(ifContents.sFullPath, System.Text.Encoding.GetEncoding(0)))
+                    using (StreamReader xmlstm = new StreamReader(ifContents.sFullPath, System.Text.Encoding.GetEncoding(949)))
                     {
                         docXmlText = xmlstm.ReadToEnd();
                         xmlstm.Close();
