@@ -66,6 +66,7 @@ namespace MLib
                 // given to the constructor.
                 e.ItemHeight = (int)graphicsToMeasureString.MeasureString(strAux, Font).Height;
                 nWidth = (int)graphicsToMeasureString.MeasureString(strAux, Font).Width;
+                graphicsToMeasureString.Dispose();
                 
                 // The widest name measured so far is kept so that OnDropDown can fit the list to
                 // it.
@@ -93,13 +94,13 @@ namespace MLib
                 // with the window colors.
                 if ((e.State & DrawItemState.Focus) == 0) 
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Window), e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
-                    e.Graphics.DrawString(strAux, Font, new SolidBrush(SystemColors.WindowText), new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, (float)e.Bounds.Height));
+                    e.Graphics.FillRectangle(SystemBrushes.Window, e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
+                    e.Graphics.DrawString(strAux, Font, SystemBrushes.WindowText, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, (float)e.Bounds.Height));
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Highlight), e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
-                    e.Graphics.DrawString(strAux, Font, new SolidBrush(SystemColors.HighlightText), new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, (float)e.Bounds.Height));
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
+                    e.Graphics.DrawString(strAux, Font, SystemBrushes.HighlightText, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, (float)e.Bounds.Height));
                 }
             }
 
@@ -111,6 +112,7 @@ namespace MLib
             // The width only grows as items are measured, so the list always opens at least as
             // wide as the longest name seen plus a 10-pixel margin.
             DropDownWidth = _nMaxWidth + PADDING_DROP_DOWN_WIDTH;
+            base.OnDropDown(e);
         }
 
     }
