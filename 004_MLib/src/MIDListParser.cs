@@ -86,7 +86,7 @@ namespace MLib {
                     _cPrimaryDelimiter = _strDelimiter[0];
                 }
                 _aDelimiter = _strDelimiter.ToCharArray();
-                PtnD = string.Format("(?<{0}>[ ,]+|$)", _strD, _strDelimiter);
+                PtnD = string.Format("(?<{0}>[{1}]+|$)", _strD, string.Concat(_aDelimiter.Select(c => string.Format("\\u{0:X4}", (int)c))));
             }
         }
         /// <summary>プライマリデリミタ（区切りの特殊な無意味文字のデフォルトのデリミタ）</summary>
@@ -477,6 +477,8 @@ namespace MLib {
                 end = temp;
                 // Widened to long before Abs so int.MinValue does not overflow.
                 useInterval = (uint)Math.Abs((long)interval);
+                // Aligns the low end with the requested start so the same progression is produced.
+                start = end - (end - start) / useInterval * useInterval;
             } else {
                 useInterval = 1;
             }
@@ -602,7 +604,7 @@ namespace MLib {
                                     // and j is shifted back by as many positions.
                                     if (count == _nMinContinueNtoNbyN) {
                                         //最小数に達したらバッファから展開
-                                        for (int k = 0; k < refDelete.Count(); k++) {
+                                        for (int k = refDelete.Count() - 1; k >= 0; k--) {
                                             lst.RemoveAt(refDelete[k]);
                                         }
                                         j -= refDelete.Count();
