@@ -31,7 +31,7 @@ namespace MLib
             Nodes.Add(node);
         }
         /// <summary>
-        /// Only the local variable is reassigned, so the tree itself does not change.
+        /// Replaces the found node in the tree with the new node at the same position.
         /// </summary>
         public void ModifyNode(UInt32 nType, UInt32 nKey, MTreeNode NewNode)
         {
@@ -40,7 +40,10 @@ namespace MLib
             {
                 return;
             }
-            node = NewNode;
+            TreeNodeAdvCollection owner = (node.Parent == null) ? Nodes : node.Parent.Nodes;
+            int nIndex = owner.IndexOf(node);
+            owner.Remove(node);
+            owner.Insert(nIndex, NewNode);
         }
         public void ModifyNode(UInt32 nType, UInt32 nKey, string NewText)
         {

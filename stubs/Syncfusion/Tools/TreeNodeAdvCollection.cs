@@ -42,6 +42,23 @@ namespace Syncfusion.Windows.Forms.Tools
             return _list.Count - 1;
         }
 
+        public int IndexOf(TreeNodeAdv node)
+        {
+            return _list.IndexOf(node);
+        }
+
+        public void Insert(int index, TreeNodeAdv node)
+        {
+            if (node.Owner != null)
+            {
+                node.Owner.Nodes.Remove(node);
+            }
+            _list.Insert(index, node);
+            node.Owner = _owner;
+            ViewNodes.Insert(index, node.ViewNode);
+            node.Attached();
+        }
+
         public void Remove(TreeNodeAdv node)
         {
             if (!_list.Remove(node))
