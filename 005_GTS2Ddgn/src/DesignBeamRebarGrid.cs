@@ -232,14 +232,13 @@ namespace GTS2D_dgn
 
                 int nHeaderRow = 2, nHeaderCol = 1;
                 for (int i = 0; i < _maxRow; i++) {
-                    // The unboxing casts throw if a cell holds null or a non-double value. The
-                    // page lists were already cleared above, so an exception here leaves them
-                    // partly filled.
-                    _parentPage._dDt.Add((double)GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 0));
-                    _parentPage._dTopBarCTC.Add((double)GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 1));
+                    // Empty numeric cells are converted to 0 so every list still receives
+                    // _maxRow entries.
+                    _parentPage._dDt.Add(Convert.ToDouble(GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 0)));
+                    _parentPage._dTopBarCTC.Add(Convert.ToDouble(GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 1)));
                     _parentPage._strTopBarNa1.Add((string)GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 2));
-                    _parentPage._dDb.Add((double)GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 3));
-                    _parentPage._dBotBarCTC.Add((double)GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 4));
+                    _parentPage._dDb.Add(Convert.ToDouble(GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 3)));
+                    _parentPage._dBotBarCTC.Add(Convert.ToDouble(GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 4)));
                     _parentPage._strBotBarNa1.Add((string)GridManager.GetDataValue(nHeaderRow + i, nHeaderCol + 5));
                 }
             }
