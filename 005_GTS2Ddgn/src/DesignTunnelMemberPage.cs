@@ -437,12 +437,12 @@ namespace GTS2D_dgn
                     cmbDesignGroup.Items.Add(Dgrp.strName);
                 }
             }
-            // FindString returns the first item that starts with the group name. If the stored
+            // FindStringExact returns the first item whose text equals the group name. If the stored
             // group exists but no item is found, nothing is selected and the first-item default is
             // not applied.
             if (nOrgDgrpKey > 0 && _DB.dgnAdapter.GetDgrp(nOrgDgrpKey, Dgrp))
             {
-                int j = cmbDesignGroup.FindString(Dgrp.strName);
+                int j = cmbDesignGroup.FindStringExact(Dgrp.strName);
                 if (j >= 0)
                 {
                     cmbDesignGroup.SelectedIndex = j;
