@@ -985,9 +985,8 @@ namespace GTS2D_post
             CF = T.Columns.Add(_strGridTitle);
             CF.DataType = typeof(double);
             CF.DefaultValue = 0;
-            // Duplicate values are refused by the DataTable. Duplicates in the stored lists make
-            // Rows.Add throw ConstraintException.
-            CF.Unique = true;
+            // Duplicate values are allowed, as in SetTableData, so the stored lists load whole.
+            CF.Unique = false;
 
             DataRow R;
 
