@@ -450,9 +450,9 @@ namespace GTS2D_post
             DataColumn valueColumn = newTable.Columns.Add(_strGridTitle);
             valueColumn.DataType = typeof(Double);
             valueColumn.DefaultValue = 0;
-            // With Unique set, Rows.Add throws ConstraintException on a repeated value, so the
-            // stored list must hold distinct values when the criterion is switched.
-            valueColumn.Unique = true;
+            // Repeated values are allowed, as in SetTableData, so a stored list with repeats
+            // can be shown when the criterion is switched.
+            valueColumn.Unique = false;
 
             DataRow valueRow;
             uint evalType = cmbResultType.GetCurSelKey();
