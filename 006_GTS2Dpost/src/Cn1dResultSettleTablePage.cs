@@ -429,6 +429,10 @@ namespace GTS2D_post
         private void OnDisposed(object sender, EventArgs e)
         {
             this.DettachObserver();
+            Room aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
+            this.CheckOut(ref aRoom);
+            aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.eSTALGPOSIF);
+            this.CheckOut(ref aRoom);
         }
         #endregion 이벤트 핸들러
         #region DBUpdateConnector 멤버
