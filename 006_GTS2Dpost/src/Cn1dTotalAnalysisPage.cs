@@ -473,6 +473,7 @@ namespace GTS2D_post
             {
                 // Only loads the saved times into _aRefTime when a database is connected.
                 dba.postAdapter.GetTotlTimeCompac4ResultAnalysis(_aRefTime, _aRefCompac);
+                InitValueGrid();
             }
         }
 
@@ -1061,12 +1062,14 @@ namespace GTS2D_post
             // Connection follows the handle's life, so a recreated handle connects again and a
             // destroyed handle disconnects.
             NotifyCtrl.connect(this);
+            AttachObserver();
             base.OnHandleCreated(e);
         }
 
         protected override void OnHandleDestroyed(EventArgs e)
         {
             NotifyCtrl.disconnect(this);
+            DettachObserver();
             base.OnHandleDestroyed(e);
         }
 
