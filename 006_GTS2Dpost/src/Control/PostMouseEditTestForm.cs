@@ -148,7 +148,7 @@ namespace GTS2D_post
 			// buttonSortZ
 			// 
 			this.buttonSortZ.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.buttonSortZ.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonSortZ.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.buttonSortZ.Location = new System.Drawing.Point(119, 74);
 			this.buttonSortZ.Name = "buttonSortZ";
 			this.buttonSortZ.Size = new System.Drawing.Size(101, 27);
