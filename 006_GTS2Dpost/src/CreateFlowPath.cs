@@ -337,6 +337,8 @@ namespace GTS2D_post
 
         private void txtLocation_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter) return;
+
             AddFlowPath();
         }
 
