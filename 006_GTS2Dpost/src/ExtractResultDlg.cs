@@ -511,7 +511,12 @@ namespace GTS2D_post
             }
             this._Data.PosifData.Key = this.cmbAnalysisCase.GetCurSelKey();
             this._Data.PosifData.Name = this.cmbAnalysisCase.GetCurSelStr();
-            // Assumes an output item is selected. SelectedIndex of -1 would throw here.
+            // Without a selected output item there are no steps to extract.
+            if (this.cmbOutputData.SelectedIndex < 0)
+            {
+                MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"), DBAdapter.GetProductName());
+                return false;
+            }
             T_KEY_NAME_SET t_KEY_NAME_SET = (T_KEY_NAME_SET)this.cmbOutputData.Items[this.cmbOutputData.SelectedIndex];
             this._Data.PvtifData.Key = t_KEY_NAME_SET.Key;
             this._Data.PvtifData.Name = t_KEY_NAME_SET.Name;
