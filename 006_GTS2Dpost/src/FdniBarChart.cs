@@ -201,6 +201,10 @@ namespace GTS2D_post
             {
                 panelPileNum.Hide();
             }
+            else
+            {
+                panelPileNum.Show();
+            }
         }
 
         private void InitHandler()
@@ -228,6 +232,12 @@ namespace GTS2D_post
             if (_curFdniK != nCurFdniK)
             {
                 _curFdniK = nCurFdniK;
+                T_FDNI_CS sFdni = new T_FDNI_CS();
+                if (_DB.fdnAdapter.GetFdni(_curFdniK, sFdni))
+                {
+                    _curFdniType = (E_FDNI_TYPE)sFdni.nType;
+                }
+                ApplyLanguage();
                 ResetDlg();
                 return;
             }
@@ -301,8 +311,8 @@ namespace GTS2D_post
                 {
                     // Adds an extra row one key above the largest checked case for the allowable
                     // settlement. It must be in _dicPOsif before AddSettlement runs so the label
-                    // handler can name that row. AddSettlement then skips it while looping,
-                    // because the key has no entry in _dicPOsifResult.
+                    // handler can name that row. AddSettlement then skips that key while looping,
+                    // even if an unchecked case with the same key has results.
                     _nMaxPOsifKOver++;
                     _dicPOsif.Add(_nMaxPOsifKOver, TM._LS("허용침하량", "IDS_DGN_FDNOPTION_SETTLE"));
                 }
@@ -601,7 +611,7 @@ namespace GTS2D_post
             for (int nIdx = 0; nIdx < nCnt; nIdx++)
             {
                 UInt32 nPOsifK = keyPOsif.ToArray()[nIdx];
-                if (_dicPOsifResult.ContainsKey(nPOsifK))
+                if (nPOsifK != _nMaxPOsifKOver && _dicPOsifResult.ContainsKey(nPOsifK))
                 {
                     List<T_FPDGN_RES_CS> listRes = _dicPOsifResult[nPOsifK];
                     if (listRes[nPileIdx].bCodeSettle_max)
@@ -614,8 +624,10 @@ namespace GTS2D_post
                             P.Points.Add(nPOsifK, listRes[nPileIdx].dCodeSettle_max);
                             P.Style.DisplayText = true;
                             aSeries.Add(P);
+                            if (_dMinX > listRes[nPileIdx].dCodeSettle_max) _dMinX = listRes[nPileIdx].dCodeSettle_max;
+                            if (_dMaxX < listRes[nPileIdx].dCodeSettle_max) _dMaxX = listRes[nPileIdx].dCodeSettle_max;
                             // The allowable row uses the largest dSettle_Allow among the plotted
-                            // cases. Only that value widens the X range here, and it starts from
+                            // cases. That value also widens the X range here, and it starts from
                             // 0.
                             if (listRes[nPileIdx].dSettle_Allow > dMaxSettle)
                             {
