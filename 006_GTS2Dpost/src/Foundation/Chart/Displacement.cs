@@ -69,9 +69,9 @@ namespace GTS2D_post.Foundation.Chart
 
         private void ChartRedraw()
         {
-            // With no nodes this returns before Clear, so the chart from the previous update stays
-            // on screen.
-            if (_lstNodeD.Count < 1) return;
+            // With no nodes the chart is cleared and nothing is drawn, so the previous update does
+            // not stay on screen.
+            if (_lstNodeD.Count < 1) { chartDrawCtrl.Clear(); chartDrawCtrl.ClearAssist(); return; }
             int iDir = 0;
 
             chartDrawCtrl.Clear();
