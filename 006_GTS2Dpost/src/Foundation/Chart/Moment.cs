@@ -80,8 +80,9 @@ namespace GTS2D_post.Foundation.Chart
             //데이터 체크
             if (_lstElemD.Count < 1)
             {
-                // An empty result returns before Clear, so the chart keeps the previous curve even
-                // though _lstElemD is already empty.
+                // An empty result clears the chart so no previous curve stays shown.
+                chartDrawCtrl.Clear();
+                chartDrawCtrl.ClearAssist();
                 return;
             }
 
