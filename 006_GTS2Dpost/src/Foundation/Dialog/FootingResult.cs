@@ -98,6 +98,7 @@ namespace GTS2D_post.Foundation.Dialog
 
         private List<T_FPDGN_RES_CS> _lstFpdgnD = new List<T_FPDGN_RES_CS>();
         private Dictionary<uint, string> _dicPOsif = new Dictionary<uint, string>();
+        private List<string> _lstCaseName = new List<string>();
         /// <summary>
         /// Grid초기화
         /// </summary>
@@ -197,14 +198,14 @@ namespace GTS2D_post.Foundation.Dialog
 
             int col = 0;
 
-            // Case names are paired with result rows by position: the enumerator moves one step
-            // per result, so the n-th row shows the n-th name the dictionary yields.
-            Dictionary<uint, string>.Enumerator enumerator = _dicPOsif.GetEnumerator();
+            // Case names are kept one per result, so the enumerator moves one step per result and
+            // the n-th row shows the case name of the n-th result.
+            List<string>.Enumerator enumerator = _lstCaseName.GetEnumerator();
             foreach (T_FPDGN_RES_CS fpdgnD in _lstFpdgnD)
             {
                 col = 0;
                 enumerator.MoveNext();
-                gm[nRowCnt, col].CellValue = enumerator.Current.Value;
+                gm[nRowCnt, col].CellValue = enumerator.Current;
                 gm[nRowCnt, col].HorizontalAlignment = GridHorizontalAlignment.Center;
                 gm[nRowCnt, col++].VerticalAlignment = GridVerticalAlignment.Middle;
                 // Values are written in E_COL order, so a column added to the enum needs its value
@@ -249,6 +250,8 @@ namespace GTS2D_post.Foundation.Dialog
             }
 
             _dicPOsif.Clear();
+            _lstFpdgnD.Clear();
+            _lstCaseName.Clear();
 
             T_FDNI_CS fdniD = new T_FDNI_CS();
             if (doc.fdnAdapter.GetFdni(CurFdniKey, fdniD) == false)
@@ -258,7 +261,7 @@ namespace GTS2D_post.Foundation.Dialog
 
             uint[] arr_po_key = null;
             // A zero return means no keys were found, and the method stops with the result list
-            // unchanged.
+            // empty.
             if (doc.postAdapter.GetPOsifKeyListFdni(fdniD.strName, out arr_po_key) == 0)
             {
                 return;
@@ -275,6 +278,8 @@ namespace GTS2D_post.Foundation.Dialog
                 doc.postAdapter.GetFPileDgnResult(posifD.nAcasK, lst_fpdgnD, _nResultKeyType);
 
                 _dicPOsif[nPOsifK] = posifD.strName;
+                for (int i = 0; i < lst_fpdgnD.Count; i++)
+                    _lstCaseName.Add(posifD.strName);
 
                 _lstFpdgnD.AddRange(lst_fpdgnD);
             }
