@@ -320,8 +320,10 @@ namespace GTS2D_post {
 
       //그리드
       uint[] grptIDK = null;
-      if (doc.postAdapter.GetPGrptKeyListByPBcgrK(iCurG, out grptIDK) == 0)
+      if (doc.postAdapter.GetPGrptKeyListByPBcgrK(iCurG, out grptIDK) == 0) {
         RemoveTableAllItem();
+        return;
+      }
 
       uint iCurGrpt = 0;
       T_PGRPT_CS GrptSet = new T_PGRPT_CS();
@@ -334,8 +336,10 @@ namespace GTS2D_post {
 
       //절점
       uint[] circleIDK = null;
-      if (doc.postAdapter.GetPCiclKeyListByPGrptK(iCurGrpt, out circleIDK) == 0)
+      if (doc.postAdapter.GetPCiclKeyListByPGrptK(iCurGrpt, out circleIDK) == 0) {
         RemoveTableAllItem();
+        return;
+      }
 
       uint iCurCircle = 0;
       T_PCICL_CS CirclSet = new T_PCICL_CS();
