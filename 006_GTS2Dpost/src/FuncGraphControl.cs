@@ -583,7 +583,7 @@ namespace GTS2D_post
                 g.DrawLines(pnGraph, m_aRealPoint);
 
                 // 在Range以外的歷程曲線，需畫一延伸的直線
-                if (m_aRealPoint[m_aRealPoint.Length - 1].X < m_fEndPosition)
+                if (m_aRealPoint[m_aRealPoint.Length - 1].X < LogXToRealX(m_fEndPosition))
                 {
                     float nextX = m_aRealPoint[m_aRealPoint.Length-1].X;
                     g.DrawLine(pnGraph, m_aRealPoint[m_aRealPoint.Length - 1], new PointF(nextX, y));
