@@ -317,6 +317,7 @@ namespace GTS2D_post
 				return;
 			}
 
+			this._CurPLsifK = this.cmbPLsif.GetCurSelKey();
 			if (!CheckType())
 			{
 				System.Windows.Forms.MessageBox.Show(GTS2D_adp.TM._LS("Nexco 타입만 실행 할 수 있습니다.", "IDS_SWX_NO_NEXCO_TYPE"), GTS2D_adp.DBAdapter.GetProductName());
