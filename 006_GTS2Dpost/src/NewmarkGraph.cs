@@ -75,6 +75,7 @@ namespace GTS2D_post
             this.cmbPLsif.POsifK = (uint)0;
             this.cmbPLsif.Size = new Size(227, 20);
             this.cmbPLsif.TabIndex = 5;
+            this.cmbPLsif.SelectedIndexChanged += new System.EventHandler(this.cmbPLsif_SelectedIndexChanged);
             this.grpAnal.SuspendLayout();
             this.grpStage.SuspendLayout();
             this.SuspendLayout();
@@ -264,6 +265,13 @@ namespace GTS2D_post
         {
             UpdatePOsif();
             UpdatePLsif();
+            SetEarthquakeType();
+            UpdateEqDirUI();
+        }
+
+        private void cmbPLsif_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            _CurPLsifK = cmbPLsif.GetCurSelKey();
             SetEarthquakeType();
             UpdateEqDirUI();
         }
