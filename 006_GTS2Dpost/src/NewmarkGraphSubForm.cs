@@ -421,10 +421,12 @@ namespace GTS2D_post
             };
 
             // Slots 0 and 1 share the primary Y axis, so new axes start at 2. The arrays hold five
-            // entries; with more than one PBcgr key the series count passes five and tName[i]
-            // indexes past the end.
+            // entries; with more than one PBcgr key the later series reuse the axis of their slot.
             for (int i = 2; i < _series.Count; i++)
-                AddAxis(tName[i], patMinMax[i], i);
+            {
+                if (i < tName.Length) AddAxis(tName[i], patMinMax[i], i);
+                else _ChartManager[i].YAxis = _ChartManager[i % tName.Length].YAxis;
+            }
             return true;
         }
 
