@@ -306,9 +306,8 @@ namespace GTS2D_post
                 }
 
 
-                // Rows are added only when Positive is set. With it false the table keeps its
-                // columns but gets no rows.
-                if (count >= 1 && this._bPositive)
+                // Rows are added for whichever direction Positive selects.
+                if (count >= 1)
                 {
                     for (int i = 0; i < count; i++)
                     {
