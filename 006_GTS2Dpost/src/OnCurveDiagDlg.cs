@@ -467,8 +467,8 @@ namespace GTS2D_post
             cmbDirection.Items.Add("-");
 
             this._key = key;
-            // Stored as boxed int 0 here and as uint by UpdateCurv.
-            this.btnSelectCurv.Tag = 0;
+            // Stored as boxed uint 0 here and as uint by UpdateCurv.
+            this.btnSelectCurv.Tag = 0u;
 
             this.ApplyLanguage();
         }
