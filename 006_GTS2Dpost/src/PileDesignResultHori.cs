@@ -130,10 +130,12 @@ namespace GTS2D_post
                 return;
 
             cmbPOsif.ResetItem();
+            _nNormalK = _nEarthQuakeK = 0;
 
             T_FDNI_CS fdniD = new T_FDNI_CS();
             if (!dbAdapter.fdnAdapter.GetFdni(CurFdniKey, fdniD))
                 return;
+            _IsPileSingle = fdniD.nType == 1;
 
             uint[] acasK;
             // With no analysis cases the combo stays empty and no selection is made.
@@ -193,6 +195,13 @@ namespace GTS2D_post
                 this.cmbPOsif.Hide();
 
                 panelGrid.Dock = DockStyle.Fill;
+            }
+            else
+            {
+                this.lblPOsif.Show();
+                this.cmbPOsif.Show();
+
+                panelGrid.Dock = DockStyle.None;
             }
 
             _InitData = false;
@@ -544,10 +553,8 @@ namespace GTS2D_post
 
             UpdateData();
 
-            // Cells are overwritten from the first data row. Rows are not inserted here.
-            int curHeaderRow = _gridManager.GetRowHeaderCount();
-
-            ChangeGridData(curHeaderRow);
+            // The grid is rebuilt so that the row count follows the loaded results.
+            InitGrid();
         }
 
         #endregion
