@@ -95,8 +95,8 @@ namespace GTS2D_post
             T_FDNI_CS pFdni = new T_FDNI_CS();
             if (dbAdapter.fdnAdapter.GetFdni(nFdniK, pFdni))
             {
-                // Single-pile mode is decided only here. ChangingCheckData changes the key without
-                // re-evaluating it.
+                // Single-pile mode is decided here and again in ChangingCheckData when the key
+                // changes.
                 _IsPileSingle = (pFdni.nType == 1);
             }
 
@@ -193,6 +193,8 @@ namespace GTS2D_post
             DBAdapter dbAdapter = DBAdapter.GetDocPoint();
             if (!dbAdapter.isConnectDB()) return;
             cmbPOsif.ResetItem();
+            _nNormalK = 0;
+            _nEarthQuakeK = 0;
             T_FDNI_CS pFdni = new T_FDNI_CS();
             if (!dbAdapter.fdnAdapter.GetFdni(CurFdniKey, pFdni)) return;
             UInt32[] lstPOsifK = null;
@@ -246,6 +248,13 @@ namespace GTS2D_post
                 cmbPOsif.Hide();
 
                 panelGrid.Dock = DockStyle.Fill;
+            }
+            else
+            {
+                lblPOsif.Show();
+                cmbPOsif.Show();
+
+                panelGrid.Dock = DockStyle.None;
             }
             _InitData = false;
         }
@@ -462,6 +471,12 @@ namespace GTS2D_post
             if (this.CurFdniKey != nCurFdniK)
             {
                 this.CurFdniKey = nCurFdniK;
+                DBAdapter dbAdapter = DBAdapter.GetDocPoint();
+                T_FDNI_CS pFdni = new T_FDNI_CS();
+                if (dbAdapter.isConnectDB() && dbAdapter.fdnAdapter.GetFdni(this.CurFdniKey, pFdni))
+                {
+                    _IsPileSingle = (pFdni.nType == 1);
+                }
                 ResetDlg();
             }
         }
