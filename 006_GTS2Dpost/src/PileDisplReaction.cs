@@ -605,8 +605,8 @@ namespace GTS2D_post
         }
         public void ResetDlg()
         {
-            // The load-type combo is filled only for foundation slabs.
-            if (_IsFoundationSlab)
+            // The load-type combo is filled for foundation slabs and for the head-maximum type.
+            if (_IsFoundationSlab || _curPileDlgType == PileDlgType._HeadMax)
                 InitCombo();
             // UpdateData must come before InitGrid, because InitGrid fills the rows from
             // _lstFpsmD.
