@@ -556,7 +556,7 @@ namespace GTS2D_post
                 CurFdniKey = nCurFdniK;
                 CurPOsifKey = nCurPOsifK;
 
-                PileID = (uint)nPileID;
+                if (nPileID >= 0) PileID = (uint)nPileID;
 
                 ResetDlg();
             }
