@@ -131,10 +131,17 @@ namespace GTS2D_post
         {
             int nIdx = (int)cmbPile.GetCurSelKey();
             // The combo key is the list index, so any key outside the list is dropped here. This
-            // covers an empty list or a selection from before the reload, and the fields keep
-            // their previous text.
+            // covers an empty list or a selection from before the reload, and the fields are
+            // blanked.
             if (nIdx < 0 || nIdx > _sapList.Count - 1)
+            {
+                edtGrout.Text = edtGroutReq.Text = edtGroutR.Text = edtMatl.Text = edtMatlReq.Text = edtMatlR.Text =
+                    edtBearing.Text = edtBearingReq.Text = edtBearingR.Text = edtPunching.Text = edtPunchingAllow.Text = edtPunchingR.Text =
+                    edtPunchingT.Text = edtPunchingAT.Text = edtPunchingRT.Text = edtBuckling.Text = edtBucklingReq.Text = edtBucklingR.Text =
+                    edtSettleS.Text = edtSettleSa.Text = edtSettleR.Text = edtChang.Text = edtChangReq.Text = edtChangR.Text =
+                    edtChangE.Text = edtChangEReq.Text = edtChangER.Text = "-";
                 return;
+            }
 
             string sNone = "-";
             string sOk = "OK";
@@ -309,10 +316,11 @@ namespace GTS2D_post
                 int nRid = 0;
                 uint nKey = 0;
                 int res = db.mainAdapter.GetEndRunReportID(ref nRid, ref nKey);
-                // Only a finished run with this report ID refreshes the view. The refresh uses the
-                // already loaded list.
+                // Only a finished run with this report ID refreshes the view. The refresh reloads
+                // the list from the database.
                 if (res >= 0 && nRid == 40)
                 {
+                    Data2Dlg();
                     UpdateData();
                 }
             }
