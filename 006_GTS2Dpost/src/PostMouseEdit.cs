@@ -91,7 +91,7 @@ namespace GTS2D_post
 
         [Description("멀티 셀렉트 여부")]
         [Category("PostMouseEdit")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool MultiSelect
         {
             get
@@ -390,10 +390,11 @@ namespace GTS2D_post
                 docPoint.PostSelectControl.SetDefaultGroup();
             }
 
-            // m_nGroupID is not reset to -1 after release.
+            // m_nGroupID is reset to -1 after release.
             if (m_nGroupID != -1)
             {
                 docPoint.PostSelectControl.ReleaseGroup(m_nGroupID);
+                m_nGroupID = -1;
             }
         }
 
