@@ -502,7 +502,7 @@ namespace GTS2D_post
             lstKeyWord.Add(new FunctionKeyWord("ATAN", "Arc Tangent", 1));
             lstKeyWord.Add(new FunctionKeyWord("SINH", "Hyperbolic Sine", 1));
             lstKeyWord.Add(new FunctionKeyWord("COSH", "Hyperbolic Cosine", 1));
-            lstKeyWord.Add(new FunctionKeyWord("COTAN", "Hyperbolic Tangent", 1));
+            lstKeyWord.Add(new FunctionKeyWord("TANH", "Hyperbolic Tangent", 1));
             lstKeyWord.Add(new FunctionKeyWord("LN", "Natural Logarithm", 1));
             lstKeyWord.Add(new FunctionKeyWord("LOG", "Common Logarithm", 1));
             lstKeyWord.Add(new FunctionKeyWord("ABS", "Absolute", 1));

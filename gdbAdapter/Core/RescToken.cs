@@ -6,7 +6,7 @@ namespace gdbAdapter
 {
     /// <summary>
     /// Token of a result calculation expression: numbers, symbols "[A]", the operators + - * / ^,
-    /// parentheses and the functions SQRT SIN COS TAN ASIN ACOS ATAN SINH COSH COTAN LN LOG ABS.
+    /// parentheses and the functions SQRT SIN COS TAN ASIN ACOS ATAN SINH COSH TANH COTAN LN LOG ABS.
     /// Parse checks an expression; Evaluate computes a parsed one with the symbols' values.
     /// </summary>
     public class RescToken
@@ -27,7 +27,7 @@ namespace gdbAdapter
         {
             { "SQRT", Math.Sqrt }, { "SIN", Math.Sin }, { "COS", Math.Cos }, { "TAN", Math.Tan },
             { "ASIN", Math.Asin }, { "ACOS", Math.Acos }, { "ATAN", Math.Atan }, { "SINH", Math.Sinh },
-            { "COSH", Math.Cosh }, { "COTAN", Math.Tanh }, { "LN", Math.Log }, { "LOG", Math.Log10 }, { "ABS", Math.Abs },
+            { "COSH", Math.Cosh }, { "TANH", Math.Tanh }, { "COTAN", Math.Tanh }, { "LN", Math.Log }, { "LOG", Math.Log10 }, { "ABS", Math.Abs },
         };
 
         public TokenKind Kind;
