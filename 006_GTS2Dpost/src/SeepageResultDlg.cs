@@ -660,6 +660,7 @@ namespace GTS2D_post
 
             DBAdapter db = DBAdapter.GetDocPoint();
 
+            if (lstFlowQ.SelectedItems.Count == 0) { return; }
             ListViewItem item = lstFlowQ.SelectedItems[0];
             UInt32 keyFlowQ = db.postAdapter.GetKeyFlowQ(item.Text);
 
