@@ -194,7 +194,7 @@ namespace GTS2D_post
                 return -1;
         }
 
-        private string GetGraphName(uint StseK)
+        private string GetGraphName(uint PLsifK, uint StseK)
         {
             DBAdapter DBAdapter = DBAdapter.GetDocPoint();
             DBAdapter.isConnectDB();
@@ -202,7 +202,7 @@ namespace GTS2D_post
             T_GMAT_BASE_CS MatData = new T_GMAT_BASE_CS();
             T_PSTSE_CS PStseData = new T_PSTSE_CS();
 
-            DBAdapter.postAdapter.GetPStse(_POsifK, StseK, PStseData);
+            DBAdapter.postAdapter.GetPStse(PLsifK, StseK, PStseData);
             DBAdapter.attrAdapter.GetGmatBase((uint)PStseData.nMatID, MatData);
 
             string strComp = string.Empty;
@@ -314,7 +314,7 @@ namespace GTS2D_post
             foreach (uint Key in aKeyPstse)
             {
                 DBAdapter.postAdapter.GetPStse(PLsifNode.NKey, Key, PSteData);
-                strName = GetGraphName(Key);
+                strName = GetGraphName(PLsifNode.NKey, Key);
 
                 // The type is the parent PLsif key, so a leaf is identified by the pair (PLsif
                 // key, PStse key). FindNode2 and the matching loops depend on that pair.
