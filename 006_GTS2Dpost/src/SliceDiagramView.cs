@@ -1247,6 +1247,12 @@ namespace GTS2D_post
 
             float intrinsicWidth = maxX - minX;
             float intrinsicHeight = maxY - minY;
+            // All points coincide when every force is zero; a unit span keeps the scale finite.
+            if (intrinsicWidth == 0 && intrinsicHeight == 0)
+            {
+                intrinsicWidth = 1;
+                intrinsicHeight = 1;
+            }
             float widthScale = clientRectangle.Width / intrinsicWidth;
             float heightScale = clientRectangle.Height / intrinsicHeight;
             float scale;
