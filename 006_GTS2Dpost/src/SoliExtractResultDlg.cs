@@ -585,7 +585,10 @@ namespace GTS2D_post
 
             // The component changed, so the ratio list is rebuilt before the steps are reloaded
             // for the new component.
+            int nSelH = cmbH.SelectedIndex;
             this.UpdataCmbH();
+            if (nSelH > 0 && nSelH < cmbH.Items.Count)
+                cmbH.SelectedIndex = nSelH;
             this.UpdatalstStepData();
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -724,6 +727,12 @@ namespace GTS2D_post
             if (rdoTotalH.Checked)
             {
                 int nSelect = cmbAnalysisCase.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOANALCASE"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 string acasName = cmbAnalysisCase.Items[nSelect].ToString();
 
                 List<T_KEY_NAME_SET> items = _acasDic[acasName];
@@ -752,6 +761,12 @@ namespace GTS2D_post
             if (rdoTotalH.Checked)
             {
                 int nSelect = cmbAnalysisCase.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOANALCASE"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 string acasName = cmbAnalysisCase.Items[nSelect].ToString();
 
                 List<T_KEY_NAME_SET> items = _acasDic[acasName];
