@@ -209,9 +209,11 @@ namespace GTS2D_post
                     lVecLamda.Add(vecNameToLamda[1]);
                     double dLamdaValue = 0;
                     double.TryParse(vecNameToLamda[1], out dLamdaValue);
-                    // The dictionary is keyed by the parsed lambda. Two keys whose names give the
-                    // same number make Add throw. With unparsable names this happens at the second
-                    // one, since each falls back to 0.
+                    // The dictionary is keyed by the parsed lambda. A key whose name gives a number
+                    // already seen is skipped. Unparsable names all fall back to 0, so only the
+                    // first of them is drawn.
+                    if (lDicPOSif.ContainsKey(dLamdaValue))
+                        continue;
                     lDicPOSif.Add(dLamdaValue, new List<double>());
                     uint[] aiPLsifK;
                     int iPLCount = docPoint.postAdapter.GetPLsifKeyListByPOsifK(oKeySet.Key, out aiPLsifK);
