@@ -87,10 +87,10 @@ namespace GTS2D_post
                     // Add throws on a duplicate Name, so two key sets with the same Name cannot be
                     // shown together.
                     _DicLamda.Add(singleKey.Name, new List<string>());
-                    // Row labels come only from the first key set; every other column is assumed
+                    // Row labels come only from the first key set that produced a column; every other column is assumed
                     // to have one value per label, because GetDataTable indexes each column list
                     // by row number.
-                    if (singleKey.Key == _aKeyset[0].Key)
+                    if (_DicLamda.Count == 1)
                     {
                         foreach (string strname in aValueName)
                         {
@@ -155,10 +155,11 @@ namespace GTS2D_post
             param.Parse();
 
             DataTable dataTable = GetDataTable();
-            // No data means no column had values; the grid stays cleared and is left inside
-            // BeginUpdate without the matching EndUpdate.
+            // No data means no column had values; the grid stays cleared and the update is ended.
             if(dataTable == null)
             {
+                _gridManager.EndUpdate();
+                _gridManager.Refresh();
                 return;
             }
             param.SetDataTable(dataTable);
