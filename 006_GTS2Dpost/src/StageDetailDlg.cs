@@ -300,9 +300,8 @@ namespace GTS2D_post
             //선택한 단계 변경에 따라 그리드 업데이트
             UpdateStageDetailData();
 
-            // This rewrites existing rows only. Rows are inserted only by ResetGridSize, so the
-            // row count follows the list size from the last ResetDlg.
-            UpdateGridData();
+            // The grid is rebuilt so the row count follows the list size of the picked stage.
+            InitGrid();
         }
         #endregion
         //////////////////////////////////////////////////////////////////////////
