@@ -1471,12 +1471,14 @@ namespace GTS2D_post
             uint[] TpnCKeyList;
             int nCount = db.postAdapter.GetPLsifKeyListByPOsifK(_POsifK, out TpnCKeyList);
             // If the case has no stages, the stage group is disabled, the list stays empty, and
-            // _PLsifK keeps its old value.
+            // _PLsifK is cleared to 0.
             if (nCount < 1)
             {
                 grpCS.Enabled = false;
+                _PLsifK = 0;
                 return;
             }
+            grpCS.Enabled = true;
 
             T_PLSIF_CS srcData = new T_PLSIF_CS();
             foreach (uint PLsifK in TpnCKeyList)
@@ -2271,7 +2273,7 @@ namespace GTS2D_post
 
         /// <summary>
         /// Builds the cumulative curve: one point per class, with X as the mean FOS of the class
-        /// and Y as the running share of the FOS sum.
+        /// and Y as the running share of the samples.
         /// </summary>
         private void GetPonitData_Cumul(uint StprK, int nDiv, double dMinX, double dMaxX,
             ref List<double> aPointX, ref List<double> aPointY)
@@ -2290,22 +2292,21 @@ namespace GTS2D_post
             int[] pnCalFos = new int[nDiv];
             double[] pdCalFos = new double[nDiv];
 
-            // This is the sum of all FOS values, not a count of samples. Each Y point is therefore
-            // the running share of total FOS mass, and the last point reaches 1 only when every
-            // sample falls inside a class.
+            // This is the count of samples. Each Y point is therefore the running share of
+            // samples, and the last point reaches 1 because every sample falls inside a class.
             double dAll = 0;
             int nCount = variable.aFos.Count();
             for (int i = 0; i < nCount; i++)
             {
                 double dTemp = variable.aFos[i];
-                dAll += dTemp;
+                dAll += 1;
                 for (int j = 0; j < nDiv; j++)
                 {
                     double dDivTemp = dMinX + dSlice * (j + 1);
                     // The maximum FOS equals the upper edge of the last class and is not strictly
-                    // less than it, so that sample is never counted. This is because the range
-                    // passed in comes straight from the min and max.
-                    if (variable.aFos[i] < dDivTemp)
+                    // less than it, so the last class also takes samples at or above its edge.
+                    // This is because the range passed in comes straight from the min and max.
+                    if (variable.aFos[i] < dDivTemp || j == nDiv - 1)
                     {
                         pnCalFos[j]++;
                         pdCalFos[j] += dTemp;
@@ -2321,9 +2322,8 @@ namespace GTS2D_post
             double dPx = 0;
             for (int j = 0; j < nDiv; j++)
             {
-                dPy += pdCalFos[j];
-                // If every FOS is zero, or there are no samples, dAll is 0 and this division gives
-                // NaN.
+                dPy += pnCalFos[j];
+                // If there are no samples, dAll is 0 and this division gives NaN.
                 double dY = dPy / dAll; // 누적 확률
                 aPointY.Add(dY);
 
@@ -2636,8 +2636,8 @@ namespace GTS2D_post
                 ChtManager.SetChartAxisTitleName(_strXAxisTitle, _strYAxisTitle);
 
                 // This passes the range left over from the previous draw, which is
-                // zero-initialised on first use. The convergence range is computed only after
-                // SetSeriesData.
+                // zero-initialised on first use. The convergence range is computed and applied
+                // after SetSeriesData.
                 ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
                 ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
@@ -2663,6 +2663,9 @@ namespace GTS2D_post
                 // The tick interval is a tenth of the larger of the biggest absolute value and the
                 // span. For example, min 1.2 and max 1.5 give 1.5 / 10 = 0.15.
                 _chtMinMaxInfoY.Interval = dVal / 10;
+
+                ChtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+                ChtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
                 chkXLog_Click(null, null);
                 chkYLog_Click(null, null);
@@ -2811,9 +2814,10 @@ namespace GTS2D_post
             ThgoD.nLineType = cmbLineType.SelectedIndex;
             if (!adapter.dynaAdapter.ModifyThgo(ThrdK, ThgoD)) return;
 
-            // This throws KeyNotFoundException if no chart has been drawn yet, because the series
-            // map is filled only by the draw routines.
-            Syncfusion.Windows.Forms.Chart.ChartSeries chtSeries = _mapSeries[ThrdK];
+            // The series map is filled only by the draw routines, so before the first draw only
+            // the stored style is updated.
+            Syncfusion.Windows.Forms.Chart.ChartSeries chtSeries;
+            if (!_mapSeries.TryGetValue(ThrdK, out chtSeries)) return;
             SetSeriesStyle(chtSeries, ThgoD);
         }
 
