@@ -97,19 +97,25 @@ namespace GTS2D_post
 
 			int colIdx = 4;
 			// calc stage
+			if (_lstStageName.Count > 0)
+			{
 			range = GridRangeInfo.Cells(1, colIdx, 1, colIdx + 1); lstRanges.Add(range);
 			GridManager.SetCellText(1, colIdx, _lstStageName[0]);
 			GridManager.SetCellText(2, colIdx, string.Format("C ({0})", cAdapter.GetUnitSystem(gdbAdapter.D_UNITSYS._STRESS)));
 			GridManager.SetColWidth(colIdx, 100); GridManager.SetColumnCellFormat(colIdx++, "0.###");
 			GridManager.SetCellText(2, colIdx, "φ");
 			GridManager.SetColWidth(colIdx, 100); GridManager.SetColumnCellFormat(colIdx++, "0.##");
+			}
 
+			if (_lstStageName.Count > 1)
+			{
 			range = GridRangeInfo.Cells(1, colIdx, 1, colIdx + 1); lstRanges.Add(range);
 			GridManager.SetCellText(1, colIdx, _lstStageName[1]);
 			GridManager.SetCellText(2, colIdx, string.Format("C ({0})", cAdapter.GetUnitSystem(gdbAdapter.D_UNITSYS._STRESS)));
 			GridManager.SetColWidth(colIdx, 100); GridManager.SetColumnCellFormat(colIdx++, "0.###");
 			GridManager.SetCellText(2, colIdx, "φ");
 			GridManager.SetColWidth(colIdx, 100); GridManager.SetColumnCellFormat(colIdx++, "0.##");
+			}
 
 			// Starts at 2 because the first two stage pairs are written above. UpdateStrengthData
 			// adds those two names before any stage key.
