@@ -428,7 +428,7 @@ namespace GTS2D_post
                             int nRow = this._gridManager.GetRowCount();
                             // Matching is by layer name text in column 1, and each match replaces
                             // the selection, so the last matching row stays selected.
-                            for (int nNewRow = 0; nNewRow < nRow; nNewRow++)
+                            for (int nNewRow = this._gridManager.GetRowHeaderCount(); nNewRow < nRow; nNewRow++)
                             {
                                 if (grid[nNewRow, 1].CellValue.ToString() == layer.strName)
                                 {
