@@ -186,14 +186,14 @@ namespace GTS2D_adp
                     }
                     else
                     {
-                        // Only three of the four exclusion checks used on add are applied here, so
-                        // a case of the fourth kind that is modified can still be listed.
+                        // The same four exclusion checks used on add are applied here.
                         bool isParamAnal = false;
                         if (_isExcludeParamAnal)
                         {
                             if (_adp.stagAdapter.isKoacAcas(key)) isParamAnal = true;
                             if (_adp.stagAdapter.isDpacAcas(key)) isParamAnal = true;
                             if (_adp.stagAdapter.isPlacAcas(key)) isParamAnal = true;
+                            if (_adp.stagAdapter.isLempAcas(key)) isParamAnal = true;
                         }
 
                         if (isParamAnal == true && isAlreadyExist != false)
@@ -202,6 +202,7 @@ namespace GTS2D_adp
                             bUpdate = true;
                             continue;
                         }
+                        if (isParamAnal == true) continue;
 
 
                         if (isAlreadyExist == true)
