@@ -352,6 +352,8 @@ namespace GTS2D_adp
 
                 if (_typeAttr == ATTRTYPE._GMAT)
                 {
+                    if (_gmatType == null)
+                        InitGmatData(null);
                     if (_adp.UpdateCommand[nUpdate] == D_CMD.GMAT_ADD)
                     {
                         if (!_adp.attrAdapter.GetGmatBase(key, _gmatD)) continue;
