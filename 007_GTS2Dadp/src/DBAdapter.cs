@@ -503,6 +503,11 @@ namespace GTS2D_adp
                 _dgnAdapter.Dispose();
                 _dgnAdapter = null;
             }
+            if ( _dynaAdapter != null )
+            {
+                _dynaAdapter.Dispose();
+                _dynaAdapter = null;
+            }
             if ( _postAdapter != null )
             {
                 _postAdapter.Dispose();
