@@ -144,6 +144,7 @@ namespace GTS2D_adp
 
             //Name의 길이를 
             string strCurName = this.Text;
+            uint nCurKey = GetCurSelKey();
             string strSelectedStr = string.Empty;
             int nUpdateCmdType = 0;
             uint nUpdateKey = 0;
@@ -171,6 +172,8 @@ namespace GTS2D_adp
                     if (adp.bndrAdapter.GetFunt(nUpdateKey, _funtD))
                     {
                         SetItemStrByKey(nUpdateKey, _funtD.strName);
+                        if (nUpdateKey == nCurKey)
+                            strCurName = _funtD.strName;
                         strSelectedStr = _funtD.strName.Length > strSelectedStr.Length ? _funtD.strName : strSelectedStr;
                         bNeedupdate = true;
                     }
