@@ -135,9 +135,11 @@ namespace GTS2D_adp
 		private void UncheckOtherButtons()
 		{
 			if (GroupControl == null) return;
-			// Assumes this button is registered under GroupControl; the lookup throws if the
-			// control has no entry.
-			foreach (GroupButton button in dicGroupButtons[GroupControl])
+			// Nothing to uncheck while the control has no entry, e.g. before any button of the
+			// group is created.
+			List<GroupButton> buttons;
+			if (!dicGroupButtons.TryGetValue(GroupControl, out buttons)) return;
+			foreach (GroupButton button in buttons)
 				if (button != this)
 					button.Checked = false;
 		}
