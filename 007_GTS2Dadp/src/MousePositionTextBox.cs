@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace GTS2D_adp {
 	/// <summary>
@@ -40,6 +41,9 @@ namespace GTS2D_adp {
 			// Unsubscribing is needed so the views, which outlive this box, stop calling into a
 			// disposed control.
 			DBAdapter adp = DBAdapter.GetDocPoint();
+			if(adp == null || adp.CtrlManager == null || adp.CtrlManager.FormMain == null) {
+				return;
+			}
 			Form CadViewForm = adp.CtrlManager.FormMain.GetCadViewForm();
 			CadViewForm.MouseMove -= new MouseEventHandler(CadViewForm_MouseMove);
 			Form PostViewForm = adp.CtrlManager.FormMain.GetPostViewForm();
@@ -49,9 +53,9 @@ namespace GTS2D_adp {
 		}
 
 		private void SetPosition(double x, double z) {
-			// Culture-dependent formatting; with a comma decimal separator the text holds three
-			// commas and GetPosition rejects it.
-			this.Text = (string.Format("{0:F4},{1:F4}", x, z));
+			// Invariant formatting, so the decimal separator never clashes with the comma between
+			// the coordinates.
+			this.Text = (string.Format(CultureInfo.InvariantCulture, "{0:F4},{1:F4}", x, z));
 		}
 
 		public bool GetPosition(out double x, out double z) {
@@ -63,10 +67,10 @@ namespace GTS2D_adp {
 			if(arr.Length != 2) {
 				return false;
 			}
-			if(!double.TryParse(arr[0], out x)) {
+			if(!double.TryParse(arr[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)) {
 				return false;
 			}
-			if(!double.TryParse(arr[1], out z)) {
+			if(!double.TryParse(arr[1], NumberStyles.Float, CultureInfo.InvariantCulture, out z)) {
 				return false;
 			}
 			return true;
