@@ -166,6 +166,7 @@ namespace GTS2D_adp
             {
                 AfterSetSelectedKeyList();
             }
+            UpdateText();
         }
         #endregion
         #region select group 관련 private 멤버
@@ -225,7 +226,10 @@ namespace GTS2D_adp
                 adapter.PostSelectControl.SetDefaultGroup();
 
             if (m_nGroupID != -1)
+            {
                 adapter.PostSelectControl.ReleaseGroup(m_nGroupID);
+                m_nGroupID = -1;
+            }
         }
 
         /// <summary>
@@ -355,6 +359,7 @@ namespace GTS2D_adp
                     newText.Append("...]");
                     displayText = newText.ToString();
                 }
+                graphics.Dispose();
             }
 
             Text = displayText;
@@ -455,7 +460,9 @@ namespace GTS2D_adp
             DettachObserver();
             EndSelectGroup();
 
-            _form.Activated -= new System.EventHandler(OnFormActivated);
+            if (_form != null)
+                _form.Activated -= new System.EventHandler(OnFormActivated);
+            _form = null;
             _bClose = false;
         }
 
