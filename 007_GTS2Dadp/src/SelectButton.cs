@@ -576,12 +576,12 @@ namespace GTS2D_adp
             {
                 Form activeForm = base.FindForm();
                 // This runs when this button's form is already the active one, or when the button
-                // becomes enabled while its form has focus. Both calls pass the same form, so they
-                // net to marking its buttons as in the active form.
+                // becomes enabled while its form has focus. The previous active form's buttons are
+                // marked inactive before this form's buttons are marked active.
                 if (((SelectButton.activeForm != null) && (SelectButton.activeForm == activeForm)) || (base.Enabled && activeForm.ContainsFocus))
                 {
-                    SelectButton.activeForm = activeForm;
                     SetInActiveFormAllActiveSelectButtons(SelectButton.activeForm, false);
+                    SelectButton.activeForm = activeForm;
                     SetInActiveFormAllActiveSelectButtons(activeForm, true);
                     SelectButton.SetVisibleGripNode(false);
                     this.UpdateActiveState();
@@ -1163,9 +1163,10 @@ namespace GTS2D_adp
                 }
                 else
                 {
-                    // When the view has no key of this type, single-select clears the keys but
-                    // leaves the edge map as it was.
+                    // When the view has no key of this type, single-select clears the keys and
+                    // the edge map.
                     this._selectedKeyList.Clear();
+                    this._selectedEdgeDictionary.Clear();
                 }
             }
             this.RaiseSelectedKeyListChanged();
