@@ -54,9 +54,17 @@ namespace GTS2D_adp
             // A new timer each focus gain, disposed on focus loss; the interval matches the system
             // caret blink.
             caretTimer = new System.Windows.Forms.Timer();
-            caretTimer.Interval = (int)win32.GetCaretBlinkTime();
+            int blinkTime = (int)win32.GetCaretBlinkTime();
             caretTimer.Tick += new EventHandler(caretTimer_Tick);
-            caretTimer.Enabled = true;
+            if (blinkTime > 0)
+            {
+                caretTimer.Interval = blinkTime;
+                caretTimer.Enabled = true;
+            }
+            else
+            {
+                caretState = true;
+            }
         }
 
         void caretTimer_Tick(object sender, EventArgs e)
