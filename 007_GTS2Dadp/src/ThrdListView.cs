@@ -62,7 +62,7 @@ namespace GTS2D_adp
 		{
 			DBAdapter docPoint = DBAdapter.GetDocPoint();
 
-			this.Clear();
+			this.Items.Clear();
 			uint[] pThrdKeyList;
 			if (docPoint.dynaAdapter.GetThrdKeyList(out pThrdKeyList) > 0)
 			{
