@@ -246,7 +246,7 @@ namespace GTS2D_adp
             // and returns false.
             if (File.Exists(strExportPath))
             {
-                if (MessageBox.Show(TM._LS("IDS_ADP_UTILFUNC_ERROR_FILE"), DBAdapter.GetProductName()) != DialogResult.OK)
+                if (MessageBox.Show(TM._LS("IDS_ADP_UTILFUNC_ERROR_FILE"), DBAdapter.GetProductName(), MessageBoxButtons.OKCancel) != DialogResult.OK)
                 { return false; }
                 else
                 {
@@ -367,7 +367,7 @@ namespace GTS2D_adp
         {
             if (File.Exists(strExportPath))
             {
-                if (MessageBox.Show(TM._LS("IDS_ADP_UTILFUNC_ERROR_FILE"), DBAdapter.GetProductName()) != DialogResult.OK)
+                if (MessageBox.Show(TM._LS("IDS_ADP_UTILFUNC_ERROR_FILE"), DBAdapter.GetProductName(), MessageBoxButtons.OKCancel) != DialogResult.OK)
                 { return false; }
                 else
                 {
