@@ -1,6 +1,7 @@
 using GTS2D_adp;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace TortaBex {
@@ -42,8 +43,8 @@ namespace TortaBex {
 
         /// <summary>
         /// Fills period/accel with the spectrum and funcDesc with a one-line summary of the inputs.
-        /// It returns false only when the maximum period is not positive. funcName is set before
-        /// that check.
+        /// It returns false only when the maximum period is not positive or a typed factor is not a
+        /// number. funcName is set before those checks.
         /// </summary>
         public bool MakeSpectrumData(ref string funcName, ref string funcDesc, ref List<double> period, ref List<double> accel) {
             funcName = @"TaiwanBrg(89)H";
@@ -78,15 +79,22 @@ namespace TortaBex {
             }
             double dDamping = edtDamp.GetValue();
             double dZ = rdoS1.Checked ? 0.33 : 0.23;
-            // cmbIF and cmbAY accept typed text, so their text must parse as a number in the
-            // current culture or double.Parse throws. cmbR is a drop-down list, so its text is
-            // always one of its items.
-            double I = double.Parse(cmbIF.Text);
-            double R = double.Parse(cmbR.Text);
+            // cmbIF and cmbAY accept typed text; text that is not an invariant-culture number ends
+            // the run with a message. cmbR is a drop-down list, so its text is always one of its
+            // items.
+            double I, R = double.Parse(cmbR.Text, CultureInfo.InvariantCulture);
+            if (!double.TryParse(cmbIF.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out I)) {
+                MessageBox.Show(lblIF.Text, DBAdapter.GetProductName());
+                return false;
+            }
             // This R / 1.2 value is what GetTaiwan86SpectralAcc receives as dR. For example, R =
             // 3.0 passes 2.5.
             double Fu = R / 1.2;
-            double ay = double.Parse(cmbAY.Text);
+            double ay;
+            if (!double.TryParse(cmbAY.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out ay)) {
+                MessageBox.Show(lblAY.Text, DBAdapter.GetProductName());
+                return false;
+            }
             double accTemp = 0;
             // The loop runs incCount + 1 = 101 times, so both 0 and the maximum period are
             // sampled.
