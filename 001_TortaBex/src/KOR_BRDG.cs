@@ -69,8 +69,9 @@ namespace TortaBex
 			else if(rdoS4.Checked) F = 2.0;
 
 			double A = rdoArea1.Checked? 0.11:0.07;
-			double I = double.Parse(cmbI.Text);
-			double R = double.Parse(cmbR.Text);
+			double I, R;
+			double.TryParse(cmbI.Text, out I);
+			double.TryParse(cmbR.Text, out R);
 			if( I <= 0.0 )
 			{
 				MessageBox.Show( string.Format("{0} > 0",lblI.Text), DBAdapter.GetProductName() );
