@@ -116,9 +116,15 @@ namespace TortaBex
             double Sds = edtSds.GetValue();
             double Sd1 = edtSd1.GetValue();
             // cmbIe and cmbR accept typed text, so their values are parsed from Text and not taken
-            // by index.
-            double Ie = double.Parse(cmbIe.Text);
-            double R = double.Parse(cmbR.Text);
+            // by index; text that is not a number becomes 0 and fails the checks below.
+            double Ie, R, ZF;
+            if (!double.TryParse(cmbIe.Text, out Ie)) Ie = 0.0;
+            if (!double.TryParse(cmbR.Text, out R)) R = 0.0;
+            if (!double.TryParse(cmbZF.Text, out ZF))
+            {
+                MessageBox.Show(lblZF.Text, GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
 
             if (Sds <= 0)
             {
@@ -496,7 +502,8 @@ namespace TortaBex
 
             int nSiteCls = cmbSite.SelectedIndex;
             if (nSiteCls == 5) return;
-            double dZF = double.Parse(cmbZF.Text);
+            double dZF;
+            if (!double.TryParse(cmbZF.Text, out dZF)) return;
             double dFa = edtFA.GetValue();
             double dSds = 0.0;
             // Only Sds follows a typed Fa. Fv and Sd1 keep their values.
@@ -510,7 +517,8 @@ namespace TortaBex
 
             int nSiteCls = cmbSite.SelectedIndex;
             if (nSiteCls == 5) return;
-            double dZF = double.Parse(cmbZF.Text);
+            double dZF;
+            if (!double.TryParse(cmbZF.Text, out dZF)) return;
             double dFv = edtFV.GetValue();
             double dSd1 = 0.0;
             if (!CalcSd1(dZF, dFv, ref dSd1)) return;
