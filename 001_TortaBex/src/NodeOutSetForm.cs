@@ -610,10 +610,10 @@ namespace TortaBex
                 }
                 else if (ncmd == D_CMD.NOUT_MFS)
                 {
-                    // The MFS key is passed as the key to look up in the list, and the stored MFD
+                    // The stored MFD key is passed as the key to look up in the list, and the MFS
                     // key as the key to reload and write back. If no MFD entry came before, preKey
                     // is 0.
-                    ModifyItem(key, preKey);
+                    ModifyItem(preKey, key);
                     preKey = 0;
                 }
                 else if (ncmd == D_CMD.NOUT_MFD)
