@@ -339,10 +339,10 @@ namespace TortaBex
                 }
                 else if (ncmd == D_CMD.SPFC_MFS)
                 {
-                    // The MFS key is passed as the key currently in the list and the held MFD key
+                    // The held MFD key is passed as the key currently in the list and the MFS key
                     // as the key to load. modSKey is cleared afterwards so an MFS without a
-                    // preceding MFD loads key 0.
-                    this.ModifyItem(key, modSKey);
+                    // preceding MFD matches no row.
+                    this.ModifyItem(modSKey, key);
                     modSKey = 0;
                 }
                 else if (ncmd == D_CMD.SPFC_MFD)
