@@ -307,10 +307,9 @@ namespace TortaBex
                 }
                 else if (nCMD == (int)D_CMD.FTFC_MFS)
                 {
-                    // The arguments are passed as (newKey, oldKey) into ModifyItem's (oldKey,
-                    // newKey) parameters. The list row whose stored key equals the first argument
-                    // is the one that gets renamed.
-                    this.ModifyItem(newKey, oldKey);
+                    // The MFD key is ModifyItem's oldKey and the MFS key its newKey. The list row
+                    // whose stored key equals the first argument is the one that gets renamed.
+                    this.ModifyItem(oldKey, newKey);
                     oldKey = 0;
                 }
                 else if (nCMD == (int)D_CMD.FTFC_MFD)
