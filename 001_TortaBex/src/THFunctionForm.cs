@@ -321,7 +321,7 @@ namespace TortaBex
                     // A THFC_MFD entry stores its key in key_old, and the following THFC_MFS entry
                     // passes it along with its own key; key_old is cleared afterwards so it cannot
                     // leak into a later pair.
-                    ModifyItem(key, key_old);
+                    ModifyItem(key_old, key);
                     key_old = 0;
                 }
                 else if (cmd == D_CMD.THFC_MFD)
@@ -827,13 +827,18 @@ namespace TortaBex
             InitList();
             Data2Dlg();
 
-            // The list is searched by name; if that name is not in the list, item is null here.
+            // The list is searched for the exact name; if that name is not in the list, nothing is
+            // selected.
             if (_selKey > 0)
             {
                 // List Control - focus
-                var item = lstFunction.FindItemWithText(_selData.strName);
-                item.Selected = true;
-                item.EnsureVisible();
+                foreach (ListViewItem item in lstFunction.Items)
+                {
+                    if (item.Text != _selData.strName) continue;
+                    item.Selected = true;
+                    item.EnsureVisible();
+                    break;
+                }
             }
         }
 
@@ -1202,7 +1207,7 @@ namespace TortaBex
                 DataTable table = GManager.GetDataTable();
                 for (int iRow = 0; iRow < rowCnt && rowIndex - 1 + iRow < table.Rows.Count; iRow++)
                 {
-                    for (int iCol = 0; iCol < colCnt; iCol++)
+                    for (int iCol = 0; iCol < colCnt && colIndex - 1 + iCol < table.Columns.Count; iCol++)
                     {
                         // Grid row and column indices are one-based past the headers, while the
                         // DataTable indices are zero-based.
