@@ -1604,7 +1604,7 @@ namespace TortaBex
 					{
 						break;
 					}
-					for (int c = 0; c < colCnt; c++)
+					for (int c = 0; c < colCnt && (colIndex - 1 + c) < table.Columns.Count; c++)
 					{
 						// Grid row and column indices are 1-based, while DataTable indices are
 						// 0-based, hence the -1 offsets.
