@@ -244,6 +244,29 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_KDS2018_SampleAfterTcFollowsDescendingBranch()
+        {
+            var page = new KDS_2018();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<UnitText>(page, "edtMaxPeriod").SetValue(10.0); // site S2, I 0.4, zone 1 (Z 0.044)
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                double fa = Field<UnitText>(page, "edtFA").GetValue(), fv = Field<UnitText>(page, "edtFV").GetValue();
+                double z = 0.11 * 0.4, tc = fv / (2.5 * fa);
+                Assert.Equal(2.5 * fa * z, At(t, sa, tc), 6);
+                int next = t.FindIndex(v => v > tc + 1e-9);
+                Assert.Equal(fv * z / t[next], sa[next], 6);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
         public void Earthquake_ReadRecord_ScaledThenNormalizedToPeak()
         {
             string path = Path.Combine(Path.GetTempPath(), "dyna_eq_" + Guid.NewGuid().ToString("N") + ".thd");
