@@ -267,6 +267,14 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_Taiwan1989_FivePercentDampingLeavesTheShortPeriodRampUnchanged()
+        {
+            // 5 % damping gives a damping factor of 1, so C keeps its ramp value at 0.06 s.
+            Assert.Equal(12.5 * 0.06 + 0.625, (double)Call(new TWN_1989BH(), "GetTaiwan86CFactor", 0, 0.05, 0.06), 9);
+            Assert.Equal(25 * 0.06 + 0.25, (double)Call(new TWN_1989BV(), "GetTaiwan86CFactor", 0, 0.05, 0.06), 9);
+        }
+
+        [Fact]
         public void Earthquake_ReadRecord_ScaledThenNormalizedToPeak()
         {
             string path = Path.Combine(Path.GetTempPath(), "dyna_eq_" + Guid.NewGuid().ToString("N") + ".thd");
