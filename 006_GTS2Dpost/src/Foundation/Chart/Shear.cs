@@ -82,10 +82,13 @@ namespace GTS2D_post.Foundation.Chart
 
         private void ChartRedraw()
         {
-            // With no elements the method returns before clearing, so the previous curve stays on
-            // screen.
+            // With no elements the chart is cleared so no previous curve stays shown.
             if (_lstElemD.Count < 1)
+            {
+                chartDrawCtrl.Clear();
+                chartDrawCtrl.ClearAssist();
                 return;
+            }
 
             chartDrawCtrl.Clear();
             chartDrawCtrl.ClearAssist();
