@@ -88,9 +88,8 @@ namespace GTS2D_post.Foundation.Chart
         //  ChartRedraw()
         void ChartRedraw()
         {
-            // Returns before Clear, so when no nodes come back the previous curve stays on screen
-            // instead of an empty chart.
-            if ( _lstNodeD.Count < 1 ) return;
+            // With no nodes the chart is cleared, so an empty chart replaces the previous curve.
+            if ( _lstNodeD.Count < 1 ) { chartDrawCtrl.Clear(); chartDrawCtrl.ClearAssist(); return; }
 
             chartDrawCtrl.Clear();
             chartDrawCtrl.ClearAssist();
