@@ -181,6 +181,13 @@ namespace GTS2D_post
             _Data.PosifData.Key = cmbH.GetCurSelKey();
             _Data.PosifData.Name = cmbH.GetCurSelStr();
 
+            // Without a selected output item there are no steps to extract.
+            if (cmbOutputData.SelectedIndex < 0)
+            {
+                MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"),
+                DBAdapter.GetProductName());
+                return false;
+            }
             T_KEY_NAME_SET key_name_set = (T_KEY_NAME_SET)cmbOutputData.Items[cmbOutputData.SelectedIndex];
             _Data.PvtifData.Key = key_name_set.Key;
             _Data.PvtifData.Name = key_name_set.Name;
@@ -738,6 +745,12 @@ namespace GTS2D_post
                 List<T_KEY_NAME_SET> items = _acasDic[acasName];
 
                 nSelect = cmbOutputData.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 T_KEY_NAME_SET selCompNameSet =
                     (T_KEY_NAME_SET)cmbOutputData.Items[nSelect];
                 _AllTable.ShowTable(ref items, selCompNameSet.Key);
@@ -771,6 +784,12 @@ namespace GTS2D_post
 
                 List<T_KEY_NAME_SET> items = _acasDic[acasName];
                 nSelect = cmbOutputData.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 T_KEY_NAME_SET selCompNameSet =
                     (T_KEY_NAME_SET)cmbOutputData.Items[nSelect];
 
