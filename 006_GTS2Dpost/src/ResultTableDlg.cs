@@ -760,6 +760,8 @@ namespace GTS2D_post
         private void OnDisposed(object sender, EventArgs e)
         {
             DettachObserver();
+            Room selPOsif = RoomManager.INSTANCE.RequestRoom(RoomType.eSTALGPOSIF);
+            this.CheckOut(ref selPOsif);
         }
 
         /// <summary>
