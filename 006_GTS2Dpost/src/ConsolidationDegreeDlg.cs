@@ -908,6 +908,8 @@ namespace GTS2D_post
         private void OnDisposed(Object sender, EventArgs e)
         {
             DettachObserver();
+            Room room = RoomManager.INSTANCE.RequestRoom(RoomType.eSTALGPOSIF);
+            CheckOut(ref room);
         }
 
         public void cmbCheckLocation_SelectedIndexChanged(Object sender, System.EventArgs e)
