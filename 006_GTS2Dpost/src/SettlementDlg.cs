@@ -652,6 +652,8 @@ namespace GTS2D_post
     private void OnDisposed(object sender, System.EventArgs e)
     {
       DettachObserver();
+      GTS2D_adp.Room room = GTS2D_adp.RoomManager.INSTANCE.RequestRoom(GTS2D_adp.RoomType.eSTALGPOSIF);
+      CheckOut(ref room);
     }
 
     public void cmbCheckLocation_SelectedIndexChanged(object sender, System.EventArgs e)
