@@ -74,6 +74,7 @@ namespace GTS2D_post
         private List<T_FPDGN_RES_CS> _lstFpdgnD = new List<T_FPDGN_RES_CS>();
 
         private Dictionary<uint, string> _dicPOsif = new Dictionary<uint, string>();
+        private List<string> _lstCaseName = new List<string>();
 
         private bool _IsPileSingle;
 
@@ -369,17 +370,16 @@ namespace GTS2D_post
             GridModel gridModel = GridManager.GetGridModel();
             int iRow = nRowIdx;
             int iCol = 0;
-            Dictionary<uint, string>.Enumerator dicEnum = _dicPOsif.GetEnumerator();
+            List<string>.Enumerator dicEnum = _lstCaseName.GetEnumerator();
             foreach (var pPileD in _lstFpdgnD)
             {
                 iCol = 0;
                 // PILE NAME
                 if (_IsPileSingle)
                 {
-                    // Row i is labelled with the i-th entry of _dicPOsif. The labels line up only
-                    // when each case added exactly one result in UpdateData's loop order.
+                    // Row i is labelled with the case name kept for the i-th result.
                     dicEnum.MoveNext();
-                    gridModel[iRow, iCol].CellValue = dicEnum.Current.Value;
+                    gridModel[iRow, iCol].CellValue = dicEnum.Current;
                 }
                 else
                 {
@@ -441,6 +441,7 @@ namespace GTS2D_post
             else if (_IsPileSingle)
             {
                 _dicPOsif.Clear();
+                _lstCaseName.Clear();
                 T_FDNI_CS pFdni = new T_FDNI_CS();
                 if (!dbAdapter.fdnAdapter.GetFdni(this.CurFdniKey, pFdni)) return;
                 UInt32[] lstPOsifK = null;
@@ -455,6 +456,8 @@ namespace GTS2D_post
                     // Case names are stored by case key so that ChangeGridData can label each row
                     // with its case.
                     _dicPOsif[item] = sItem.strName;
+                    for (int i = 0; i < lstTmpFpdgnD.Count; i++)
+                        _lstCaseName.Add(sItem.strName);
                     _lstFpdgnD.AddRange(lstTmpFpdgnD);
                 }
             }
