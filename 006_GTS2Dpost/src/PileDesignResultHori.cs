@@ -82,6 +82,7 @@ namespace GTS2D_post
         bool _IsPileSingle;
 
         Dictionary<uint,string> _dicPOsif = new Dictionary<uint,string>();
+        List<string> _lstCaseName = new List<string>();
 
         public PileDesignResultHori(uint nFdniK)
         {
@@ -310,10 +311,9 @@ namespace GTS2D_post
 
             curCol = 0;
 
-            // In single-pile mode the enumerator advances once per result row. This pairs rows
-            // with case names only if each case yields exactly one result, in the order the
-            // dictionary was filled.
-            var dicEnum = _dicPOsif.GetEnumerator();
+            // In single-pile mode the enumerator advances once per result row, over the case
+            // names kept one per result.
+            var dicEnum = _lstCaseName.GetEnumerator();
 
             foreach (T_FPDGN_RES_CS fPileResult in _lstFpdgnD)
             {
@@ -323,7 +323,7 @@ namespace GTS2D_post
                 {
                     dicEnum.MoveNext();
 
-                    gridModel[curRow, curCol].CellValue = dicEnum.Current.Value;
+                    gridModel[curRow, curCol].CellValue = dicEnum.Current;
                 }
                 else
                 {
@@ -403,6 +403,7 @@ namespace GTS2D_post
                 // The name map is rebuilt together with the result list so that row labels stay in
                 // step with the rows.
                 _dicPOsif.Clear();
+                _lstCaseName.Clear();
 
                 T_FDNI_CS fdniD = new T_FDNI_CS();
                 if (!dbAdapter.fdnAdapter.GetFdni(CurFdniKey, fdniD))
@@ -424,6 +425,8 @@ namespace GTS2D_post
                     dbAdapter.postAdapter.GetFPileDgnResult(psif.nAcasK, _lstFpdgnDSub, (int)E_KEYTYPE.ACAS);
 
                     _dicPOsif[acasK] = psif.strName;
+                    for (int i = 0; i < _lstFpdgnDSub.Count; i++)
+                        _lstCaseName.Add(psif.strName);
                     _lstFpdgnD.AddRange(_lstFpdgnDSub);
                 }
                 
