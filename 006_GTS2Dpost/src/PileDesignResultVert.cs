@@ -180,10 +180,8 @@ namespace GTS2D_post
 
             this.UpdateData();
 
-            // Rewrites the existing data rows in place after the header rows. No rows are
-            // inserted, so the row count stays as the last InitGrid set it.
-            int nRowIdx = _gridManager.GetRowHeaderCount();
-            this.ChangeGridData(nRowIdx);
+            // The grid is rebuilt so that the row count follows the loaded results.
+            this.InitGrid();
         }
         #endregion event handler
 
