@@ -600,6 +600,15 @@ namespace GTS2D_post
                 _IsFoundationSlab = IsSlab;
                 _curPileDlgType = dlgType;
                 CurKey = nCurK;
+                if (_IsFoundationSlab)
+                {
+                    DBAdapter dbAdp = DBAdapter.GetDocPoint();
+                    T_FDNI_CS row = new T_FDNI_CS();
+                    if (dbAdp.isConnectDB() && dbAdp.fdnAdapter.GetFdni(_curKey, row))
+                    {
+                        _IsPileSingle = (row.nType == (int)ET_PILEWALL_TYPE._Single);
+                    }
+                }
                 ResetDlg();
             }
         }
