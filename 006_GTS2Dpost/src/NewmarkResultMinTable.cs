@@ -261,9 +261,8 @@ namespace GTS2D_post
                 if(!docPoint.postAdapter.GetPCicl(tPGrpt.nMinSafetyFactorCiclK, tPCicl))
                     return null;
 
-                // Rows are added only when Positive is false and data exists. When Positive is
-                // true, the table is returned with no rows.
-                if (cnt < 1 || Positive == true) continue;//UP/DOWN 이 역으로 되어있음
+                // Rows are added for whichever direction Positive selects, when data exists.
+                if (cnt < 1) continue;
 
                 for (int i = 0; i < cnt; i++)
                 {
