@@ -185,9 +185,9 @@ namespace GTS2D_post
                 // Keys with no extraction points add neither a lambda nor a series.
                 if (iPVcount >= 1)
                 {
-                    // X-axis labels come only from the first key's extraction points. Every other
+                    // X-axis labels come only from the first key with extraction points. Every other
                     // lambda's values are plotted against these labels by position.
-                    if (oKeySet.Key == _aKeyset[0].Key)
+                    if (lVecLamda.Count == 0)
                     {
                         foreach (string szPVName in lvecszPVName)
                         {
