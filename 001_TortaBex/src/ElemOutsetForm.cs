@@ -492,9 +492,7 @@ namespace TortaBex
 
         private void DeleteItem(uint key)
         {
-            // With nothing selected in the list, the row is not removed even though the database
-            // deleted its key. The row therefore stays until the list is rebuilt.
-            int selList = this.lstOutset.SelectedItems.Count;
+            int selList = this.lstOutset.Items.Count;
             if (selList < 1) { return; }
 
             List<int> selIndex = new List<int>();
