@@ -172,8 +172,7 @@ namespace TortaBex
         }
         private void DeleteItem(uint key)
         {
-            // Deletion goes ahead only while the list has a selection.
-            int itemCount = this.lstFtga.SelectedItems.Count;
+            int itemCount = this.lstFtga.Items.Count;
             if (itemCount < 1) return;
             //delete item
             List<int> itemIndex = new List<int>();
