@@ -477,9 +477,7 @@ namespace TortaBex
 
         private void DeleteItem(uint key)
         {
-            // Deletion only proceeds while the list still has a selection. A delete that arrives
-            // from another source while nothing is selected leaves its row in place.
-            int iSize = lstOutset.SelectedItems.Count;
+            int iSize = lstOutset.Items.Count;
             if (iSize < 1)
                 return; // 아이템 선택 오류
 
