@@ -946,8 +946,7 @@ namespace TortaBex
 		/// <param name="key">삭제된 Item의 고유 키</param>
 		private void DeleteItem(uint key)
 		{
-			// Nothing is removed from the list unless at least one item is currently selected.
-			int nCount = lstFunction.SelectedItems.Count;
+			int nCount = lstFunction.Items.Count;
 			if (nCount < 1) return;
 
 			List<int> delIndex = new List<int>();
