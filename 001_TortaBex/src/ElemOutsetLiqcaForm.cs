@@ -779,7 +779,7 @@ namespace TortaBex
         /// </summary>
         private void DeleteItem(uint key)
         {
-            int cnt = lstOutset.SelectedItems.Count;
+            int cnt = lstOutset.Items.Count;
             if (cnt < 1) return;
 
             
