@@ -223,9 +223,7 @@ namespace TortaBex
         }
         private void DeleteItem(uint key)
         {
-            // If nothing is selected, the row is not removed even when its key is in the list. The
-            // deleted set then stays visible until the list is rebuilt.
-            int selCount = lstSplc.SelectedItems.Count;
+            int selCount = lstSplc.Items.Count;
             if (selCount < 1) return;
 
             List<int> nums = new List<int>();
