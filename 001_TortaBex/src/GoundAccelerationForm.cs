@@ -249,9 +249,7 @@ namespace TortaBex
 
         private void DeleteItem(uint key)
         {
-            // A deletion reaches the list only while some row is selected; with no selection the
-            // notification is ignored and the row stays until the list is rebuilt.
-            int nSel = lstThga.SelectedItems.Count;
+            int nSel = lstThga.Items.Count;
             if (nSel < 1)
             {
                 return;
