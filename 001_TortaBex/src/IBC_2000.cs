@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using GTS2D_adp;
 
@@ -41,13 +42,13 @@ namespace TortaBex
 		private bool SetValue()
 		{
 			double Ss;//소주기 1차 스펙트럼 가속
-			if( !double.TryParse(cmbSs.Text, out Ss) || Ss <= 0.0 )
+			if( !double.TryParse(cmbSs.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Ss) || Ss <= 0.0 )
 			{
 				MessageBox.Show( string.Format("{0} > 0",lblSs.Text), DBAdapter.GetProductName() );
 				return false;
 			}
 			double S1;//장주기 1차 스펙트럼 가속
-			if( !double.TryParse(cmbS1.Text, out S1) )
+			if( !double.TryParse(cmbS1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out S1) )
 			{
 				MessageBox.Show( string.Format("S1 = {0}",cmbS1.Text), DBAdapter.GetProductName() );
 				return false;
