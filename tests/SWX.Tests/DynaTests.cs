@@ -275,6 +275,53 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_ChinaGBJ11_Intensity8_DoublesTheSeismicCoefficient()
+        {
+            var page = new CHN_GBJ11();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<RadioButton>(page, "rdo8").Checked = true;
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau 2.25 Cz Kh with Cz 0.2 and Kh 0.2 for intensity 8
+                Assert.Equal(2.25 * 0.2 * 0.2, At(t, sa, 0.1), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_ChinaJTG2008_VerticalOnSoil_CornersLieOnTheCurve()
+        {
+            var page = new CHN_JTG_2008();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<CheckBox>(page, "chkVertical").Checked = true;
+                Field<RadioButton>(page, "rdoSoil").Checked = true;
+                Field<RadioButton>(page, "rdo710").Checked = true;
+                Field<UnitText>(page, "edtTg").SetValue(0.25);
+                Field<UnitText>(page, "edtPeriod").SetValue(7.0);
+                double smax = Field<UnitText>(page, "edtSmax").GetValue();
+                Assert.True(smax > 0);
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // samples every 0.07 s, so Tg 0.25 and 0.3 are inserted corners
+                Assert.Equal(smax * (1.0 - 2.5 * (0.25 - 0.1)), At(t, sa, 0.25), 9);
+                Assert.Equal(smax * 0.25 / 0.3 * 0.5, At(t, sa, 0.3), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
         public void Earthquake_ReadRecord_ScaledThenNormalizedToPeak()
         {
             string path = Path.Combine(Path.GetTempPath(), "dyna_eq_" + Guid.NewGuid().ToString("N") + ".thd");
@@ -311,6 +358,32 @@ namespace SWX.Tests
                 Assert.True(db.dynaAdapter.GetThga(thlc, data));
                 Assert.True(data.bXDir);
                 Assert.Equal(thfc, data.XThfcK);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void GroundAcceleration_ModifiedToAnotherLoadCase_RowShowsTheNewCase()
+        {
+            DBAdapter db = NewDoc();
+            Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "TH-1" }));
+            Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "TH-2" }));
+            Assert.True(db.dynaAdapter.AddThfc(new T_THFC_CS { strName = "EQ", nThlcDataType = 1 }));
+            uint th1 = db.dynaAdapter.GetThlcKey("TH-1"), th2 = db.dynaAdapter.GetThlcKey("TH-2");
+            var form = new GoundAccelerationForm();
+            form.Show();
+            try
+            {
+                var list = Ctl<ListView>(form, "lstThga");
+                Field<ThlcComboBox>(form, "cmbThlc").SetCurrentSelByKey(th1);
+                Field<CheckBox>(form, "chkXDir").Checked = true;
+                Field<ThfcComboBox>(form, "cmbThfcX").SetCurrentSelByKey(db.dynaAdapter.GetThfcKey("EQ"));
+                Call(form, "OnClickBtnAdd", null, EventArgs.Empty);
+                Select(list, "TH-1");
+                Field<ThlcComboBox>(form, "cmbThlc").SetCurrentSelByKey(th2);
+                Call(form, "OnClickBtnModify", null, EventArgs.Empty);
+                Assert.True(db.dynaAdapter.GetThga(th2, new T_THGA_CS()));
+                Assert.Equal(new[] { "TH-2" }, Names(list));
             }
             finally { form.Close(); }
         }
