@@ -322,6 +322,31 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_ChinaJTJ0489_CommaCulture_ReadsTheListedCoefficients()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var page = new CHN_JTJ0489();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau 2.25 Ci Cs Kh with the defaults Ci "1.0", Cs "0.20", Kh 0.1
+                Assert.Equal(2.25 * 1.0 * 0.20 * 0.1, At(t, sa, 0.1), 9);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void Earthquake_ReadRecord_ScaledThenNormalizedToPeak()
         {
             string path = Path.Combine(Path.GetTempPath(), "dyna_eq_" + Guid.NewGuid().ToString("N") + ".thd");
