@@ -181,9 +181,8 @@ namespace GarbeRex
                 return false;
             }
 
-            // The batch add always reports success; the result of AddChmt is not used.
-            bool IsDBdataModifed = true;
-            pDBAdapter.bndrAdapter.AddChmt(aData, ref aKey);
+            // The batch result is the result reported by AddChmt.
+            bool IsDBdataModifed = pDBAdapter.bndrAdapter.AddChmt(aData, ref aKey);
             return IsDBdataModifed;
         }
 
