@@ -29,6 +29,14 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void IdListParser_StepsADescendingRangeFromItsStart()
+        {
+            List<uint> result = MIDListParser.StringToIntList("9 to 1 by -3", Ids(1, 20));
+
+            Assert.Equal(new uint[] { 3, 6, 9 }, result);
+        }
+
+        [Fact]
         public void IdListParser_RejectsTextThatIsNotAnIdList()
         {
             List<uint> result = new List<uint>();
