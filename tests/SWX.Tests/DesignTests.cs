@@ -95,6 +95,41 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void TunnelMember_InAGroupWhoseNameBeginsAnEarlierOne_KeepsItsGroup()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
+            var groups = (DesignGroupForm)Open("DESIGNGROUP", D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
+            Assert.True(groups.AddGroup("Tunnel A"));
+            Assert.True(groups.AddGroup("Tunnel"));
+            groups.Dispose();
+            var dlg = (DesignDialog)Open("TUNNELMEMBER", D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
+            dlg.Show();
+            try
+            {
+                Control page = dlg.Controls.Find("DesignTunnelMemberPage", true).Single();
+                var cmbGroup = Ctl<ComboBox>(page, "cmbDesignGroup");
+                cmbGroup.SelectedIndex = cmbGroup.Items.IndexOf("Tunnel");
+                Ctl<TextBox>(page, "txtName").Text = "Crown";
+                Ctl<Button>(page, "btnAdd").PerformClick();
+                uint tunnel = db.dgnAdapter.GetDgrpKey("Tunnel");
+                uint crown = db.dgnAdapter.GetDtnlKey("Crown", tunnel);
+                Assert.NotEqual(0u, crown);
+
+                cmbGroup.SelectedIndex = cmbGroup.Items.IndexOf("Tunnel A");
+                Select(Ctl<ListView>(page, "lstTunnelMember"), "Crown");
+                Assert.Equal("Tunnel", cmbGroup.Text);
+                Ctl<Button>(page, "btnModify").PerformClick();
+                var data = new T_DTNL_CS();
+                Assert.True(db.dgnAdapter.GetDtnl(crown, data));
+                Assert.Equal(tunnel, data.DgrpK);
+            }
+            finally
+            {
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void TunnelMember_WithEmptyName_IsRefused()
         {
             DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
