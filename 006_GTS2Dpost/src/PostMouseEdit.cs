@@ -733,6 +733,7 @@ namespace GTS2D_post
             if (_form != null)
             {
                 _form.Activated -= OnFormActivated;
+                _form = null;
             }
         }
 
