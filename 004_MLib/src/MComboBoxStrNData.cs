@@ -292,12 +292,14 @@ namespace MLib
                     maxWidth = width + DropDownWidthPadding;
                 }
             }
+            g.Dispose();
             DropDownWidth = maxWidth;
         }
 
         private void RefreshListWidth(string value) {
             Graphics g = this.CreateGraphics();
             int itemWidth = (int)g.MeasureString(value, Font).Width;
+            g.Dispose();
             if (itemWidth <= DropDownWidth) {
                 return;
             }
@@ -312,6 +314,7 @@ namespace MLib
         {
             Graphics g = this.CreateGraphics();
             int itemWidth = (int)g.MeasureString(value, Font).Width;
+            g.Dispose();
             if ((DropDownWidth == (itemWidth + DropDownWidthPadding))) {
                 RefreshListWidth();
             }
