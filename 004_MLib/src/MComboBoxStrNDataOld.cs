@@ -411,11 +411,13 @@ namespace MLib
                     this.DropDownWidth = nLenth + 5;
                 }
             }
+            g.Dispose();
         }
         private void RefreshListWidth(string str)
         {
             Graphics g = this.CreateGraphics();
             int nLenth = (int)g.MeasureString(str, this.Font).Width;
+            g.Dispose();
             if ((nLenth) <= this.DropDownWidth)
             {
                 return;
@@ -432,6 +434,7 @@ namespace MLib
         {
             Graphics g = this.CreateGraphics();
             int itemWidth = (int)g.MeasureString(str, this.Font).Width;
+            g.Dispose();
             if ((itemWidth - 5) == this.DropDownWidth)
             {
                 this.RefreshListWidth();
