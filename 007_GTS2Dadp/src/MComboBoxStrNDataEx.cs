@@ -63,9 +63,10 @@ namespace GTS2D_adp
 			// Index -1 is the edit portion with no selected item; it is drawn with the current
 			// ForeColor, so unmatched text keeps the new-item colour.
 			if (e.Index != -1)
-				e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new SolidBrush(SystemColors.ControlText), e.Bounds.Left, e.Bounds.Top);
+				e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, SystemBrushes.ControlText, e.Bounds.Left, e.Bounds.Top);
 			else
-				e.Graphics.DrawString(Text, e.Font, new SolidBrush(e.ForeColor), e.Bounds.Left, e.Bounds.Top);
+				using (SolidBrush brush = new SolidBrush(e.ForeColor))
+					e.Graphics.DrawString(Text, e.Font, brush, e.Bounds.Left, e.Bounds.Top);
 			base.OnDrawItem(e);
 		}
 	}
