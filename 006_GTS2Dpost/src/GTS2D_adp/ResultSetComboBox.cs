@@ -152,12 +152,13 @@ namespace GTS2D_adp
             if (e.Index != -1)
             {
                 e.Graphics.DrawString(Items[e.Index].ToString(), e.Font,
-                    new SolidBrush(SystemColors.ControlText), e.Bounds.Left, e.Bounds.Top);
+                    SystemBrushes.ControlText, e.Bounds.Left, e.Bounds.Top);
             }
             else
             {
-                e.Graphics.DrawString(this.Text, e.Font,
-                    new SolidBrush(e.ForeColor), e.Bounds.Left, e.Bounds.Top);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                    e.Graphics.DrawString(this.Text, e.Font,
+                        brush, e.Bounds.Left, e.Bounds.Top);
 
             }
             base.OnDrawItem(e);
