@@ -425,7 +425,7 @@ namespace TortaBex
                 // never used for a second modify.
                 if (curCmd == D_CMD.EOUT_ADD) { this.InsertItem(newKey); }
                 else if (curCmd == D_CMD.EOUT_DEL) { this.DeleteItem(newKey); }
-                else if (curCmd == D_CMD.EOUT_MFS) { this.ModifyItem(newKey, oldKey); oldKey = 0; }
+                else if (curCmd == D_CMD.EOUT_MFS) { this.ModifyItem(oldKey, newKey); oldKey = 0; }
                 else if (curCmd == D_CMD.EOUT_MFD) { oldKey = newKey; }
             }
         }
@@ -492,9 +492,7 @@ namespace TortaBex
 
         private void DeleteItem(uint key)
         {
-            // With nothing selected in the list, the row is not removed even though the database
-            // deleted its key. The row therefore stays until the list is rebuilt.
-            int selList = this.lstOutset.SelectedItems.Count;
+            int selList = this.lstOutset.Items.Count;
             if (selList < 1) { return; }
 
             List<int> selIndex = new List<int>();

@@ -686,11 +686,11 @@ namespace TortaBex
                 }
                 else if (cmd == D_CMD.EOUT_MFS)
                 {
-                    // The key of this EOUT_MFS entry goes in as ModifyItem's first parameter and
-                    // the key remembered from EOUT_MFD as its second, so the row matched is the
-                    // one whose stored key equals the MFS key. oldKey is reset so a later MFS
+                    // The key remembered from EOUT_MFD goes in as ModifyItem's first parameter and
+                    // the key of this EOUT_MFS entry as its second, so the row matched is the
+                    // one whose stored key equals the MFD key. oldKey is reset so a later MFS
                     // without a preceding MFD starts from zero.
-                    ModifyItem(key, oldKey);
+                    ModifyItem(oldKey, key);
                     oldKey = 0;
                 }
                 else if (cmd == D_CMD.EOUT_MFD)
@@ -779,7 +779,7 @@ namespace TortaBex
         /// </summary>
         private void DeleteItem(uint key)
         {
-            int cnt = lstOutset.SelectedItems.Count;
+            int cnt = lstOutset.Items.Count;
             if (cnt < 1) return;
 
             

@@ -307,10 +307,9 @@ namespace TortaBex
                 }
                 else if (nCMD == (int)D_CMD.FTFC_MFS)
                 {
-                    // The arguments are passed as (newKey, oldKey) into ModifyItem's (oldKey,
-                    // newKey) parameters. The list row whose stored key equals the first argument
-                    // is the one that gets renamed.
-                    this.ModifyItem(newKey, oldKey);
+                    // The MFD key is ModifyItem's oldKey and the MFS key its newKey. The list row
+                    // whose stored key equals the first argument is the one that gets renamed.
+                    this.ModifyItem(oldKey, newKey);
                     oldKey = 0;
                 }
                 else if (nCMD == (int)D_CMD.FTFC_MFD)
@@ -349,7 +348,7 @@ namespace TortaBex
 
         private void DeleteItem(uint key)
         {
-            int iCount = lstFunction.SelectedItems.Count;
+            int iCount = lstFunction.Items.Count;
 
             if (iCount < 1)
             {
@@ -847,8 +846,16 @@ namespace TortaBex
 
             if (_selKey > 0)
             {
-                // FindItemWithText matches the first item whose text starts with the name.
-                ListViewItem selItem = lstFunction.FindItemWithText(_data.strName);
+                // The item is matched on the key stored in SubItems[1].
+                ListViewItem selItem = null;
+                foreach (ListViewItem item in lstFunction.Items)
+                {
+                    if (item.SubItems[1].Text == _selKey.ToString())
+                    {
+                        selItem = item;
+                        break;
+                    }
+                }
                 selItem.Selected = true;
                 selItem.EnsureVisible();
             }

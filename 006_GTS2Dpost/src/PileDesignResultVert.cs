@@ -74,6 +74,7 @@ namespace GTS2D_post
         private List<T_FPDGN_RES_CS> _lstFpdgnD = new List<T_FPDGN_RES_CS>();
 
         private Dictionary<uint, string> _dicPOsif = new Dictionary<uint, string>();
+        private List<string> _lstCaseName = new List<string>();
 
         private bool _IsPileSingle;
 
@@ -95,8 +96,8 @@ namespace GTS2D_post
             T_FDNI_CS pFdni = new T_FDNI_CS();
             if (dbAdapter.fdnAdapter.GetFdni(nFdniK, pFdni))
             {
-                // Single-pile mode is decided only here. ChangingCheckData changes the key without
-                // re-evaluating it.
+                // Single-pile mode is decided here and again in ChangingCheckData when the key
+                // changes.
                 _IsPileSingle = (pFdni.nType == 1);
             }
 
@@ -179,10 +180,8 @@ namespace GTS2D_post
 
             this.UpdateData();
 
-            // Rewrites the existing data rows in place after the header rows. No rows are
-            // inserted, so the row count stays as the last InitGrid set it.
-            int nRowIdx = _gridManager.GetRowHeaderCount();
-            this.ChangeGridData(nRowIdx);
+            // The grid is rebuilt so that the row count follows the loaded results.
+            this.InitGrid();
         }
         #endregion event handler
 
@@ -193,6 +192,8 @@ namespace GTS2D_post
             DBAdapter dbAdapter = DBAdapter.GetDocPoint();
             if (!dbAdapter.isConnectDB()) return;
             cmbPOsif.ResetItem();
+            _nNormalK = 0;
+            _nEarthQuakeK = 0;
             T_FDNI_CS pFdni = new T_FDNI_CS();
             if (!dbAdapter.fdnAdapter.GetFdni(CurFdniKey, pFdni)) return;
             UInt32[] lstPOsifK = null;
@@ -246,6 +247,13 @@ namespace GTS2D_post
                 cmbPOsif.Hide();
 
                 panelGrid.Dock = DockStyle.Fill;
+            }
+            else
+            {
+                lblPOsif.Show();
+                cmbPOsif.Show();
+
+                panelGrid.Dock = DockStyle.None;
             }
             _InitData = false;
         }
@@ -360,17 +368,16 @@ namespace GTS2D_post
             GridModel gridModel = GridManager.GetGridModel();
             int iRow = nRowIdx;
             int iCol = 0;
-            Dictionary<uint, string>.Enumerator dicEnum = _dicPOsif.GetEnumerator();
+            List<string>.Enumerator dicEnum = _lstCaseName.GetEnumerator();
             foreach (var pPileD in _lstFpdgnD)
             {
                 iCol = 0;
                 // PILE NAME
                 if (_IsPileSingle)
                 {
-                    // Row i is labelled with the i-th entry of _dicPOsif. The labels line up only
-                    // when each case added exactly one result in UpdateData's loop order.
+                    // Row i is labelled with the case name kept for the i-th result.
                     dicEnum.MoveNext();
-                    gridModel[iRow, iCol].CellValue = dicEnum.Current.Value;
+                    gridModel[iRow, iCol].CellValue = dicEnum.Current;
                 }
                 else
                 {
@@ -432,6 +439,7 @@ namespace GTS2D_post
             else if (_IsPileSingle)
             {
                 _dicPOsif.Clear();
+                _lstCaseName.Clear();
                 T_FDNI_CS pFdni = new T_FDNI_CS();
                 if (!dbAdapter.fdnAdapter.GetFdni(this.CurFdniKey, pFdni)) return;
                 UInt32[] lstPOsifK = null;
@@ -446,6 +454,8 @@ namespace GTS2D_post
                     // Case names are stored by case key so that ChangeGridData can label each row
                     // with its case.
                     _dicPOsif[item] = sItem.strName;
+                    for (int i = 0; i < lstTmpFpdgnD.Count; i++)
+                        _lstCaseName.Add(sItem.strName);
                     _lstFpdgnD.AddRange(lstTmpFpdgnD);
                 }
             }
@@ -462,6 +472,12 @@ namespace GTS2D_post
             if (this.CurFdniKey != nCurFdniK)
             {
                 this.CurFdniKey = nCurFdniK;
+                DBAdapter dbAdapter = DBAdapter.GetDocPoint();
+                T_FDNI_CS pFdni = new T_FDNI_CS();
+                if (dbAdapter.isConnectDB() && dbAdapter.fdnAdapter.GetFdni(this.CurFdniKey, pFdni))
+                {
+                    _IsPileSingle = (pFdni.nType == 1);
+                }
                 ResetDlg();
             }
         }

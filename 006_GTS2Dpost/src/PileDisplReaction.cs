@@ -600,13 +600,22 @@ namespace GTS2D_post
                 _IsFoundationSlab = IsSlab;
                 _curPileDlgType = dlgType;
                 CurKey = nCurK;
+                if (_IsFoundationSlab)
+                {
+                    DBAdapter dbAdp = DBAdapter.GetDocPoint();
+                    T_FDNI_CS row = new T_FDNI_CS();
+                    if (dbAdp.isConnectDB() && dbAdp.fdnAdapter.GetFdni(_curKey, row))
+                    {
+                        _IsPileSingle = (row.nType == (int)ET_PILEWALL_TYPE._Single);
+                    }
+                }
                 ResetDlg();
             }
         }
         public void ResetDlg()
         {
-            // The load-type combo is filled only for foundation slabs.
-            if (_IsFoundationSlab)
+            // The load-type combo is filled for foundation slabs and for the head-maximum type.
+            if (_IsFoundationSlab || _curPileDlgType == PileDlgType._HeadMax)
                 InitCombo();
             // UpdateData must come before InitGrid, because InitGrid fills the rows from
             // _lstFpsmD.

@@ -181,6 +181,13 @@ namespace GTS2D_post
             _Data.PosifData.Key = cmbH.GetCurSelKey();
             _Data.PosifData.Name = cmbH.GetCurSelStr();
 
+            // Without a selected output item there are no steps to extract.
+            if (cmbOutputData.SelectedIndex < 0)
+            {
+                MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"),
+                DBAdapter.GetProductName());
+                return false;
+            }
             T_KEY_NAME_SET key_name_set = (T_KEY_NAME_SET)cmbOutputData.Items[cmbOutputData.SelectedIndex];
             _Data.PvtifData.Key = key_name_set.Key;
             _Data.PvtifData.Name = key_name_set.Name;
@@ -585,7 +592,10 @@ namespace GTS2D_post
 
             // The component changed, so the ratio list is rebuilt before the steps are reloaded
             // for the new component.
+            int nSelH = cmbH.SelectedIndex;
             this.UpdataCmbH();
+            if (nSelH > 0 && nSelH < cmbH.Items.Count)
+                cmbH.SelectedIndex = nSelH;
             this.UpdatalstStepData();
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -724,11 +734,23 @@ namespace GTS2D_post
             if (rdoTotalH.Checked)
             {
                 int nSelect = cmbAnalysisCase.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOANALCASE"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 string acasName = cmbAnalysisCase.Items[nSelect].ToString();
 
                 List<T_KEY_NAME_SET> items = _acasDic[acasName];
 
                 nSelect = cmbOutputData.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 T_KEY_NAME_SET selCompNameSet =
                     (T_KEY_NAME_SET)cmbOutputData.Items[nSelect];
                 _AllTable.ShowTable(ref items, selCompNameSet.Key);
@@ -752,10 +774,22 @@ namespace GTS2D_post
             if (rdoTotalH.Checked)
             {
                 int nSelect = cmbAnalysisCase.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOANALCASE"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 string acasName = cmbAnalysisCase.Items[nSelect].ToString();
 
                 List<T_KEY_NAME_SET> items = _acasDic[acasName];
                 nSelect = cmbOutputData.SelectedIndex;
+                if (nSelect < 0)
+                {
+                    MessageBox.Show(TM._LS("IDS_POST_EXTRARESULT_NOSTEP"),
+                    DBAdapter.GetProductName());
+                    return;
+                }
                 T_KEY_NAME_SET selCompNameSet =
                     (T_KEY_NAME_SET)cmbOutputData.Items[nSelect];
 

@@ -185,9 +185,9 @@ namespace GTS2D_post
                 // Keys with no extraction points add neither a lambda nor a series.
                 if (iPVcount >= 1)
                 {
-                    // X-axis labels come only from the first key's extraction points. Every other
+                    // X-axis labels come only from the first key with extraction points. Every other
                     // lambda's values are plotted against these labels by position.
-                    if (oKeySet.Key == _aKeyset[0].Key)
+                    if (lVecLamda.Count == 0)
                     {
                         foreach (string szPVName in lvecszPVName)
                         {
@@ -209,9 +209,11 @@ namespace GTS2D_post
                     lVecLamda.Add(vecNameToLamda[1]);
                     double dLamdaValue = 0;
                     double.TryParse(vecNameToLamda[1], out dLamdaValue);
-                    // The dictionary is keyed by the parsed lambda. Two keys whose names give the
-                    // same number make Add throw. With unparsable names this happens at the second
-                    // one, since each falls back to 0.
+                    // The dictionary is keyed by the parsed lambda. A key whose name gives a number
+                    // already seen is skipped. Unparsable names all fall back to 0, so only the
+                    // first of them is drawn.
+                    if (lDicPOSif.ContainsKey(dLamdaValue))
+                        continue;
                     lDicPOSif.Add(dLamdaValue, new List<double>());
                     uint[] aiPLsifK;
                     int iPLCount = docPoint.postAdapter.GetPLsifKeyListByPOsifK(oKeySet.Key, out aiPLsifK);

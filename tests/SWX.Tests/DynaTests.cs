@@ -244,6 +244,109 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_KDS2018_SampleAfterTcFollowsDescendingBranch()
+        {
+            var page = new KDS_2018();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<UnitText>(page, "edtMaxPeriod").SetValue(10.0); // site S2, I 0.4, zone 1 (Z 0.044)
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                double fa = Field<UnitText>(page, "edtFA").GetValue(), fv = Field<UnitText>(page, "edtFV").GetValue();
+                double z = 0.11 * 0.4, tc = fv / (2.5 * fa);
+                Assert.Equal(2.5 * fa * z, At(t, sa, tc), 6);
+                int next = t.FindIndex(v => v > tc + 1e-9);
+                Assert.Equal(fv * z / t[next], sa[next], 6);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_Taiwan1989_FivePercentDampingLeavesTheShortPeriodRampUnchanged()
+        {
+            // 5 % damping gives a damping factor of 1, so C keeps its ramp value at 0.06 s.
+            Assert.Equal(12.5 * 0.06 + 0.625, (double)Call(new TWN_1989BH(), "GetTaiwan86CFactor", 0, 0.05, 0.06), 9);
+            Assert.Equal(25 * 0.06 + 0.25, (double)Call(new TWN_1989BV(), "GetTaiwan86CFactor", 0, 0.05, 0.06), 9);
+        }
+
+        [Fact]
+        public void DesignSpectrum_ChinaGBJ11_Intensity8_DoublesTheSeismicCoefficient()
+        {
+            var page = new CHN_GBJ11();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<RadioButton>(page, "rdo8").Checked = true;
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau 2.25 Cz Kh with Cz 0.2 and Kh 0.2 for intensity 8
+                Assert.Equal(2.25 * 0.2 * 0.2, At(t, sa, 0.1), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_ChinaJTG2008_VerticalOnSoil_CornersLieOnTheCurve()
+        {
+            var page = new CHN_JTG_2008();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<CheckBox>(page, "chkVertical").Checked = true;
+                Field<RadioButton>(page, "rdoSoil").Checked = true;
+                Field<RadioButton>(page, "rdo710").Checked = true;
+                Field<UnitText>(page, "edtTg").SetValue(0.25);
+                Field<UnitText>(page, "edtPeriod").SetValue(7.0);
+                double smax = Field<UnitText>(page, "edtSmax").GetValue();
+                Assert.True(smax > 0);
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // samples every 0.07 s, so Tg 0.25 and 0.3 are inserted corners
+                Assert.Equal(smax * (1.0 - 2.5 * (0.25 - 0.1)), At(t, sa, 0.25), 9);
+                Assert.Equal(smax * 0.25 / 0.3 * 0.5, At(t, sa, 0.3), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_ChinaJTJ0489_CommaCulture_ReadsTheListedCoefficients()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var page = new CHN_JTJ0489();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau 2.25 Ci Cs Kh with the defaults Ci "1.0", Cs "0.20", Kh 0.1
+                Assert.Equal(2.25 * 1.0 * 0.20 * 0.1, At(t, sa, 0.1), 9);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void Earthquake_ReadRecord_ScaledThenNormalizedToPeak()
         {
             string path = Path.Combine(Path.GetTempPath(), "dyna_eq_" + Guid.NewGuid().ToString("N") + ".thd");
@@ -280,6 +383,32 @@ namespace SWX.Tests
                 Assert.True(db.dynaAdapter.GetThga(thlc, data));
                 Assert.True(data.bXDir);
                 Assert.Equal(thfc, data.XThfcK);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void GroundAcceleration_ModifiedToAnotherLoadCase_RowShowsTheNewCase()
+        {
+            DBAdapter db = NewDoc();
+            Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "TH-1" }));
+            Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "TH-2" }));
+            Assert.True(db.dynaAdapter.AddThfc(new T_THFC_CS { strName = "EQ", nThlcDataType = 1 }));
+            uint th1 = db.dynaAdapter.GetThlcKey("TH-1"), th2 = db.dynaAdapter.GetThlcKey("TH-2");
+            var form = new GoundAccelerationForm();
+            form.Show();
+            try
+            {
+                var list = Ctl<ListView>(form, "lstThga");
+                Field<ThlcComboBox>(form, "cmbThlc").SetCurrentSelByKey(th1);
+                Field<CheckBox>(form, "chkXDir").Checked = true;
+                Field<ThfcComboBox>(form, "cmbThfcX").SetCurrentSelByKey(db.dynaAdapter.GetThfcKey("EQ"));
+                Call(form, "OnClickBtnAdd", null, EventArgs.Empty);
+                Select(list, "TH-1");
+                Field<ThlcComboBox>(form, "cmbThlc").SetCurrentSelByKey(th2);
+                Call(form, "OnClickBtnModify", null, EventArgs.Empty);
+                Assert.True(db.dynaAdapter.GetThga(th2, new T_THGA_CS()));
+                Assert.Equal(new[] { "TH-2" }, Names(list));
             }
             finally { form.Close(); }
         }
