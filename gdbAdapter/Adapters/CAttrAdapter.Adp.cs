@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Materials and properties called by 007 (GTS2D_adp).</summary>
+    /// <summary>Materials and properties called by GTS2D_adp.</summary>
     public partial class CAttrAdapter
     {
         public bool GetGmatBase(uint key, T_GMAT_BASE_CS data) => Tbl<T_GMAT_BASE_CS>().Get(key, data);

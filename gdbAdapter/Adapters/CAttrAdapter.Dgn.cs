@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace gdbAdapter
 {
-    /// <summary>Rebar called by 005 (GTS2Ddgn).</summary>
+    /// <summary>Rebar called by GTS2D_dgn.</summary>
     public partial class CAttrAdapter
     {
         /// <summary>Deformed bars of KS D 3504 / JIS G 3112, by nominal diameter (mm).</summary>

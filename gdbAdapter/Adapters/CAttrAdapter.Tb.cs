@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Attributes of elements and surfaces and material replacements, called by 002 (GarbeRex).</summary>
+    /// <summary>Attributes of elements and surfaces and material replacements, called by GarbeRex.</summary>
     public partial class CAttrAdapter
     {
         /// <summary>Property (SPRO) of element <paramref name="elemK"/>; 0 when there is no such element.</summary>

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Boundary sets and functions called by 007 (GTS2D_adp).</summary>
+    /// <summary>Boundary sets and functions called by GTS2D_adp.</summary>
     public partial class CBndrAdapter
     {
         public bool GetBset(uint key, T_BSET_CS data) => Tbl<T_BSET_CS>().Get(key, data);

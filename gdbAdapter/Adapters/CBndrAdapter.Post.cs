@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Settlement check locations called by 006 (GTS2Dpost).</summary>
+    /// <summary>Settlement check locations called by GTS2D_post.</summary>
     public partial class CBndrAdapter
     {
         public bool GetStlp(uint key, T_STLP_CS data) => Tbl<T_STLP_CS>().Get(key, data);

@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Boundary tables called by 002 (GarbeRex): boundary conditions by boundary set on nodes, elements, curves and surfaces.</summary>
+    /// <summary>Boundary tables called by GarbeRex: boundary conditions by boundary set on nodes, elements, curves and surfaces.</summary>
     public partial class CBndrAdapter
     {
         #region BEUN

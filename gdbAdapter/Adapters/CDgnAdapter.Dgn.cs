@@ -4,7 +4,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// Design options called by 005 (GTS2Ddgn): design groups and their tunnel members (listed in their
+    /// Design options called by GTS2D_dgn: design groups and their tunnel members (listed in their
     /// order in the group), adjacent buildings, and the one-per-document slope, consolidation and
     /// consolidation result analysis options (kept under key 1).
     /// </summary>

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Time-history result functions called by 007 (GTS2D_adp).</summary>
+    /// <summary>Time-history result functions called by GTS2D_adp.</summary>
     public partial class CDynaAdapter
     {
         /// <summary>Keys of the result functions (T_THRD_CS) of function type <paramref name="functionType"/> (D_THRD_TYPE).</summary>

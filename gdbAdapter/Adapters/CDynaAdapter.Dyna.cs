@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Dynamic-analysis tables called by 001 (TortaBex): spectra, time-history functions and load cases, ground motion, dynamic loads, result functions.</summary>
+    /// <summary>Dynamic-analysis tables called by TortaBex: spectra, time-history functions and load cases, ground motion, dynamic loads, result functions.</summary>
     public partial class CDynaAdapter
     {
         #region named tables

@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Dynamic nodal loads as the dynamic nodal load table of 002 (GarbeRex) edits them, record by record.</summary>
+    /// <summary>Dynamic nodal loads as the dynamic nodal load table of GarbeRex edits them, record by record.</summary>
     public partial class CDynaAdapter
     {
         public bool GetThnl(uint key, T_THNL_CS data) => Tbl<T_THNL_CS>().Get(key, data);

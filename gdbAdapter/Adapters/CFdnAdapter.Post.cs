@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Foundations called by 006 (GTS2Dpost).</summary>
+    /// <summary>Foundations called by GTS2D_post.</summary>
     public partial class CFdnAdapter
     {
         public bool GetFdni(uint key, T_FDNI_CS data) => Tbl<T_FDNI_CS>().Get(key, data);

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Layers and modeler import called by 007 (GTS2D_adp).</summary>
+    /// <summary>Layers and modeler import called by GTS2D_adp.</summary>
     public partial class CGeomAdapter
     {
         public bool GetLayr(uint key, T_LAYR_CS data) => Tbl<T_LAYR_CS>().Get(key, data);

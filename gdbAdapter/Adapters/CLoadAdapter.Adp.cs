@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Load sets called by 007 (GTS2D_adp).</summary>
+    /// <summary>Load sets called by GTS2D_adp.</summary>
     public partial class CLoadAdapter
     {
         public bool GetLset(uint key, T_LSET_CS data) => Tbl<T_LSET_CS>().Get(key, data);

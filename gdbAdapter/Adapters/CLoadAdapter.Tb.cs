@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Load tables called by 002 (GarbeRex): loads by load set on nodes, elements, curves and surfaces.</summary>
+    /// <summary>Load tables called by GarbeRex: loads by load set on nodes, elements, curves and surfaces.</summary>
     public partial class CLoadAdapter
     {
         #region CSLD

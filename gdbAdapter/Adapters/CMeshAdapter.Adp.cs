@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Meshes, nodes and elements called by 007 (GTS2D_adp).</summary>
+    /// <summary>Meshes, nodes and elements called by GTS2D_adp.</summary>
     public partial class CMeshAdapter
     {
         public bool GetMesh(uint key, T_MESH_CS data) => Tbl<T_MESH_CS>().Get(key, data);

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Nodes and elements called by 005 (GTS2Ddgn).</summary>
+    /// <summary>Nodes and elements called by GTS2D_dgn.</summary>
     public partial class CMeshAdapter
     {
         public bool ExistNode(uint key) => Doc != null && Tbl<T_NODE_CS>().Exist(key);

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Dynamic boundary elements called by 001 (TortaBex): one-node boundary springs/dampers added to a mesh set.</summary>
+    /// <summary>Dynamic boundary elements called by TortaBex: one-node boundary springs/dampers added to a mesh set.</summary>
     public partial class CMeshAdapter
     {
         /// <summary>Key of the mesh set named <paramref name="name"/>, made when missing.</summary>

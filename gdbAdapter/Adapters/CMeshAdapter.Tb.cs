@@ -4,7 +4,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// Nodes and elements as the input tables of 002 (GarbeRex) edit them: under given keys, renumbered
+    /// Nodes and elements as the input tables of GarbeRex edit them: under given keys, renumbered
     /// (the elements follow a renumbered node), refused when an element names a node that is not there
     /// or a node still carries elements.
     /// </summary>

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>FLIP result graphs called by 001 (TortaBex).</summary>
+    /// <summary>FLIP result graphs called by TortaBex.</summary>
     public partial class CPostAdapter
     {
         public bool GetPGrph(uint key, T_PGRPH_CS data) => Tbl<T_PGRPH_CS>().Get(key, data);

@@ -6,7 +6,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// 1D consolidation results called by 006 (GTS2Dpost). A set (P1DCS) holds the times (days); each check
+    /// 1D consolidation results called by GTS2D_post. A set (P1DCS) holds the times (days); each check
     /// point (PXPNT, at a settlement location) holds the surface settlement, degree of consolidation (%) and
     /// load at those times, and each layer under it (PCRSF) the same for the layer. Curves, tables and the
     /// drain spacing / preloading / total analyses are interpolated from these histories. A stage key is the

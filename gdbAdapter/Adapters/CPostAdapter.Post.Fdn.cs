@@ -5,7 +5,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// Foundation and pile design results called by 006 (GTS2Dpost): design checks (with the verdicts worked
+    /// Foundation and pile design results called by GTS2D_post: design checks (with the verdicts worked
     /// out here), SAP checks, pile node and element results along each pile, their member maxima and head
     /// values, envelopes over the normal or earthquake cases of a foundation, and p-y curves.
     /// </summary>

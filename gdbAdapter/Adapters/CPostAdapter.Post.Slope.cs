@@ -6,7 +6,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// Slope stability results called by 006 (GTS2Dpost): search grids, grid points, slip circles and their
+    /// Slope stability results called by GTS2D_post: search grids, grid points, slip circles and their
     /// slices, the Newmark sliding displacement and the Nexco seismic table, and the probabilistic and
     /// sensitivity results.
     /// </summary>

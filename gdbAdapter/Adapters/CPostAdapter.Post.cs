@@ -5,7 +5,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// Result sets, steps and step results called by 006 (GTS2Dpost), with what the database computes from
+    /// Result sets, steps and step results called by GTS2D_post, with what the database computes from
     /// them: extraction over steps, minimum/maximum over all entities, user formulas on results and flow
     /// quantities. A result value is read at a position: 0 for a node; for an element the slot the extraction
     /// dialog numbers (2D element: 0 centre, then its nodes; 1D element: its nodes), slot 0 when the result

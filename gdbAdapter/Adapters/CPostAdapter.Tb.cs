@@ -5,7 +5,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// Stored results read by the result tables of 002 (GarbeRex): for a step, the result record of each
+    /// Stored results read by the result tables of GarbeRex: for a step, the result record of each
     /// node or element asked for (in the order asked, those that have one), and eigen modes.
     /// </summary>
     public partial class CPostAdapter

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Cursor position in the post view called by 007 (GTS2D_adp).</summary>
+    /// <summary>Cursor position in the post view called by GTS2D_adp.</summary>
     public partial class CPostViewAdapter
     {
         private static double _mouseX, _mouseY, _mouseZ;

@@ -5,7 +5,7 @@ using System.Linq;
 namespace gdbAdapter
 {
     /// <summary>
-    /// The post view's state called by 006 (GTS2Dpost), kept in PostViewState: the current result objects
+    /// The post view's state called by GTS2D_post, kept in PostViewState: the current result objects
     /// (the first one there is until one is chosen), flow paths traced through the seepage velocity, the
     /// arbitrary flow line, the on-curve diagram being edited with its values along the line, and the
     /// iso-surface options. A change of a current object is announced with D_UPDATE._POST_CURRENT (nDBID

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Post view state called by 002 (GarbeRex).</summary>
+    /// <summary>Post view state called by GarbeRex.</summary>
     public partial class CPostViewAdapter
     {
         /// <summary>The step (PLsif) of the contour shown; false when no result is shown.</summary>

@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Analysis cases, stages and stage functions called by 007 (GTS2D_adp).</summary>
+    /// <summary>Analysis cases, stages and stage functions called by GTS2D_adp.</summary>
     public partial class CStagAdapter
     {
         public bool GetAcas(uint key, T_ACAS_CS data) => Tbl<T_ACAS_CS>().Get(key, data);

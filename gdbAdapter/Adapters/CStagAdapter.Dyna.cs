@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Output sets and analysis-case look-ups called by 001 (TortaBex).</summary>
+    /// <summary>Output sets and analysis-case look-ups called by TortaBex.</summary>
     public partial class CStagAdapter
     {
         /// <summary>Adds a named record with a graph style of its own; refused when the name is empty or taken.</summary>

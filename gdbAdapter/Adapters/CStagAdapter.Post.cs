@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Analysis cases, their controls and the drain spacing / preloading groups, called by 006 (GTS2Dpost).</summary>
+    /// <summary>Analysis cases, their controls and the drain spacing / preloading groups, called by GTS2D_post.</summary>
     public partial class CStagAdapter
     {
         public uint GetAcasKey(string name) => Tbl<T_ACAS_CS>().FindByName(name);

@@ -7,7 +7,7 @@ using System.Xml.Linq;
 
 namespace gdbAdapter
 {
-    /// <summary>Product, units, undo/redo, labels, display options and view state called by 007 (GTS2D_adp).</summary>
+    /// <summary>Product, units, undo/redo, labels, display options and view state called by GTS2D_adp.</summary>
     public partial class cAdapter
     {
         #region product

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Document state called by 001 (TortaBex).</summary>
+    /// <summary>Document state called by TortaBex.</summary>
     public partial class cAdapter
     {
         /// <summary>Project (the document's module: 32, 64) and analysis module (sub-module: 1 FLIP, 3 LIQCA); false without a document.</summary>

@@ -1,6 +1,6 @@
 namespace gdbAdapter
 {
-    /// <summary>Document file and report state called by 006 (GTS2Dpost).</summary>
+    /// <summary>Document file and report state called by GTS2D_post.</summary>
     public partial class cAdapter
     {
         /// <summary>Path of the document's file; false while it has none.</summary>

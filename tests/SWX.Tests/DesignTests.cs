@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SWX.Tests
 {
-    /// <summary>Design pages of 005, opened as the start opens them for a design command (DesignDialog.ForCommand).</summary>
+    /// <summary>Design pages of GTS2D_dgn, opened as the start opens them for a design command (DesignDialog.ForCommand).</summary>
     [Collection("WinForms")]
     public class DesignTests : IDisposable
     {

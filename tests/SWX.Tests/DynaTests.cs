@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SWX.Tests
 {
-    /// <summary>Jobs of 001 (dynamic analysis input) driven through their dialogs on a new document.</summary>
+    /// <summary>Jobs of TortaBex (dynamic analysis input) driven through their dialogs on a new document.</summary>
     [Collection("WinForms")]
     public class DynaTests : IDisposable
     {
