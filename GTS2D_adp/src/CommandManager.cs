@@ -389,7 +389,7 @@ namespace GTS2D_adp
 				case "FREENODEDELETE":
                 // This entry is also listed in IsNotUsedAcademicCommand, so being allowed here
                 // does not by itself make it runnable.
-                case "IMPORTTALREN":          /* #649 Talrenから取り込むメニュー */
+                case "IMPORTTALREN":          /* Talrenから取り込むメニュー */
                 case "USERDEFINEDLEMFUNCTION":
                 case "MAXEMBANK":
                 case "SAVEIMAGEFILE":
@@ -2308,7 +2308,7 @@ namespace GTS2D_adp
             // exclude it in the academic case.
             switch (command)
             {
-                case "IMPORTTALREN":        /* #649 Talrenから取り込むメニュー */
+                case "IMPORTTALREN":        /* Talrenから取り込むメニュー */
                     return true;
             }
 
