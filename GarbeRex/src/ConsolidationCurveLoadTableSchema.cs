@@ -54,15 +54,15 @@ namespace GarbeRex
 			{ 
 				new PreColumnSchema( STR_KEY, typeof(uint), false, true, false, null ),
 				new PreColumnSchema( STR_LOAD_SET, typeof(uint), false, false, false, (uint) 0 ,new DelCreateCTCtrl( CTCtrlLoadSet.CreateInstance)),
-				new PreColumnSchema( STR_TYPE, typeof(int), false, false, false, (int) 0, new DelCreateCTCtrl( CTCtrlCsldLoadType.CreateInstance ) ),
+				new PreColumnSchema( STR_TYPE, typeof(int), false, false, false, 0, new DelCreateCTCtrl( CTCtrlCsldLoadType.CreateInstance ) ),
 				new PreColumnSchema( STR_CURVE, typeof(uint), false, false, false, (uint) 0 ),
-				new PreColumnSchema( STR_LX, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
-				new PreColumnSchema( STR_RX, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
-				new PreColumnSchema( STR_W1, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._FORCE ),
-				new PreColumnSchema( STR_W2, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._FORCE ),
-				new PreColumnSchema( STR_A, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
-				new PreColumnSchema( STR_B, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
-				new PreColumnSchema( STR_Y, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
+				new PreColumnSchema( STR_LX, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
+				new PreColumnSchema( STR_RX, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
+				new PreColumnSchema( STR_W1, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._FORCE ),
+				new PreColumnSchema( STR_W2, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._FORCE ),
+				new PreColumnSchema( STR_A, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
+				new PreColumnSchema( STR_B, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
+				new PreColumnSchema( STR_Y, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH ),
 			};
 
 			PrimaryKeyColumn = Columns[ 0 ];

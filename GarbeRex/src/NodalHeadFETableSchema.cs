@@ -29,7 +29,7 @@ namespace GarbeRex
             columns[0] = new PreColumnSchema(STR_KEY, typeof(uint), false, true, false, null);
             columns[1] = new PreColumnSchema(STR_BOUNDARY_SET, typeof(uint), false, false, false, 0, new DelCreateCTCtrl(CTCtrlBndrSet.CreateInstance));
             columns[2] = new PreColumnSchema(STR_NODE, typeof(uint), false, false, false, 0);
-            columns[3] = new PreColumnSchema(STR_HEAD_TYPE, typeof(int), false, false, false, (int)0, new DelCreateCTCtrl(CTCtrlNdhdHeadType.CreateInstance));
+            columns[3] = new PreColumnSchema(STR_HEAD_TYPE, typeof(int), false, false, false, 0, new DelCreateCTCtrl(CTCtrlNdhdHeadType.CreateInstance));
             // The head value is tagged with the length unit, so it shows in the model's current
             // length unit.
             columns[4] = new PreColumnSchema(STR_HEAD, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH);

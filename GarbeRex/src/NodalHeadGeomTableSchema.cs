@@ -32,7 +32,7 @@ namespace GarbeRex
             // object type is V_CURV, and records with V_NODE go to the FE table.
             columns[2] = new PreColumnSchema(STR_OBJECT_TYPE, typeof(int), true, false, false, CTCtrlNodeCurvObjectType.V_CURV, new DelCreateCTCtrl(CTCtrlNodeCurvObjectType.CreateInstance));
             columns[3] = new PreColumnSchema(STR_ID, typeof(uint), false, false, false, 0);
-            columns[4] = new PreColumnSchema(STR_HEAD_TYPE, typeof(int), false, false, false, (int)0, new DelCreateCTCtrl(CTCtrlNdhdHeadType.CreateInstance));
+            columns[4] = new PreColumnSchema(STR_HEAD_TYPE, typeof(int), false, false, false, 0, new DelCreateCTCtrl(CTCtrlNdhdHeadType.CreateInstance));
             columns[5] = new PreColumnSchema(STR_HEAD, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._LENGTH);
             columns[6] = new PreColumnSchema(STR_FUNCTION, typeof(uint), false, false, false, 0, new DelCreateCTCtrl(CTCtrlSefc.CreateInstance));
             columns[7] = new PreColumnSchema(STR_Q0, typeof(bool), false, false, false, true, new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance));

@@ -50,7 +50,7 @@ namespace GarbeRex
 				new PreColumnSchema(STR_ELEMENT_TYPE, typeof(int), false,false, false, (int)CTCtrlPrstElemType.V_TRUSS, CTCtrlPrstElemType.CreateInstance),
 				new PreColumnSchema(STR_ELEMENT, typeof(uint), false,false, false, (uint)0),
                 new PreColumnSchema(STR_FORCE, typeof(double), false,false, false, 0.0, D_UNITSYS._FORCE),
-				new PreColumnSchema(STR_PRETENSION, typeof(bool), false,false, false, (bool)false, CTCtrlCheckBox.CreateInstance),
+				new PreColumnSchema(STR_PRETENSION, typeof(bool), false,false, false, false, CTCtrlCheckBox.CreateInstance),
 				new PreColumnSchema(STR_SIG_XX, typeof(double), false,false, false, 0.0, D_UNITSYS._STRESS),
 				new PreColumnSchema(STR_SIG_YY, typeof(double), false,false, false, 0.0, D_UNITSYS._STRESS),
 				new PreColumnSchema(STR_SIG_ZZ, typeof(double), false,false, false, 0.0, D_UNITSYS._STRESS),

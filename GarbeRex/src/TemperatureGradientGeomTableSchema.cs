@@ -44,12 +44,12 @@ namespace GarbeRex
                 new PreColumnSchema(STR_LOAD_SET, typeof(uint), false, false, false, (uint)0, CTCtrlLoadSet.CreateInstance),
                 new PreColumnSchema(STR_OBJECT_TYPE, typeof(int), true, false, false, CTCtrlElemCurvObjectType.V_CURV, CTCtrlElemCurvObjectType.CreateInstance),
                 new PreColumnSchema(STR_ID, typeof(uint), true, false, false, (uint)0),
-                new PreColumnSchema(STR_TZ, typeof(double), false, false, false, (double)0.0, gdbAdapter.D_UNITSYS._TEMPER),
+                new PreColumnSchema(STR_TZ, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._TEMPER),
                 new PreColumnSchema(STR_USE_HZ, typeof(bool), false, false, false, false, CTCtrlCheckBox.CreateInstance),
-                new PreColumnSchema(STR_HZ, typeof(double), false, false, false, (double)0.0, D_UNITSYS._LENGTH),
-                new PreColumnSchema(STR_TY, typeof(double), false, false, false, (double)0.0, gdbAdapter.D_UNITSYS._TEMPER),
+                new PreColumnSchema(STR_HZ, typeof(double), false, false, false, 0.0, D_UNITSYS._LENGTH),
+                new PreColumnSchema(STR_TY, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._TEMPER),
                 new PreColumnSchema(STR_USE_HY, typeof(bool), false, false, false, false, CTCtrlCheckBox.CreateInstance),
-                new PreColumnSchema(STR_HY, typeof(double), false, false, false, (double)0.0, D_UNITSYS._LENGTH)
+                new PreColumnSchema(STR_HY, typeof(double), false, false, false, 0.0, D_UNITSYS._LENGTH)
             };
 
             PrimaryKeyColumn = Columns[0];

@@ -35,7 +35,7 @@ namespace GarbeRex
 				new PreColumnSchema(STR_KEY, typeof(uint), true, true, false, null),
 				new PreColumnSchema(STR_BOUNDARY_SET, typeof(uint), true, false, false, (uint)0, CTCtrlBndrSet.CreateInstance),
 				new PreColumnSchema(STR_ELEMENT, typeof(uint), true, false, false, (uint)0),
-				new PreColumnSchema(STR_SIDE, typeof(int), true, false, false, (int)0, CTCtrlSide.CreateInstance),
+				new PreColumnSchema(STR_SIDE, typeof(int), true, false, false, 0, CTCtrlSide.CreateInstance),
 			};
 
 			// The key column must stay first, because the primary key is taken by position.

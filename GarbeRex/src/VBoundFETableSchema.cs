@@ -43,9 +43,9 @@ namespace GarbeRex
 				new PreColumnSchema( STR_SIDE, typeof(uint), false, false, false, (uint) 0 ),
 				new PreColumnSchema( STR_BTYPE, typeof(uint), false, false, false, (uint) 0 , new DelCreateCTCtrl( CTCtrlVbudBType.CreateInstance) ),
 				new PreColumnSchema( STR_ITYPE, typeof(uint), false, false, false, (uint) 0 , new DelCreateCTCtrl( CTCtrlVbudInputType.CreateInstance) ),
-				new PreColumnSchema( STR_DENSITY, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._MASSDENSITY ),
-				new PreColumnSchema( STR_VELP, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._VELOCITY ),
-				new PreColumnSchema( STR_VELS, typeof(double), false, false, false, (double) 0.0, gdbAdapter.D_UNITSYS._VELOCITY ),
+				new PreColumnSchema( STR_DENSITY, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._MASSDENSITY ),
+				new PreColumnSchema( STR_VELP, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._VELOCITY ),
+				new PreColumnSchema( STR_VELS, typeof(double), false, false, false, 0.0, gdbAdapter.D_UNITSYS._VELOCITY ),
 			};
 
 			PrimaryKeyColumn = Columns[ 0 ];
