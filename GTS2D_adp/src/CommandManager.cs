@@ -2393,7 +2393,7 @@ namespace GTS2D_adp
                 if (docAdp.mainAdapter.GetLabelInfo(
                         (uint)gdbAdapter.D_LABELINFO._MESH,
                         nKey,
-                        (uint)gdbAdapter.D_CMD.NODE_CMD,
+                        gdbAdapter.D_CMD.NODE_CMD,
                         nLabelKind
                         ) == true)
                 {
@@ -2450,7 +2450,7 @@ namespace GTS2D_adp
                 if (docAdp.mainAdapter.GetLabelInfo(
                         (uint)gdbAdapter.D_LABELINFO._MESH,
                         nKey,
-                        (uint)gdbAdapter.D_CMD.ELEM_CMD,
+                        gdbAdapter.D_CMD.ELEM_CMD,
                         nLabelKind
                         ) == true)
                 {

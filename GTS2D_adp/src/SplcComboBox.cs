@@ -129,7 +129,7 @@ namespace GTS2D_adp
 
 			for(int i=0; i<nCount; i++)
 			{
-				nUpdateCmd = (int)dba.UpdateCommand[i];
+				nUpdateCmd = dba.UpdateCommand[i];
 				uKey = (uint)dba.UpdateKey[i];
 
 				if(nUpdateCmd == D_CMD.SPLC_ADD)

@@ -77,7 +77,7 @@ namespace GTS2D_adp
             {
                 if (myADP.stagAdapter.GetStag(key, _stagD))
                 {
-                    this.AddItem((uint)key, _stagD.strName);
+                    this.AddItem(key, _stagD.strName);
                 }
             }
 
@@ -239,7 +239,7 @@ namespace GTS2D_adp
                 {
                     if (myADP.bndrAdapter.GetWlfc(key, _wlfcD))
                     {
-                        this.AddItem((uint)key, _wlfcD.strName);
+                        this.AddItem(key, _wlfcD.strName);
                     }
                 }
             }
@@ -405,7 +405,7 @@ namespace GTS2D_adp
                 {
                     if (myADP.dynaAdapter.GetFtfc(key, _data))
                     {
-                        this.AddItem((uint)key, _data.strName);
+                        this.AddItem(key, _data.strName);
                     }
                 }
             }
@@ -613,7 +613,7 @@ namespace GTS2D_adp
             {
                 if (myADP.meshAdapter.GetMesh(key, _meshD))
                 {
-                    this.AddItem((uint)key, _meshD.strName);
+                    this.AddItem(key, _meshD.strName);
                 }
             }
             _isInit = false;
@@ -842,7 +842,7 @@ namespace GTS2D_adp
                 {
                     if (myADP.stagAdapter.GetUlfc(key, _ulfcD))
                     {
-                        this.AddItem((uint)key, _ulfcD.strName);
+                        this.AddItem(key, _ulfcD.strName);
                     }
                 }
             }
@@ -1011,7 +1011,7 @@ namespace GTS2D_adp
                 {
                     if (myADP.bndrAdapter.GetEarthQ(key, _EarthQD))
                     {
-                        this.AddItem((uint)key, _EarthQD.strName);
+                        this.AddItem(key, _EarthQD.strName);
                     }
                 }
             }

@@ -319,7 +319,7 @@ namespace GTS2D_adp
             if (Double.TryParse(this.Text, out dValue))
             {
                 //유니트타입이 _NONE일때는다른단위계로의 변환이 없다. 텍스트 박스와 관련있음
-                if (this.UnitType == (int)gdbAdapter.D_UNITSYS._NONE)
+                if (this.UnitType == gdbAdapter.D_UNITSYS._NONE)
                 {
                     Temp_Converted_Value = UnitValue;
                 }

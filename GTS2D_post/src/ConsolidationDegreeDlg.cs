@@ -609,7 +609,7 @@ namespace GTS2D_post
             {
                 // The load series uses each result's own time as X, while the compaction series
                 // below uses the index. Both share the primary X axis.
-                seriesLoad.xValues.Add((double)pValue.time);
+                seriesLoad.xValues.Add(pValue.time);
                 seriesLoad.yValues.Add(pValue.dDeltaP);
 
                 if (minLoad > pValue.dDeltaP) minLoad = pValue.dDeltaP;
@@ -650,7 +650,7 @@ namespace GTS2D_post
 
             for (int i = 0; i < _lstCompac.Count; i++)
             {
-                series.xValues.Add((double)i);
+                series.xValues.Add(i);
                 series.yValues.Add(_lstCompac[i]);
             }
 
@@ -672,10 +672,10 @@ namespace GTS2D_post
                 assistPXLine.line.Color = Color.Red;
                 assistPXLine.line.Style = LType.Dashed;
                 assistPXLine.line.Width = 1;
-                assistPXLine.xValues.Add((double)pStag.time);
+                assistPXLine.xValues.Add(pStag.time);
                 assistPXLine.yValues.Add(0d);
-                assistPXLine.xValues.Add((double)pStag.time);
-                assistPXLine.yValues.Add((double)pStag.dDeltaP);
+                assistPXLine.xValues.Add(pStag.time);
+                assistPXLine.yValues.Add(pStag.dDeltaP);
                 chartDrawCtrl.AddAssist(assistPXLine);
 
                 // Secondary Y
@@ -685,10 +685,10 @@ namespace GTS2D_post
                 assistSXLine.line.Color = Color.Red;
                 assistSXLine.line.Style = LType.Dashed;
                 assistSXLine.line.Width = 1;
-                assistSXLine.xValues.Add((double)pStag.time);
+                assistSXLine.xValues.Add(pStag.time);
                 assistSXLine.yValues.Add(0d);
-                assistSXLine.xValues.Add((double)pStag.time);
-                assistSXLine.yValues.Add((double)pStag.dCompac);
+                assistSXLine.xValues.Add(pStag.time);
+                assistSXLine.yValues.Add(pStag.dCompac);
                 chartDrawCtrl.AddAssist(assistSXLine);
 
                 // 데이터 곡선 위로 표시하는 택스트

@@ -377,11 +377,11 @@ namespace GTS2D_post
         /// </summary>
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel) {
 
-            if (lHint == (int)gdbAdapter.D_UPDATE._UNIT) {
+            if (lHint == gdbAdapter.D_UPDATE._UNIT) {
                 InitializeTable();
             }
 
-            if (lHint == (int)gdbAdapter.D_UPDATE._FLOW_PATH_CHANGED)
+            if (lHint == gdbAdapter.D_UPDATE._FLOW_PATH_CHANGED)
             {
                 DBAdapter db = DBAdapter.GetDocPoint();
 

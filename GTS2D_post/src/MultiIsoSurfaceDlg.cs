@@ -152,7 +152,7 @@ namespace GTS2D_post
 			// Assumes SelectedIndex is valid; with an empty combo this returns above, and
 			// UpdataCmbOutputData sets index 0 whenever it adds items.
 			T_KEY_NAME_SET tKeyNameSet = (T_KEY_NAME_SET)cmbOutputData.Items[cmbOutputData.SelectedIndex];
-			CompID = (uint)tKeyNameSet.Key;
+			CompID = tKeyNameSet.Key;
 
 			List<uint> PVtifKList = new List<uint>();
 			List<string> stepNameList = new List<string>();

@@ -224,7 +224,7 @@ namespace GTS2D_post
 							{
 								double fValue = (double)dValue;
 
-								arrLoad[iCountT++] = (double)fValue;
+								arrLoad[iCountT++] = fValue;
 							}
 						}
 						else
@@ -235,7 +235,7 @@ namespace GTS2D_post
 							{
 								double fValue = (double)dValue;
 
-								arrLoad[iCountT++] += (double)fValue;
+								arrLoad[iCountT++] += fValue;
 							}
 						}
 
@@ -250,7 +250,7 @@ namespace GTS2D_post
 							{
 								double fValue = (double)dValue;
 
-								arrSettlement[iCountT++] = (double)fValue;
+								arrSettlement[iCountT++] = fValue;
 							}
 						}
 						else
@@ -261,7 +261,7 @@ namespace GTS2D_post
 							{
 								double fValue = (double)dValue;
 
-								arrSettlement[iCountT++] += (double)fValue;
+								arrSettlement[iCountT++] += fValue;
 							}
 						}
 
@@ -276,7 +276,7 @@ namespace GTS2D_post
 							{
 								double fValue = (double)dValue;
 
-								arrCompaction[iCountT++] = (double)fValue;
+								arrCompaction[iCountT++] = fValue;
 							}
 						}
 						else
@@ -287,7 +287,7 @@ namespace GTS2D_post
 							{
 								double fValue = (double)dValue;
 
-								arrCompaction[iCountT++] += (double)fValue;
+								arrCompaction[iCountT++] += fValue;
 							}
 						}
 					}

@@ -333,7 +333,7 @@ namespace GTS2D_post
       double minY = double.MinValue;
       foreach (gdbAdapter.T_CN1D_STAG_LSETTLE_CS tcs in _lstResult)
       {
-        dataSeriesLoad.xValues.Add((double)tcs.time);
+        dataSeriesLoad.xValues.Add(tcs.time);
         dataSeriesLoad.yValues.Add(tcs.dDeltaP);
 
         if (maxY > tcs.dDeltaP)
@@ -379,7 +379,7 @@ namespace GTS2D_post
       // the primary X axis.
       for (int i = 0; i < _lstSettle.Count; i++)
       {
-        dataSeriesSettle.xValues.Add((double)i);
+        dataSeriesSettle.xValues.Add(i);
         dataSeriesSettle.yValues.Add(_lstSettle[i]);
       }
       chartDrawCtrl.Add(dataSeriesSettle);
@@ -394,9 +394,9 @@ namespace GTS2D_post
         line1.line.Color = System.Drawing.Color.Red;
         line1.line.Style = MIDAS.CDS.BaseData.LType.Dashed;
         line1.line.Width = 1;
-        line1.xValues.Add((double)tcs.time);
+        line1.xValues.Add(tcs.time);
         line1.yValues.Add(0d);
-        line1.xValues.Add((double)tcs.time);
+        line1.xValues.Add(tcs.time);
         line1.yValues.Add(tcs.dDeltaP);
         chartDrawCtrl.AddAssist(line1);
 
@@ -406,9 +406,9 @@ namespace GTS2D_post
         line2.line.Color = System.Drawing.Color.Red;
         line2.line.Style = MIDAS.CDS.BaseData.LType.Dashed;
         line2.line.Width = 1;
-        line2.xValues.Add((double)tcs.time);
+        line2.xValues.Add(tcs.time);
         line2.yValues.Add(0d);
-        line2.xValues.Add((double)tcs.time);
+        line2.xValues.Add(tcs.time);
         line2.yValues.Add(tcs.dSettle);
         chartDrawCtrl.AddAssist(line2);
 

@@ -26,7 +26,7 @@ public class BeamForceTableSchema : PostElemTableSchema {
     }
 
     private BeamForceTableSchema() {
-        ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_BEAM;
+        ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_BEAM;
         DisplayName = TM._LS("IDS_TB_BEAMFORCETABLE");
         Name = NAME;
         CommandName = Name.ToUpper();

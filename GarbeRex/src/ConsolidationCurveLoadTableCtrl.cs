@@ -92,7 +92,7 @@ namespace GarbeRex
 
 					int type = (int)value;
 
-					if( type != (int)CTCtrlCsldLoadType.V_BAND )
+					if( type != CTCtrlCsldLoadType.V_BAND )
 					{
 						SetStyleDisable( e.Style );
 						return;
@@ -110,7 +110,7 @@ namespace GarbeRex
 
 					int type = (int)value;
 
-					if( type != (int)CTCtrlCsldLoadType.V_BAND )
+					if( type != CTCtrlCsldLoadType.V_BAND )
 					{
 						SetStyleDisable( e.Style );
 						return;
@@ -128,7 +128,7 @@ namespace GarbeRex
 
 					int type = (int)value;
 
-					if( type != (int)CTCtrlCsldLoadType.V_POINT && type != (int)CTCtrlCsldLoadType.V_CIRCLE )
+					if( type != CTCtrlCsldLoadType.V_POINT && type != CTCtrlCsldLoadType.V_CIRCLE )
 					{
 						SetStyleDisable( e.Style );
 						return;
@@ -146,7 +146,7 @@ namespace GarbeRex
 
 					int type = (int)value;
 
-					if( type != (int)CTCtrlCsldLoadType.V_CIRCLE )
+					if( type != CTCtrlCsldLoadType.V_CIRCLE )
 					{
 						SetStyleDisable( e.Style );
 						return;

@@ -361,7 +361,7 @@ namespace GarbeRex
         /// </summary>
         private ViscoplasticStrainTableSchema()
         {
-            this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            this.ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             this.DisplayName = TM._LS("IDS_TB_VISCOPLASTICSTRAIN_TABLE");
             this.Name = NAME;
 
@@ -722,7 +722,7 @@ namespace GarbeRex
 
         private LIQCAStressJnsprTableSchema()
         {
-            this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT_NSPR;
+            this.ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT_NSPR;
             this.DisplayName = TM._LS("IDS_TB_STRS_JOIN_TABLE");
             this.Name = NAME;
 
@@ -871,7 +871,7 @@ namespace GarbeRex
 
         private FLIPStressJointTableSchema()
         {
-            this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT;
+            this.ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT;
             this.DisplayName = TM._LS("IDS_TB_STRS_JOIN_TABLE");
             this.Name = NAME;
 

@@ -22,7 +22,7 @@ namespace GarbeRex
         private ElasticLinkSeepageTableSchema()
             : base()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_ELINK;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_ELINK;
             DisplayName = _LS("IDS_TB_ELASTICLINKSEEPAGE_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -20,10 +20,10 @@ namespace GarbeRex
 		{
 			// The array passed in must be ordered like the inner schemas, or rows land in the
 			// wrong tab.
-			_1DTable = (ITabbedTableCtrl)aTabbedCtrl[ElementTableSchema.ID_1D];
-			_2DTable = (ITabbedTableCtrl)aTabbedCtrl[ElementTableSchema.ID_2D];
-			_IntfTable = (ITabbedTableCtrl)aTabbedCtrl[ElementTableSchema.ID_INTF];
-			_ETCTable = (ITabbedTableCtrl)aTabbedCtrl[ElementTableSchema.ID_ETC];
+			_1DTable = aTabbedCtrl[ElementTableSchema.ID_1D];
+			_2DTable = aTabbedCtrl[ElementTableSchema.ID_2D];
+			_IntfTable = aTabbedCtrl[ElementTableSchema.ID_INTF];
+			_ETCTable = aTabbedCtrl[ElementTableSchema.ID_ETC];
 		}
 
 		protected override void InitializeD_CMD()

@@ -36,7 +36,7 @@ namespace GarbeRex
 		{
 
 			// Registered with the undefined 1D element type, not a specific one.
-			this.ElemType = (uint)gdbAdapter.T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
+			this.ElemType = gdbAdapter.T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
 			// Set again in LangUpdate so the title follows a language change.
 			this.DisplayName = GTS2D_adp.TM._LS("IDS_TB_EMBEDDEDINTERFACE_1TABLE");
 			

@@ -68,7 +68,7 @@ namespace GarbeRex
 
                             // The row's coordinates come from the end node j of the element, not
                             // from its centroid.
-                            adapter.meshAdapter.GetNode((uint)elemCS.aNodeK[j], nodeCS);
+                            adapter.meshAdapter.GetNode(elemCS.aNodeK[j], nodeCS);
                             AddRow(
                                 aElemK[i],
                                 nodeCS.x,

@@ -29,7 +29,7 @@ namespace GarbeRex
 
         private EmbeddedTrussTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_EM_TRUSS;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_EM_TRUSS;
             DisplayName = TM._LS("IDS_TB_EMBEDDEDTRUSS_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

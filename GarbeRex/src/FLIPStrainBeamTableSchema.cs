@@ -31,14 +31,14 @@ namespace GarbeRex
 
         private FLIPStrainBeamTableSchema()
         {
-            this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_BEAM;
+            this.ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_BEAM;
 
             DisplayName = GTS2D_adp.TM._LS("IDS_TB_STRN_BEAM_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();
             Icon = null;
 
-            this.ResultGroup = (UPFResultGroup)UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_BEAM;
+            this.ResultGroup = UPFResultGroup.UPF_RESULT_GROUP_FLIP_STRAIN_BEAM;
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace GarbeRex
 
         private FLIPStrainLinearSpringTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_LSPRING;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_LSPRING;
             DisplayName = TM._LS("IDS_TB_STRN_LSPR_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -104,9 +104,9 @@ namespace GarbeRex
             // must match those in the schema.
             if( nVersion != (uint)gdbAdapter.UPFSolverCode.SC_FLIP3D_730 )  //해석버전에 맞지 않는 경우 ( 7.30이 아닌 경우 )
             {
-                this._schema.RemoveColumn( (PostColumnSchema)this._schema[ "Deg" ] );
-                this._schema.RemoveColumn( (PostColumnSchema)this._schema[ "EPS1" ] );
-                this._schema.RemoveColumn( (PostColumnSchema)this._schema[ "EPS3" ] );
+                this._schema.RemoveColumn( this._schema[ "Deg" ] );
+                this._schema.RemoveColumn( this._schema[ "EPS1" ] );
+                this._schema.RemoveColumn( this._schema[ "EPS3" ] );
             }
         }
     }

@@ -22,7 +22,7 @@ namespace GarbeRex
         
         FLIPStrainMultiSpringTableSchema()
         {
-            this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            this.ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             this.DisplayName = TM._LS("IDS_TB_STRN_MSPR_CTGS_TABLE");
             this.Name = NAME;
             this.CommandName = base.Name.ToUpper();

@@ -55,7 +55,7 @@ namespace GarbeRex
 
                             uint PartNumber = aAllPartNumbers[j];
                             // Each row is placed at the j-th end node of the spring element.
-                            adapter.meshAdapter.GetNode((uint)elemCS.aNodeK[j], nodeCS);
+                            adapter.meshAdapter.GetNode(elemCS.aNodeK[j], nodeCS);
                             AddRow(
                                 aElemK[i],
                                 nodeCS.x,

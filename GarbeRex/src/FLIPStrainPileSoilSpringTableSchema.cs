@@ -40,7 +40,7 @@ namespace GarbeRex
             : base()
         {
             // Restricts the table to 1D FLIP pile elements.
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_GPILE;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_GPILE;
             DisplayName = TM._LS("IDS_TB_STRN_PILE_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -30,7 +30,7 @@ namespace GarbeRex
 
         private FLIPStressBeamTableSchema()
         {
-            ElemType = ((uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_BEAM);
+            ElemType = (T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_BEAM);
             DisplayName = TM._LS("IDS_TB_STRS_BEAM_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -28,7 +28,7 @@ namespace GarbeRex
             : base()
         {
             // Limits the element key selection to this element type.
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_LSPRING;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_LSPRING;
 
             DisplayName = GTS2D_adp.TM._LS("IDS_TB_STRS_LSPR_TABLE");
             Name = NAME;

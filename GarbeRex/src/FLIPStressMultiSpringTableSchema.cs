@@ -25,7 +25,7 @@ namespace GarbeRex
 	
 		private FLIPStressMultiSpringTableSchema()
 		{
-			ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+			ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
 			DisplayName = TM._LS("IDS_TB_STRS_MSPR_CTGS_TABLE");
 			Name = NAME;
 			CommandName	= Name.ToUpper();

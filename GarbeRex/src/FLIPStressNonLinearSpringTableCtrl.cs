@@ -54,7 +54,7 @@ namespace GarbeRex
 
                             uint PartNumber = aAllPartNumbers[j];
                             // Coordinates come from the j-th node, not from the element centre.
-                            adapter.meshAdapter.GetNode((uint)elemCS.aNodeK[j], nodeCS);
+                            adapter.meshAdapter.GetNode(elemCS.aNodeK[j], nodeCS);
                             AddRow(
                                 aElemK[i],
                                 nodeCS.x,

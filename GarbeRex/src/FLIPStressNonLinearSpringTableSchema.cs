@@ -20,7 +20,7 @@ namespace GarbeRex
 
         private FLIPStressNonLinearSpringTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_NSPRING;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_NSPRING;
             DisplayName = TM._LS("IDS_TB_STRN_NLSPR_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

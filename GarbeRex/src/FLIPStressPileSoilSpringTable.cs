@@ -36,7 +36,7 @@ namespace GarbeRex
         /// </summary>
         private FLIPStressPileSoilSpringTableSchema()
         {
-            this.ElemType = (uint)gdbAdapter.T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_GPILE;
+            this.ElemType = gdbAdapter.T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_GPILE;
 
             this.DisplayName = SWX_IDS._LS("IDS_TB_STRS_PILE_TABLE");
             this.Name = NAME;

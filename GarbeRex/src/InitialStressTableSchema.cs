@@ -119,7 +119,7 @@ namespace GarbeRex
             : base(tableCtrl, aTabbedCtrl)
         {
             // Assumes the tabbed controls arrive in the schema's tab order.
-            _FETable = aTabbedCtrl[(int)InitialStressTableSchema.ID_FE];
+            _FETable = aTabbedCtrl[InitialStressTableSchema.ID_FE];
         }
 
         protected override void InitializeD_CMD()

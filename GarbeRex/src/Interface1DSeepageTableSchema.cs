@@ -31,7 +31,7 @@ namespace GarbeRex
     {
       // Uses the undefined 1D element type so the parent table is not limited to one specific 1D
       // kind. The Low and High inner tables separate elements by their extra nodes.
-      ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
+      ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
       DisplayName = TM._LS("IDS_TB_1DSEEPAGE_TABLE");
       Name = NAME;
       CommandName = Name.ToUpper();

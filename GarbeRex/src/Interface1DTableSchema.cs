@@ -31,7 +31,7 @@ namespace GarbeRex
         #region Constructor
         private Interface1DTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D_INTERFACE;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D_INTERFACE;
             DisplayName = GTS2D_adp.TM._LS("IDS_TB_INTERFACE1DTABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

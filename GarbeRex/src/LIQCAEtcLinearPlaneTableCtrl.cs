@@ -33,7 +33,7 @@ namespace GarbeRex
         #region Constructor
         private LIQCAEtcLinearPlaneTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             DisplayName = TM._LS("IDS_CMD_LIQCA_PETC_TB");
             Name = NAME;
             CommandName = Name.ToUpper();
@@ -122,7 +122,7 @@ namespace GarbeRex
                 int count = dba.postAdapter.GetLiqcaEtcPlanByEntityK(plk,  lIDKeys, nkList, dataList);
                 if (count != 0)
                 {
-                    int B = (int)T_LIQCA_ETC_PLANE_CS.nDataCount;
+                    int B = T_LIQCA_ETC_PLANE_CS.nDataCount;
                     T_NODE_CS tNode = new T_NODE_CS();
                     for (int i = 0; i < count; i++)
                     {

@@ -28,7 +28,7 @@ namespace GarbeRex
             : base()
         {
             // Limits the element selection to LIQCA joint elements.
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT;
 
             DisplayName = GTS2D_adp.TM._LS("IDS_TB_STRN_JOIN_TABLE");
             Name = NAME;

@@ -26,7 +26,7 @@ public class LIQCAStrainLinearPlaneTableSchema : PostElemTableSchema {
     }
 
     private LIQCAStrainLinearPlaneTableSchema() {
-        ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+        ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
         DisplayName = TM._LS("IDS_CMD_LIQCA_PSTN_TB");
         Name = NAME;
         CommandName = Name.ToUpper();

@@ -29,7 +29,7 @@ namespace GarbeRex
 		#region Constructor / Destructor
 		private LIQCAStressBeamTableSchema()
 		{
-			ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_BEAM;
+			ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_BEAM;
 			DisplayName = TM._LS("IDS_TB_STRS_BEAM_TABLE");
 			Name = NAME;
 			CommandName = Name.ToUpper();

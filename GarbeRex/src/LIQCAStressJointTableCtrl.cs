@@ -55,7 +55,7 @@ namespace GarbeRex
                             uint PartNumber = aAllPartNumbers[j];
                             // Coordinates are taken from the j-th node of the element, so the ends
                             // line up with the node order.
-                            adapter.meshAdapter.GetNode((uint)elemCS.aNodeK[j], nodeCS);
+                            adapter.meshAdapter.GetNode(elemCS.aNodeK[j], nodeCS);
                             AddRow(
                                 aElemK[i],
                                 nodeCS.x,

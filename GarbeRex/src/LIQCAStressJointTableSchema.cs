@@ -19,7 +19,7 @@ namespace GarbeRex
 
         private LIQCAStressJointTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT;
             DisplayName = TM._LS("IDS_TB_STRS_JOIN_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

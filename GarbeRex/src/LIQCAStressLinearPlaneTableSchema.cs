@@ -23,7 +23,7 @@ namespace GarbeRex
 
         LIQCAStressLinearPlaneTableSchema()
         {
-            this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            this.ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             this.DisplayName = TM._LS("IDS_CMD_LIQCA_PSTR_TB");
             this.Name = NAME;
             // Takes the command name from the Name set just above, in upper case.

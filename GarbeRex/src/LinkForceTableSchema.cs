@@ -27,7 +27,7 @@ namespace GarbeRex
             : base()
         {
             // Limits the element selection to elastic link elements.
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_ELINK;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_ELINK;
 
             DisplayName = GTS2D_adp.TM._LS("IDS_TB_LINKFORCE_TABLE");
             Name = NAME;

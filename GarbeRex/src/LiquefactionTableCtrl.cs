@@ -34,7 +34,7 @@ namespace GarbeRex
         #region Constructor
         private LiquefactionTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             DisplayName = TM._STR("FL");
             Name = NAME;
             CommandName = Name.ToUpper();
@@ -119,7 +119,7 @@ namespace GarbeRex
                 int count = dba.postAdapter.GetPlstrnLiqfByEntityK(plk, lIDKeys, nkList, dataList);
                 if (count != 0)
                 {
-                    int B = (int)T_PLSTRN_LIQF_CS.nDataCount;
+                    int B = T_PLSTRN_LIQF_CS.nDataCount;
                     T_NODE_CS tNode = new T_NODE_CS();
                     for (int i = 0; i < count; i++)
                     {

@@ -42,7 +42,7 @@ namespace GarbeRex
 			T_NDHD_CS ndhd = new T_NDHD_CS();
 			ndhd.BsetK    = (uint)dr[NodalHeadFETableSchema.STR_BOUNDARY_SET];
 			// The object type is not a column in this table, so it is always set to node here.
-			ndhd.nObjectType = (int)CTCtrlNodeCurvObjectType.V_NODE;
+			ndhd.nObjectType = CTCtrlNodeCurvObjectType.V_NODE;
 			ndhd.nGeomID = (uint)dr[NodalHeadFETableSchema.STR_NODE];
 			ndhd.nType   = (int)dr[NodalHeadFETableSchema.STR_HEAD_TYPE];
 			ndhd.dValue  = (double)dr[NodalHeadFETableSchema.STR_HEAD];

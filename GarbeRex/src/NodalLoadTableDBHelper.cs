@@ -96,12 +96,12 @@ namespace GarbeRex
             T_PNLD_CS pnld = new T_PNLD_CS();
             docPoint.loadAdapter.GetPnld(key, pnld);
 
-            if ((Int32)pnld.nObjectType == CTCtrlNodeCurvObjectType.V_NODE)
+            if (pnld.nObjectType == CTCtrlNodeCurvObjectType.V_NODE)
             {
                 DataRow drFE = _FETable.DBDataToDataRow(key, pnld);
                 _FETable.Update(key, cmd, drFE);
             }
-            else if ((Int32)pnld.nObjectType == CTCtrlNodeCurvObjectType.V_CURV)
+            else if (pnld.nObjectType == CTCtrlNodeCurvObjectType.V_CURV)
             {
                 DataRow drGeom = _GeomTable.DBDataToDataRow(key, pnld);
                 _GeomTable.Update(key, cmd, drGeom);

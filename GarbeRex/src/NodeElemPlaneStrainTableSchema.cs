@@ -38,7 +38,7 @@ namespace GarbeRex
 		///</summary>
 		private PlaneStrainPlasticStrainTableSchema()
 		{
-			this.ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+			this.ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
 			DisplayName = GTS2D_adp.TM._LS( "IDS_TB_PLANESTRAINPLASTICSTRAIN_TABLE" );
 			Name = NAME;
 			CommandName = this.Name.ToUpper();

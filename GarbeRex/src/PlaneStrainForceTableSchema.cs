@@ -22,7 +22,7 @@ namespace GarbeRex
         
         private PlaneStrainForceTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
 
             DisplayName = _LS("IDS_TB_PLANESTRAINFORCE_TABLE");
             Name = PlaneStrainForceTableSchema.NAME;

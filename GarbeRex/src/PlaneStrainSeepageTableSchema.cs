@@ -38,7 +38,7 @@ namespace GarbeRex
         /// </summary>
         private PlaneStrainSeepageTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             DisplayName = TM._LS("IDS_TB_PLANESTRAINSEEPAGE_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -33,7 +33,7 @@ namespace GarbeRex
     /// </summary>
     private PlaneStrainStrainTableSchema()
     {
-      ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+      ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
       DisplayName = TM._LS("IDS_TB_PLANESTRAINSTRAIN_TABLE");
       Name = NAME;
       CommandName = Name.ToUpper();

@@ -41,11 +41,11 @@ namespace GarbeRex
                 new PreColumnSchema(STR_LOAD_SET, typeof(uint), false, false, false, (UInt32)0,						    new DelCreateCTCtrl(CTCtrlLoadSet.CreateInstance)),             // LoadSet ComboBox based on Uint key. Do not check used or not.
                 new PreColumnSchema(STR_NODE, typeof(uint), false, false, false, (UInt32)0),                                // Node ID. Editing column.
                 new PreColumnSchema(STR_USE_DX, typeof(bool), false, false, false, false,                               new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance)),            // Use X-displacement
-                new PreColumnSchema(STR_DX, typeof(double), false, false, false, (Double)0.0,					        D_UNITSYS._DISPLACEMENT),                                       // Editing column.
+                new PreColumnSchema(STR_DX, typeof(double), false, false, false, 0.0,					        D_UNITSYS._DISPLACEMENT),                                       // Editing column.
                 new PreColumnSchema(STR_USE_DZ, typeof(bool), false, false, false, false,     	                        new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance)),            // Use Z-displacement
-                new PreColumnSchema(STR_DZ, typeof(double), false, false, false, (Double)0.0,                           D_UNITSYS._DISPLACEMENT),                                       // Editing column.
+                new PreColumnSchema(STR_DZ, typeof(double), false, false, false, 0.0,                           D_UNITSYS._DISPLACEMENT),                                       // Editing column.
                 new PreColumnSchema(STR_USE_RY, typeof(bool), false, false, false, false,                       new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance)),            // Use Rotation
-                new PreColumnSchema(STR_RY, typeof(double), false, false, false, (Double)0.0,                       D_UNITSYS._RADIAN),
+                new PreColumnSchema(STR_RY, typeof(double), false, false, false, 0.0,                       D_UNITSYS._RADIAN),
             };
             this.Columns = aCols;
             this.PrimaryKeyColumn = this.Columns[0];
@@ -93,11 +93,11 @@ namespace GarbeRex
                 new PreColumnSchema(STR_OBJECT_TYPE, typeof(int), true, false, false, CTCtrlNodeCurvObjectType.V_CURV,	new DelCreateCTCtrl(CTCtrlNodeCurvObjectType.CreateInstance)),
                 new PreColumnSchema(STR_ID, typeof(uint), true, false, false, (UInt32)0),       // Vertex or curve ID.
                 new PreColumnSchema(STR_USE_DX, typeof(bool), false, false, false, false,     	                        new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance)),            // Use X-displacement
-                new PreColumnSchema(STR_DX, typeof(double), false, false, false, (Double)0.0,					        D_UNITSYS._DISPLACEMENT),                                       // Editing column.
+                new PreColumnSchema(STR_DX, typeof(double), false, false, false, 0.0,					        D_UNITSYS._DISPLACEMENT),                                       // Editing column.
                 new PreColumnSchema(STR_USE_DZ, typeof(bool), false, false, false, false, 	                            new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance)),            // Use Z-displacement
-                new PreColumnSchema(STR_DZ, typeof(double), false, false, false, (Double)0.0,					        D_UNITSYS._DISPLACEMENT),                                       // Editing column.
+                new PreColumnSchema(STR_DZ, typeof(double), false, false, false, 0.0,					        D_UNITSYS._DISPLACEMENT),                                       // Editing column.
                 new PreColumnSchema(STR_USE_RY, typeof(bool), false, false, false, false, 	                            new DelCreateCTCtrl(CTCtrlCheckBox.CreateInstance)),            // Use Rotation
-                new PreColumnSchema(STR_RY, typeof(double), false, false, false, (Double)0.0,					        D_UNITSYS._RADIAN),
+                new PreColumnSchema(STR_RY, typeof(double), false, false, false, 0.0,					        D_UNITSYS._RADIAN),
             };
             this.Columns = aCols;
             this.PrimaryKeyColumn = this.Columns[0];

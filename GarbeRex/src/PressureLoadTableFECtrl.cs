@@ -31,7 +31,7 @@ namespace GarbeRex
 
             // Rows in this table always target an element, so the object type is fixed rather than
             // read from the row.
-            tPresCS.nObjectType = (int)CTCtrlElemCurvObjectType.V_ELEM;
+            tPresCS.nObjectType = CTCtrlElemCurvObjectType.V_ELEM;
             tPresCS.nGeomID = (uint)dr[PressureLoadFETableSchema.STR_ELEMENT];
             tPresCS.nSide = (int)dr[PressureLoadFETableSchema.STR_SIDE];
 

@@ -47,7 +47,7 @@ namespace GarbeRex
 			{
 				new PreColumnSchema(STR_KEY, typeof(uint), false, true, false, null),
 				new PreColumnSchema(STR_LOAD_SET, typeof(uint), false,false, false, (uint)0, CTCtrlLoadSet.CreateInstance),
-				new PreColumnSchema(STR_ELEMENT_TYPE, typeof(int), false,false, false, (int)CTCtrlPrstElemType.V_TRUSS, CTCtrlPrstElemType.CreateInstance),
+				new PreColumnSchema(STR_ELEMENT_TYPE, typeof(int), false,false, false, CTCtrlPrstElemType.V_TRUSS, CTCtrlPrstElemType.CreateInstance),
 				new PreColumnSchema(STR_ELEMENT, typeof(uint), false,false, false, (uint)0),
                 new PreColumnSchema(STR_FORCE, typeof(double), false,false, false, 0.0, D_UNITSYS._FORCE),
 				new PreColumnSchema(STR_PRETENSION, typeof(bool), false,false, false, false, CTCtrlCheckBox.CreateInstance),

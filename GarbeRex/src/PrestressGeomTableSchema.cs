@@ -41,8 +41,8 @@ namespace GarbeRex
 			{
 				new PreColumnSchema(STR_KEY, typeof(uint), false, true, false, null),
 				new PreColumnSchema(STR_LOAD_SET, typeof(uint), false,false, false, (uint)0, CTCtrlLoadSet.CreateInstance),
-                new PreColumnSchema(STR_ELEMENT_TYPE, typeof(int), true,false, false, (int)CTCtrlPrstElemType.V_TRUSS, CTCtrlPrstElemType.CreateInstance),
-				new PreColumnSchema(STR_OBJECT_TYPE, typeof(int), true,false, false, (int)CTCtrlPrstObjectType.V_CURV, CTCtrlPrstObjectType.CreateInstance),
+                new PreColumnSchema(STR_ELEMENT_TYPE, typeof(int), true,false, false, CTCtrlPrstElemType.V_TRUSS, CTCtrlPrstElemType.CreateInstance),
+				new PreColumnSchema(STR_OBJECT_TYPE, typeof(int), true,false, false, CTCtrlPrstObjectType.V_CURV, CTCtrlPrstObjectType.CreateInstance),
 				new PreColumnSchema(STR_ID, typeof(uint), false,false, false, (uint)0),//surface id or curve id
                 new PreColumnSchema(STR_FORCE, typeof(double), false,false, false, 0.0, D_UNITSYS._FORCE),
                 new PreColumnSchema(STR_PRETENSION, typeof(bool), false,false, false, false, CTCtrlCheckBox.CreateInstance),

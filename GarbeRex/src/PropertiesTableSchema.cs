@@ -39,7 +39,7 @@ namespace GarbeRex
         /// </summary>
         private PropertiesTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             DisplayName = TM._LS("IDS_TB_PLSTRN_PROP_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -121,7 +121,7 @@ namespace GarbeRex
                     int nData = T_REAC_CS.nDataCount;
                     for (int i = 0; i < cnt; i++)
                     {
-                        result = (T_REAC_CS)aResult[i];
+                        result = aResult[i];
 
                         adapter.meshAdapter.GetNode(aNodeK[i], nodeCS);
                         // Section 0 holds the per-node rows. Components 0, 2, 3 and 5 go to FX,

@@ -325,7 +325,7 @@ namespace GarbeRex
 				{
 					 object dataValue = GridManager.GetDataValue( e.RowIndex, SLFKLoadTableSchema.STR_TYPE );
 					 int iType = int.Parse( dataValue.ToString( ) );
-					 if ( iType == (uint)CTCtrlSLFKLoadType.V_UNIFORM )
+					 if ( iType == CTCtrlSLFKLoadType.V_UNIFORM )
 					 {
 						  SetStyleDisable( e.Style );
 					 }

@@ -26,7 +26,7 @@ namespace GarbeRex
 
         private SafetyFactorTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_2D;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_2D;
             DisplayName = TM._LS("IDS_TB_SAFETYFACTOR_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

@@ -116,7 +116,7 @@ namespace GarbeRex
             if (db.bndrAdapter.GetSffl(key, tSffl) == false) return;
 
             // Object types other than element or curve update neither tab.
-            if (tSffl.nObjectType == (int)CTCtrlElemCurvObjectType.V_ELEM)
+            if (tSffl.nObjectType == CTCtrlElemCurvObjectType.V_ELEM)
             {
                 T_ELEM_CS tElem = new T_ELEM_CS();
                 // FE rows need the element as well, for its 2D type; if that lookup fails the row
@@ -126,7 +126,7 @@ namespace GarbeRex
                 System.Data.DataRow dr = _FETable.DBDataToDataRow(key, tSffl, tElem);
                 _FETable.Update(key, cmd, dr);
             }
-            else if (tSffl.nObjectType == (int)CTCtrlElemCurvObjectType.V_CURV)
+            else if (tSffl.nObjectType == CTCtrlElemCurvObjectType.V_CURV)
             {
 
                 System.Data.DataRow dr = _GeomTable.DBDataToDataRow(key, tSffl);

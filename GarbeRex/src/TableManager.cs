@@ -722,17 +722,17 @@ namespace GarbeRex
         /// </summary>
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {
-            if (lHint == (int)gdbAdapter.D_UPDATE._DOC_DESTROYED)
+            if (lHint == gdbAdapter.D_UPDATE._DOC_DESTROYED)
             {
                 Dispose();
                 return;
             }
 
-            if (lHint == (int)gdbAdapter.D_UPDATE._SEL_PRE)
+            if (lHint == gdbAdapter.D_UPDATE._SEL_PRE)
             {
                 CloseAllPostTable();
             }
-            else if (lHint == (int)gdbAdapter.D_UPDATE._SEL_POST)
+            else if (lHint == gdbAdapter.D_UPDATE._SEL_POST)
             {
                 CloseAllPreTable();
             }

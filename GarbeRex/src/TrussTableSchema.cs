@@ -39,7 +39,7 @@ namespace GarbeRex
         /// </summary>
         private TrussTableSchema()
         {
-            ElemType = (uint)T_ELEM_CS._D_ELEM_TYPE_1D_TRUSS;
+            ElemType = T_ELEM_CS._D_ELEM_TYPE_1D_TRUSS;
             DisplayName = TM._LS("IDS_TB_TRUSS_TABLE");
             Name = NAME;
             CommandName = Name.ToUpper();

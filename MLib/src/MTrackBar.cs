@@ -81,7 +81,7 @@ namespace MLib
 			//--------------------
             for (int i = 0; i < ItemCollection.Count; i++)
 			{
-				CommandObject obj = (CommandObject) ItemCollection [i];
+				CommandObject obj = ItemCollection [i];
 
 				TrackBarButtonVisualDef btnVisData = new TrackBarButtonVisualDef (grph, obj.Bounds, obj);
 				btnVisData.Pressed = obj.Pressed;

@@ -258,7 +258,7 @@ namespace TortaBex
             // matching commands it holds.
             for (int i = 0; i < docP.NCurrentBufferSize; i++)
             {
-                int cmd = (int)docP.UpdateCommand[i];
+                int cmd = docP.UpdateCommand[i];
 
                 // Only commands that add, delete or modify sets or functions can change what the
                 // list shows.

@@ -184,11 +184,11 @@ namespace GTS2D_adp
             // ResultGroup 0 means no group filter.
             if (this.ResultGroup == 0)
             {
-                postDB.postAdapter.GetPVtifKeyListByPLsifK((uint)PLsifK, false, out aPvtifK);
+                postDB.postAdapter.GetPVtifKeyListByPLsifK(PLsifK, false, out aPvtifK);
             }
             else
             {
-                postDB.postAdapter.GetPVtifKeyListByPLsifKAndResultGroup((uint)PLsifK, false, (uint)this.ResultGroup, out aPvtifK);
+                postDB.postAdapter.GetPVtifKeyListByPLsifKAndResultGroup(PLsifK, false, this.ResultGroup, out aPvtifK);
             }
             if (aPvtifK.Length > 0)
             {
