@@ -27,14 +27,14 @@ namespace TortaBex
             if (!Adapter.mainAdapter.GetCurProjModule(ref PrjID, ref curModule))
                 return false;
 
-            if (PrjID == 32u)
+            if (PrjID == (uint)gdbAdapter.D_PGM_MODULE_TYPE._PGM_TYPE_DYNAMIC)
                 return true;
 
-            if (PrjID == 64u)
+            if (PrjID == (uint)gdbAdapter.D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC)
             {
-                if (curModule == 1u)
+                if (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._FLIP)
                     return true;
-                if (curModule == 3u)
+                if (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._LIQCA)
                     return true;
             }
 
@@ -90,9 +90,9 @@ namespace TortaBex
                     // In project 64 the function editor depends on the module: module 1 gets the
                     // FLIP form and module 3 the LIQCA form. Any other case falls through to the
                     // break and returns None.
-                    if (PrjID == 64u)
+                    if (PrjID == (uint)gdbAdapter.D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC)
                     {
-                        if (curModule == 1u)
+                        if (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._FLIP)
                         {
                             FLIPTHFunctionForm flipThFunc = new FLIPTHFunctionForm();
                             flipThFunc.Name = tag;
@@ -105,7 +105,7 @@ namespace TortaBex
                         }
                         else
                         {
-                            if (curModule == 3u)
+                            if (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._LIQCA)
                             {
                                 THFunctionLiqcaForm liqcaThfunc = new THFunctionLiqcaForm();
                                 liqcaThfunc.Name = tag;
@@ -139,9 +139,9 @@ namespace TortaBex
                 case "GROUNDACCELERATIONLOAD":
                     // Same module split as SEISMICFUNCTION. Every project other than 64 gets the
                     // general ground acceleration form.
-                    if (PrjID == 64u)
+                    if (PrjID == (uint)gdbAdapter.D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC)
                     {
-                        if (curModule == 1u)
+                        if (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._FLIP)
                         {
                             FLIPGoundAccelerationForm flipAcl = new FLIPGoundAccelerationForm();
                             flipAcl.Name = tag;
@@ -152,7 +152,7 @@ namespace TortaBex
                         }
                         else
                         {
-                            if (curModule == 3u)
+                            if (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._LIQCA)
                             {
                                 GoundAccelerationLiqcaForm liqcaAcl = new GoundAccelerationLiqcaForm();
                                 liqcaAcl.Name = tag;
@@ -236,7 +236,7 @@ namespace TortaBex
                         FLIPTHResultGraph ele = null;                        
                         // The Dynamic module's window lists the result functions; FLIP and LIQCA
                         // keep the FLIP graph records.
-                        ele = (PrjID == 32u) ? new THResultGraph() : new FLIPTHResultGraph();
+                        ele = (PrjID == (uint)gdbAdapter.D_PGM_MODULE_TYPE._PGM_TYPE_DYNAMIC) ? new THResultGraph() : new FLIPTHResultGraph();
                         ele.Name = tag;
                         ele.SetInitPos(MFormBaseInitPos.RIGHT_TOP,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
@@ -252,9 +252,9 @@ namespace TortaBex
                     {
                         MFormBase outSet;
                         if (tag == "NODEOUTSET")
-                            outSet = (curModule == 3u) ? (MFormBase)new NodeOutSetLiqcaForm() : new NodeOutSetForm();
+                            outSet = (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._LIQCA) ? (MFormBase)new NodeOutSetLiqcaForm() : new NodeOutSetForm();
                         else
-                            outSet = (curModule == 3u) ? (MFormBase)new ElemOutsetLiqcaForm() : new ElemOutsetForm();
+                            outSet = (curModule == (uint)gdbAdapter.D_PRODUCT_MOVING._LIQCA) ? (MFormBase)new ElemOutsetLiqcaForm() : new ElemOutsetForm();
                         outSet.Name = tag;
                         outSet.SetInitPos(MFormBaseInitPos.RIGHT_TOP,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
