@@ -785,7 +785,7 @@ namespace BelveTo
         {
             // This asks the host window to take the template through a custom message, WM_USER +
             // 1.
-            PostMessage(m_parentWnd, (int)WM_USER, (int)WU_TEMPLETE, 0);
+            PostMessage(m_parentWnd, WM_USER, WU_TEMPLETE, 0);
         }
 
         public static void DocumentSave(string t_fileName)
@@ -1026,7 +1026,7 @@ namespace BelveTo
                         }
                         if (txtFont.iSize > 0)
                         {
-                            tempRange.Font.Size = tAttrFontSize = (float)txtFont.iSize;
+                            tempRange.Font.Size = tAttrFontSize = txtFont.iSize;
                         }
                         tempRange.Font.Bold = tAttrFontBold = (txtFont.bBold == true) ? 1 : 0;
                         tempRange.Font.Italic = tAttrFontItalic = (txtFont.bItalic == true) ? 1 : 0;
@@ -1448,7 +1448,7 @@ namespace BelveTo
                                 }
                                 if (imgCapFont.iSize > 0)
                                 {
-                                    tempRange.Font.Size = (float)imgCapFont.iSize;
+                                    tempRange.Font.Size = imgCapFont.iSize;
                                 }
                                 tempRange.Font.Bold = (imgCapFont.bBold == true) ? 1 : 0;
                                 tempRange.Font.Italic = (imgCapFont.bItalic == true) ? 1 : 0;
@@ -1677,7 +1677,7 @@ namespace BelveTo
                                 }
                                 if (imgCapFont.iSize > 0)
                                 {
-                                    tempRange.Font.Size = (float)imgCapFont.iSize;
+                                    tempRange.Font.Size = imgCapFont.iSize;
                                 }
                                 tempRange.Font.Bold = (imgCapFont.bBold == true) ? 1 : 0;
                                 tempRange.Font.Italic = (imgCapFont.bItalic == true) ? 1 : 0;
@@ -1826,7 +1826,7 @@ namespace BelveTo
                                 }
                                 if (imgCapFont.iSize > 0)
                                 {
-                                    tempRange.Font.Size = (float)imgCapFont.iSize;
+                                    tempRange.Font.Size = imgCapFont.iSize;
                                 }
                                 tempRange.Font.Bold = (imgCapFont.bBold == true) ? 1 : 0;
                                 tempRange.Font.Italic = (imgCapFont.bItalic == true) ? 1 : 0;
@@ -3887,7 +3887,7 @@ namespace BelveTo
             }
             if (footerFont.iSize > 0)
             {
-                wdRange.Font.Size = (float)footerFont.iSize;
+                wdRange.Font.Size = footerFont.iSize;
             }
             wdRange.Font.Bold = (footerFont.bBold == true) ? 1 : 0;
             wdRange.Font.Italic = (footerFont.bItalic == true) ? 1 : 0;
@@ -4206,7 +4206,7 @@ namespace BelveTo
 
                     if (isNewLine)
                     {
-                        Microsoft.Office.Interop.Word.Selection selWord = ((Microsoft.Office.Interop.Word._Application)tempRange.Application).Selection;
+                        Microsoft.Office.Interop.Word.Selection selWord = tempRange.Application.Selection;
                         Object unit = WdUnits.wdLine;
                         selWord.EndKey(ref unit, ref varExtend);
                         Object unitCh = WdUnits.wdCharacter;
@@ -4286,7 +4286,7 @@ namespace BelveTo
                                 }
                                 if (tblCapFont.iSize > 0)
                                 {
-                                    newRange.Font.Size = (float)tblCapFont.iSize;
+                                    newRange.Font.Size = tblCapFont.iSize;
                                 }
                                 newRange.Font.Bold = (tblCapFont.bBold == true) ? 1 : 0;
                                 newRange.Font.Italic = (tblCapFont.bItalic == true) ? 1 : 0;
@@ -4409,7 +4409,7 @@ namespace BelveTo
 
                     if (isNewLine)
                     {
-                        Microsoft.Office.Interop.Word.Selection selWord = ((Microsoft.Office.Interop.Word._Application)tempRange.Application).Selection;
+                        Microsoft.Office.Interop.Word.Selection selWord = tempRange.Application.Selection;
                         Object unit = WdUnits.wdLine;
                         selWord.EndKey(ref unit, ref varExtend);
                         Object unitCh = WdUnits.wdCharacter;
@@ -4489,7 +4489,7 @@ namespace BelveTo
                                 }
                                 if (tblCapFont.iSize > 0)
                                 {
-                                    newRange.Font.Size = (float)tblCapFont.iSize;
+                                    newRange.Font.Size = tblCapFont.iSize;
                                 }
                                 newRange.Font.Bold = (tblCapFont.bBold == true) ? 1 : 0;
                                 newRange.Font.Italic = (tblCapFont.bItalic == true) ? 1 : 0;

@@ -148,7 +148,7 @@ namespace GTS2D_post
             // The stage key is published through the room first, then echoed. Echo ignores this
             // page as caller, so the page refreshes itself on the next two lines.
             Room aRoom = RoomManager.INSTANCE.RequestRoom(RoomType.eSELSTAGE);
-            RoomManager.INSTANCE.SendMessage(RoomType.eSELSTAGE, (object)this.cmbStage.GetCurSelKey());          
+            RoomManager.INSTANCE.SendMessage(RoomType.eSELSTAGE, this.cmbStage.GetCurSelKey());          
             aRoom?.Echo(this, EchoType.eChangedStage);
 
             // Load the data before building the grid, because InitGrid renders _lstResult.

@@ -485,7 +485,7 @@ namespace GTS2D_post
                             T_KEY_NAME_SET t_KEY_NAME_SET = (T_KEY_NAME_SET)this.cmbOutputData.Items[i];
                             // A match needs both the component ID and the name, because the same
                             // key can appear under different names.
-                            if ((ulong)t_KEY_NAME_SET.Key == (ulong)((long)t_PVTIF_CS.nCompID) && t_KEY_NAME_SET.Name == name)
+                            if (t_KEY_NAME_SET.Key == (ulong)((long)t_PVTIF_CS.nCompID) && t_KEY_NAME_SET.Name == name)
                             {
                                 this.cmbOutputData.SelectedIndex = i;
                                 break;

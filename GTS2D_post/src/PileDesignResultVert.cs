@@ -281,7 +281,7 @@ namespace GTS2D_post
             TableStyle.VerticalAlignment = Syncfusion.Windows.Forms.Grid.GridVerticalAlignment.Middle;
             TableStyle.ReadOnly = true;
 
-            this.GridManager.SetRowHeight(0, (int)40);
+            this.GridManager.SetRowHeight(0, 40);
 
             List<GridRangeInfo> lstRanInfo = new List<GridRangeInfo>();
             // Single columns span both header rows. The bearing and friction groups span three

@@ -397,27 +397,27 @@ namespace GTS2D_post
 				// cells are then formatted as doubles in scientific notation.
 				iCol = 1;
 				_gridManager.SetCellText( iRow, iCol++, "Dz" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Dx" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Dy" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Dxy" );	
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Fx" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Fz" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Fy" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Fyz" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "My" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Mz" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "Myz" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 			}
 			else if( _curPileDlgType == PileDlgType._Head || _curPileDlgType == PileDlgType._HeadMax )
 			{
@@ -433,27 +433,27 @@ namespace GTS2D_post
 
 				iCol = 1;
 				_gridManager.SetCellText( iRow, iCol++, "DZ" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "DX" );	
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "DY" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "DXY" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "FZ" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "FX" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "FY" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "FXY" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "MY" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "MX" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 				_gridManager.SetCellText( iRow, iCol++, "MXY" );
-                SetGridColStyleFormat((int)(iCol - 1), GridCellTypeName.Static, typeof(double), "#.###E+00");
+                SetGridColStyleFormat(iCol - 1, GridCellTypeName.Static, typeof(double), "#.###E+00");
 			}
 
 			_gridManager.SetFreezeRow(0, 0 );

@@ -556,7 +556,7 @@ namespace GTS2D_post
                     lstSymbol.Mode == SymbolListView.GroupMode.Group)
                 {
                     foreach (string s in lstSymbol.Symbols)
-                        stResultCalculation.dicSymbol.Add(s, (uint)lstSymbol.GetSymbolKey(s));
+                        stResultCalculation.dicSymbol.Add(s, lstSymbol.GetSymbolKey(s));
 
                     return adapter.postAdapter.MakeResultCalculation(stResultCalculation);
                 }

@@ -120,7 +120,7 @@ namespace GTS2D_post
             UpdateFlowQuantityList();
 
             // 단위 설정 : Flow
-            unitLableFlowQuantity.SetUnitType((int)gdbAdapter.D_UNITSYS._FLOWRATE_M);
+            unitLableFlowQuantity.SetUnitType(gdbAdapter.D_UNITSYS._FLOWRATE_M);
         }
         /// <summary>
         /// The dialog writes nothing back through Dlg2Data. Definitions are saved only by the add,

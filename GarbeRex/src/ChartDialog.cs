@@ -708,11 +708,11 @@ namespace GarbeRex
             ChartAxis yAxis = _chartManager.GetPrimaryYAxis();
             TxtMinX.Value = xAxis.ZoomedRange.Min;
             TxtMaxX.Value = xAxis.ZoomedRange.Max;
-            TxtDivCountX.Value = (int)xAxis.ZoomedRange.NumberOfIntervals;
+            TxtDivCountX.Value = xAxis.ZoomedRange.NumberOfIntervals;
 
             TxtMinY.Value = yAxis.ZoomedRange.Min;
             TxtMaxY.Value = yAxis.ZoomedRange.Max;
-            TxtDivCountY.Value = (int)yAxis.ZoomedRange.NumberOfIntervals;
+            TxtDivCountY.Value = yAxis.ZoomedRange.NumberOfIntervals;
 
             _bIgnoreGraphOptionValueChanged = bIgnore;
             OnGraphOptionValueChanged();

@@ -46,7 +46,7 @@ namespace GarbeRex
                 new PreColumnSchema(STR_ELEMENT, typeof(UInt32), false, false, false, (uint)0), //2
                 new PreColumnSchema(STR_ELEM_2D_TYPE, typeof(Int32), false, true, false, null), //3
 
-                new PreColumnSchema(STR_SIDE, typeof(Int32), false, false, false, (int)0, 
+                new PreColumnSchema(STR_SIDE, typeof(Int32), false, false, false, 0, 
                     new DelCreateCTCtrl(CTCtrlSide.CreateInstance)) //4
             };
 
@@ -281,7 +281,7 @@ namespace GarbeRex
             }
 
 
-            uint bndrKey = (uint)key;
+            uint bndrKey = key;
             T_IFBN_CS ifbn = new T_IFBN_CS();
             if (!dbAdp.bndrAdapter.GetIfbn(bndrKey, ifbn))
             {

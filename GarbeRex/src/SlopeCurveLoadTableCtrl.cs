@@ -119,7 +119,7 @@ namespace GarbeRex
 					return;
 				}
 				int nType = (int)objType;
-				if (nType != (int)CTCtrlCvldType.V_POINT)
+				if (nType != CTCtrlCvldType.V_POINT)
 				{
 					SetStyleDisable(e.Style);
 					return;
@@ -132,7 +132,7 @@ namespace GarbeRex
 					return;
 				}
 				int nLoadType = (int)objLoadType;
-				if (nLoadType != (int)CTCtrlCvldLoadType.V_FORCE)
+				if (nLoadType != CTCtrlCvldLoadType.V_FORCE)
 				{
 					SetStyleDisable(e.Style);
 					return;
@@ -147,7 +147,7 @@ namespace GarbeRex
 					return;
 				}
 				int nType = (int)objType;
-				if (nType != (int)CTCtrlCvldType.V_POINT)
+				if (nType != CTCtrlCvldType.V_POINT)
 				{
 					SetStyleDisable(e.Style);
 					return;
@@ -160,7 +160,7 @@ namespace GarbeRex
 					return;
 				}
 				int nLoadType = (int)objLoadType;
-				if (nLoadType != (int)CTCtrlCvldLoadType.V_MOMENT)
+				if (nLoadType != CTCtrlCvldLoadType.V_MOMENT)
 				{
 					SetStyleDisable(e.Style);
 					return;
@@ -176,7 +176,7 @@ namespace GarbeRex
 					return;
 				}
 				int nType = (int)objType;
-				if (nType != (int)CTCtrlCvldType.V_DISTRIBUTED)
+				if (nType != CTCtrlCvldType.V_DISTRIBUTED)
 				{
 					SetStyleDisable(e.Style);
 					return;

@@ -605,15 +605,15 @@ namespace TortaBex
         protected void SetSelectMethod()
         {
             D_EOUT_ELTYP elemType = (D_EOUT_ELTYP)cmbElemType.GetCurSelKey();
-            SelectType sType = (SelectType)(SelectType._2D_ELEM | SelectType._1D_ELEM);
+            SelectType sType = SelectType._2D_ELEM | SelectType._1D_ELEM;
             switch (elemType)
             {
                 case D_EOUT_ELTYP.eEOUT_PLANE_TYPE:
-                    sType = (SelectType)(SelectType._2D_ELEM);
+                    sType = SelectType._2D_ELEM;
                     this.cmbSelectMethod.Enabled = true;
                     break;
                 case D_EOUT_ELTYP.eEOUT_BEAM_TYPE:
-                    sType = (SelectType)(SelectType._1D_ELEM);
+                    sType = SelectType._1D_ELEM;
                     this.cmbSelectMethod.Enabled = true;
                     break;
                 case D_EOUT_ELTYP.eEOUT_JOINT_TYPE:

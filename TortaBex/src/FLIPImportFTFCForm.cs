@@ -67,10 +67,10 @@ namespace TortaBex
 				TM._LS("IDS_USER_FORMAT2"));
 
 			// 무시할 라인수
-			edtNSKIP.SetUnitType((int)gdbAdapter.D_UNITSYS._NONE);
+			edtNSKIP.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
 			edtNSKIP.SetValueType(false);
 			// 데이타 총개수
-			edtND.SetUnitType((int)gdbAdapter.D_UNITSYS._NONE);
+			edtND.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
 			edtND.SetValueType(false);
 		}
 

@@ -266,7 +266,7 @@ namespace TortaBex
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {
             // Only the after-buffer notification is handled; every other hint is ignored.
-            if (lHint != (int)D_UPDATE._BUFFER_AFTER)
+            if (lHint != D_UPDATE._BUFFER_AFTER)
             {
                 return;
             }
@@ -297,22 +297,22 @@ namespace TortaBex
                 int nCMD = pCDB.UpdateCommand[i];
                 newKey = (uint)pCDB.UpdateKey[i];
 
-                if (nCMD == (int)D_CMD.FTFC_ADD)
+                if (nCMD == D_CMD.FTFC_ADD)
                 {
                     InsertItem(newKey);
                 }
-                else if (nCMD == (int)D_CMD.FTFC_DEL)
+                else if (nCMD == D_CMD.FTFC_DEL)
                 {
                     DeleteItem(newKey);
                 }
-                else if (nCMD == (int)D_CMD.FTFC_MFS)
+                else if (nCMD == D_CMD.FTFC_MFS)
                 {
                     // The MFD key is ModifyItem's oldKey and the MFS key its newKey. The list row
                     // whose stored key equals the first argument is the one that gets renamed.
                     this.ModifyItem(oldKey, newKey);
                     oldKey = 0;
                 }
-                else if (nCMD == (int)D_CMD.FTFC_MFD)
+                else if (nCMD == D_CMD.FTFC_MFD)
                 {
                     oldKey = newKey;
                 }

@@ -751,7 +751,7 @@ namespace TortaBex
 				lblSelectedItemName.Text = strName;
 				clrLine.SetColor( DBAdapter.ConvertColor( chartThgo.nLineColor ) );
 				pointLineWidth.Point = chartThgo.fLineWidth;
-				cmbLineType.SelectedIndex = (int)( chartThgo.nLineType );
+				cmbLineType.SelectedIndex = chartThgo.nLineType;
 			}
 			// The style group is enabled whenever a pair was resolved, even if its style record
 			// could not be read. In that case the controls keep the previous values.

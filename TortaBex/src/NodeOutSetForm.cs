@@ -748,7 +748,7 @@ namespace TortaBex
                 if (deleteList[0] < lstOutset.Items.Count - 1)
                     selIndex = deleteList[0];
                 else
-                    selIndex = (Int32)lstOutset.Items.Count - 1;
+                    selIndex = lstOutset.Items.Count - 1;
             }
             if (selIndex >= 0)
             {

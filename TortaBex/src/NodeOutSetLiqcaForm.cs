@@ -518,7 +518,7 @@ namespace TortaBex
                 // Keeps the selection at the position of the first removed row, so the row that
                 // moved up into it gets selected. If that position is now the last row or past the
                 // end, the last remaining row is selected instead.
-                if ((int)list[0] < lstOutset.Items.Count - 1)
+                if (list[0] < lstOutset.Items.Count - 1)
                 {
                     nextIndex = list[0];
                 }

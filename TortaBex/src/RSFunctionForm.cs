@@ -1086,7 +1086,7 @@ namespace TortaBex
             if (DB.isConnectDB())
             {
                 // Help is routed to the main form only while a database is connected.
-                FormMainBase fmMain = (FormMainBase)DB.CtrlManager.FormMain;
+                FormMainBase fmMain = DB.CtrlManager.FormMain;
                 if (fmMain != null) fmMain.ExecuteOnlineHelp(sender, hlpevent);
             }
         }

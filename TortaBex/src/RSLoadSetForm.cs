@@ -138,7 +138,7 @@ namespace TortaBex
         {
             // Only the post-buffer hint carries the UpdateCommand and UpdateKey arrays, so every
             // other hint is ignored.
-            if (lHint != (int)D_UPDATE._BUFFER_AFTER) return;
+            if (lHint != D_UPDATE._BUFFER_AFTER) return;
             UpdateBuffer();
         }
         /// <summary>
@@ -153,20 +153,20 @@ namespace TortaBex
             if (dbAdapter.NCurrentBufferSize < 1) return;
             uint key = 0;
             uint oldKey = 0;
-            for (int i = 0; i < (int)dbAdapter.NCurrentBufferSize; i++)
+            for (int i = 0; i < dbAdapter.NCurrentBufferSize; i++)
             {
                 int cmd = dbAdapter.UpdateCommand[i];
                 key = (uint)dbAdapter.UpdateKey[i];
 
-                if (cmd == (int)D_CMD.SPLC_ADD)
+                if (cmd == D_CMD.SPLC_ADD)
                 {
                     InsertItem(key);
                 }
-                else if (cmd == (int)D_CMD.SPLC_DEL)
+                else if (cmd == D_CMD.SPLC_DEL)
                 {
                 	DeleteItem(key);
                 }
-                else if (cmd == (int)D_CMD.SPLC_MFS)
+                else if (cmd == D_CMD.SPLC_MFS)
                 {
                 	// The MFS entry pairs with the MFD entry that came before it, which set
                 	// oldKey, so the buffer must keep MFD before MFS. Because the arguments are
@@ -176,7 +176,7 @@ namespace TortaBex
                 	ModifyItem(oldKey, key);
                 	oldKey = 0;
                 }
-                else if (cmd == (int)D_CMD.SPLC_MFD)
+                else if (cmd == D_CMD.SPLC_MFD)
                 {
                 	// This only remembers the key. The list row is not changed until the matching
                 	// SPLC_MFS entry arrives later in the same buffer.

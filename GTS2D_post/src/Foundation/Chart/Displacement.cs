@@ -86,7 +86,7 @@ namespace GTS2D_post.Foundation.Chart
             chartDrawCtrl.AxisPrimaryX_LabelDecinalPlaces = 4;
 
             MIDAS.CDS.PlaneDraw.ChartData.DataSeries series = new MIDAS.CDS.PlaneDraw.ChartData.DataSeries();
-            series.name = _nCurDir == (uint)0 ? TM._LS("IDS_POST_DISPLACEMENT_HORIZ_DX") : TM._LS("IDS_POST_DISPLACEMENT_HORIZ_DY");
+            series.name = _nCurDir == 0 ? TM._LS("IDS_POST_DISPLACEMENT_HORIZ_DX") : TM._LS("IDS_POST_DISPLACEMENT_HORIZ_DY");
 
             MIDAS.CDS.PlaneDraw.ChartData.PatternLine pLine = series.formatDataSeries.Line;
             pLine.ViewType = MIDAS.CDS.PlaneDraw.ChartData.PatternViewType.Full;
