@@ -120,7 +120,6 @@ namespace GarbeRex
                 int count = dba.postAdapter.GetAcclByEntityK(plk, lIDKeys, nkList, dataList);
                 if (count != 0)
                 {
-                    int B = T_ACCL_CS.nDataCount;
                     for (int i = 0; i < count; i++)
                     {
                         T_ACCL_CS accl = dataList[i];

@@ -48,7 +48,6 @@ namespace GarbeRex
                 if (retCount == 0)
                     continue;
 
-                var nodeCount = T_DISP_CS.nDataCount;
                 for(var i = 0; i < retCount; ++i)
                 {
                     var pDisp = node_disp[i];

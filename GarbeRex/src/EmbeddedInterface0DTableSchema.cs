@@ -98,7 +98,6 @@ namespace GarbeRex
                 if (count == 0)
                     continue;
 
-                int nDataCt = T_EINTF0D_CS.nDataCount;
                 for (int i = 0; i < count; i++)
                 {
                     T_EINTF0D_CS linelement = v[i];

@@ -39,8 +39,6 @@ namespace GarbeRex
             int FoundCountofLink = doc.postAdapter.GetFlipHpresByEntityK(selectedPlotStepK, lstSelectedID, foundNodeK, foundHpresCs);
             if (FoundCountofLink != 0)
             {
-               int dataCount = T_FLIP_HPRES_CS.nDataCount;
-               
                for (int i = 0; i < FoundCountofLink; ++i)
                {
                   T_FLIP_HPRES_CS hpresCs = foundHpresCs[i];

@@ -124,7 +124,6 @@ namespace GarbeRex
                 if (count == 0)
                     continue;
 
-                int nDataCt = T_FLIP_STRN_PLAN_CS.nDataCount;
                 for (int i = 0; i < count; i++)
                 {
                     T_FLIP_STRN_PLAN_CS planestrn = v[i];

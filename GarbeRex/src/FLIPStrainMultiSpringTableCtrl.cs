@@ -52,8 +52,6 @@ namespace GarbeRex
                 int nRet = db.postAdapter.GetFlipStrnMsprByEntityK(plkey, IDKeys, retelem, stru);
                 if (nRet == 0) continue;
 
-                int nLen = gdbAdapter.T_FLIP_STRN_MSPR_CTGS_CS.nDataCount;
-                
                 for (i = 0; i < nRet; i++)
                 {
                     liqca_stru = stru[i];

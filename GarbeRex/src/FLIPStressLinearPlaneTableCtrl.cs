@@ -49,7 +49,6 @@ namespace GarbeRex
                 if (nodeSize != 0)
                 {
                     T_FLIP_STRS_PLAN_CS resultData;
-                    int ndataSize = T_FLIP_STRS_PLAN_CS.nDataCount;
                     
                     for (int i = 0; i < nodeSize; ++i)
                     {

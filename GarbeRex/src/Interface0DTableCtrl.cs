@@ -105,7 +105,6 @@ namespace GarbeRex
                 int count = dba.postAdapter.GetIntf0dByEntityK(plk, lIDKeys, nkList, dataList);
                 if (count != 0)
                 {
-                    int B = T_INTF0D_CS.nDataCount;
                     for (int i = 0; i < count; i++)
                     {
                         T_INTF0D_CS nNinterface0DElem = dataList[i];

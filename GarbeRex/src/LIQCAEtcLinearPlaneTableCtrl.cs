@@ -122,7 +122,6 @@ namespace GarbeRex
                 int count = dba.postAdapter.GetLiqcaEtcPlanByEntityK(plk,  lIDKeys, nkList, dataList);
                 if (count != 0)
                 {
-                    int B = T_LIQCA_ETC_PLANE_CS.nDataCount;
                     T_NODE_CS tNode = new T_NODE_CS();
                     for (int i = 0; i < count; i++)
                     {

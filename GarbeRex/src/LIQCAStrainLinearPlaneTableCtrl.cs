@@ -48,7 +48,6 @@ public class LIQCAStrainLinearPlaneTableCtrl
                     selectedEntities,
                     resultList);
             if (cnt != 0) {
-                int nDataCount = T_LIQCA_STRN_PLAN_CS.nDataCount;
                 for (int i = 0; i < cnt; i++) {
                     var result = resultList[i];
                     db.meshAdapter.GetElem(selectedEntities[i], elem);

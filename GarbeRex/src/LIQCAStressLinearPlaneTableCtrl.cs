@@ -48,8 +48,6 @@ namespace GarbeRex
                 int nRet = db.postAdapter.GetLiqcaStrsPlanByEntityK(plkey, IDKeys, retelem, stru);
                 if (nRet == 0) continue;
     
-                int nLen = gdbAdapter.T_LIQCA_STRS_PLAN_CS.nDataCount;
-                
                 for (i = 0; i < nRet; i++)
                 {
                     liqca_stru = stru[i];

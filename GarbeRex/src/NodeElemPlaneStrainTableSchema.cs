@@ -266,7 +266,6 @@ namespace GarbeRex
 				if( nRes == 0 )
 					continue;
 
-				int nDataCount = T_PLSTRN_PSTRN_CS.nDataCount;
 				for( int i = 0; i < nRes; i++ )
 				{
 					T_PLSTRN_PSTRN_CS tplstrn_psq_CS = tplstrn_ps_CS[ i ];
@@ -372,7 +371,6 @@ namespace GarbeRex
 				if( nRes == 0 )
 					continue;
 
-				int nDataCount = T_PLSTRN_PSTRN_HO_CS.nDataCount;
 				int nNodeCount = 0;
 
 				for( int i = 0; i < nRes; i++ )

@@ -53,7 +53,6 @@ namespace GarbeRex
                 if (count == 0)
                     continue;
 
-                int nDataCt = T_PLSTRN_SEPG_CS.nDataCount;
                 for (int i = 0; i < count; i++)
                 {
                     T_PLSTRN_SEPG_CS plStrn = v[i];
@@ -148,7 +147,6 @@ namespace GarbeRex
                 if (count == 0)
                     continue;
 
-                int nDataCt = T_PLSTRN_SEPG_HO_CS.nDataCount;
                 for (int i = 0; i < count; i++)
                 {
                     T_PLSTRN_SEPG_HO_CS plStrn = v[i];

@@ -55,8 +55,6 @@ namespace GarbeRex
                 int dataCount = dbAdapter.postAdapter.GetPlstrnStrsByEntityK(PLKey, selectedIDKeys, elemIDList, strnStrsList);
                 if (dataCount != 0)
                 {
-                    int dataRow = T_PLSTRN_STRS_CS.nDataCount;
-
                     for (int m = 0; m < dataCount; m++)
                     {
                         T_PLSTRN_STRS_CS strnStrs = strnStrsList[m];

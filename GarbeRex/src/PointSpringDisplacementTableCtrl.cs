@@ -44,8 +44,6 @@ namespace GarbeRex
                     continue;
                 }
 
-                // This value is read but not used in the loop.
-                int nDataLength = T_PSPR_DISP_CS.nDataCount;
                 for (int i = 0; i < nDataCount; i++)
                 {
                     DBData = aData[i];

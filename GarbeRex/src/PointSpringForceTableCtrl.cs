@@ -126,8 +126,6 @@ namespace GarbeRex
                 Int32 nodeCount = doc.postAdapter.GetPsprForcByEntityK(plKey, niKeyList, nodeKeyListTemp, dataCSList);
                 if (nodeCount != 0)
                 {
-                    Int32 dataCount = gdbAdapter.T_PSPR_FORC_CS.nDataCount;
-
                     for (int nodeIdx = 0; nodeIdx < nodeCount; ++nodeIdx)
                     {
                         gdbAdapter.T_PSPR_FORC_CS dataCS = dataCSList[nodeIdx];

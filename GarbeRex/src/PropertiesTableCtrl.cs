@@ -69,7 +69,6 @@ namespace GarbeRex
                 if (tLResult != 0)
                 {
                     T_PLSTRN_PROP_CS plstrnProperty;
-                    int propertyCount = T_PLSTRN_PROP_CS.nDataCount;
 
                     for (int i = 0; i < tLResult; ++i)
                     {
@@ -166,7 +165,6 @@ namespace GarbeRex
                 if (tLResult != 0)
                 {
                     T_PLSTRN_PROP_HO_CS plstrnProperty;
-                    int propertyCount = T_PLSTRN_PROP_HO_CS.nDataCount;
 
                     for (int i = 0; i < tLResult; ++i)
                     {

@@ -118,7 +118,6 @@ namespace GarbeRex
                 int cnt = adapter.postAdapter.GetReacByEntityK(plKey, aSelectedNodeID, aNodeK, aResult);
                 if (cnt != 0)
                 {
-                    int nData = T_REAC_CS.nDataCount;
                     for (int i = 0; i < cnt; i++)
                     {
                         result = aResult[i];

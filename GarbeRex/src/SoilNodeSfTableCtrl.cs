@@ -46,8 +46,6 @@ namespace GarbeRex
 				if( nRes == 0 )
 					continue;
 
-				int nDataCount = T_SNSF_CS.nDataCount;
-
 				for( int i = 0; i < nRes; i++ )
 				{
 					T_SNSF_CS tSNSF_CS = tnsf_CS[ i ];

@@ -41,8 +41,6 @@ namespace GarbeRex
             int FoundCountofLink = doc.postAdapter.GetVeloByEntityK(selectedPlotStepK, lstSelectedID, foundNodeK, foundVeloCs);
             if (FoundCountofLink != 0)
             {
-               int dataCount = T_VELO_CS.nDataCount;
-               
                for (int i = 0; i < FoundCountofLink; ++i)
                {
                   T_VELO_CS veloCs = foundVeloCs[i];
