@@ -1945,7 +1945,6 @@ namespace BelveTo
             object field = -1;
             object text = null;
             object Symbol = "Symbol";
-            object dummy2 = null;
             object One = 1;
             object Zero = 1;
             object writeFalse = false;
@@ -3698,7 +3697,6 @@ namespace BelveTo
 
         private void MySaveAs(Document Doc, ref bool SaveAsUI)
         {
-            string filepath = "";
             int FileFormat = 1;
             try
             {

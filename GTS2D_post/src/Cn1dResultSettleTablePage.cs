@@ -171,7 +171,6 @@ namespace GTS2D_post
             if (dba.postViewAdapter.GetCurrentP1dcsK(ref cu1dcsolk))
             {
                 uint[] p1dxpntK;                
-                bool check = false;
                 // Locations are listed only for the current 1D consolidation. If none is current,
                 // the combo stays empty.
                 dba.postAdapter.GetPXpntKeyList(cu1dcsolk, out p1dxpntK);
@@ -186,7 +185,6 @@ namespace GTS2D_post
                             // The item key is the PXpnt key, and the text shows the X coordinate
                             // of its slide line.
                             this.cmbCheckLocation.AddItem(k, string.Format("X = {0}", stlpCs.X));
-                            check = true;
                         }
                     }
                 }

@@ -130,7 +130,6 @@ namespace GTS2D_post
       if (geoDatabaseAdapter.postViewAdapter.GetCurrentP1dcsK(ref curP1dcsK))
       {
         uint[] arrPXpntK = null;
-        bool bComboSet = false;
         geoDatabaseAdapter.postAdapter.GetPXpntKeyList(curP1dcsK, out arrPXpntK);
         foreach (uint pxpntK in arrPXpntK)
         {
@@ -141,7 +140,6 @@ namespace GTS2D_post
             if (geoDatabaseAdapter.bndrAdapter.GetStlp(stlpK, stlp))
             {
               cmbCheckLocation.AddItem(pxpntK, string.Format("X = {0}", stlp.X));
-              bComboSet = true;
             }
           }
         }

@@ -238,7 +238,7 @@ namespace TortaBex {
             accel.Clear();
 
 
-            double minPeriod = 0.0, flexPeriod;
+            double minPeriod = 0.0;
             double maxPeriod = edtMaxPeriod.GetValue();
             if(maxPeriod <= 0.0) {
                 System.Windows.Forms.MessageBox.Show(string.Format("{0} > 0", lblMaxPeriod.Text), GTS2D_adp.DBAdapter.GetProductName());

@@ -705,7 +705,6 @@ namespace TortaBex
         /// </summary>
         private void DeleteItem(UInt32 key)
         {
-            var itemList = lstOutset.SelectedItems;
             if (lstOutset.Items.Count < 1)
                 return;
             List<Int32> deleteList = new List<Int32>();
