@@ -225,15 +225,15 @@ namespace GTS2D
         {
             switch (module)
             {
-                case 1: return "Tunnel";
-                case 2: return "Slope";
-                case 4: return "Seepage";
-                case 8: return "Consolidation";
-                case 16: return "Foundation";
-                case 32: return "Dynamic";
-                case 64: return subModule == 3 ? "LIQCA" : "FLIP";
-                case 1024: return "SoliFluk";
-                case 2048: return "SoliDgn";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD: return "Tunnel";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_CS_LD: return "Slope";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_EXCAVATION: return "Seepage";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION: return "Consolidation";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_BUILD: return "Foundation";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_DYNAMIC: return "Dynamic";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC: return subModule == (uint)D_PRODUCT_MOVING._LIQCA ? "LIQCA" : "FLIP";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_LFK: return "SoliFluk";
+                case (uint)D_PGM_MODULE_TYPE._PGM_TYPE_LFD: return "SoliDgn";
             }
             return "";
         }

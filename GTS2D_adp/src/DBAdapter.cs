@@ -874,60 +874,60 @@ namespace GTS2D_adp
             // Each recognized extension sets the module id. An unrecognized extension leaves
             // _curModule from the previous project, which then decides the branches below.
             if ( fileExt == "STB" )
-                _curModule = 1;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD;
             if (fileExt == "SSB") 
-                _curModule = 2;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_CS_LD;
             if (fileExt == "SWW")
-                _curModule = 256;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_WALL;
             if (fileExt == "SWD")
-                _curModule = 512;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_DRAFTING;
             if (fileExt == "SRP")
-                _curModule = 128;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_ROCK;
             if (fileExt == "SPB")
-                _curModule = 4;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_EXCAVATION;
             if (fileExt == "SCB")
-                _curModule = 8;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION;
             if (fileExt == "SFB")
-                _curModule = 16;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_BUILD;
             if (fileExt == "SNB")
-                _curModule = 32;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_DYNAMIC;
             if (fileExt == "NDB")
-                _curModule = 64;
-            // LIP and SLQ share module 64 with NDB but also set a sub-module; NDB leaves the
-            // sub-module unchanged.
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC;
+            // LIP and SLQ share the nonlinear dynamic module with NDB but also set a
+            // sub-module; NDB leaves the sub-module unchanged.
             if (fileExt == "LIP")
             {
-                _curModule = 64;
-                _subModule = 1;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC;
+                _subModule = (uint)D_PRODUCT_MOVING._FLIP;
             }
             if (fileExt == "SLQ")
             {
-                _curModule = 64;
-                _subModule = 3;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_NONLINEAR_DYNAMIC;
+                _subModule = (uint)D_PRODUCT_MOVING._LIQCA;
             }
             if (fileExt == "LFD")
             {
-                _curModule = 2048;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_LFD;
             }
             if ( fileExt == "LFK" )
             {
-                _curModule = 1024;
+                _curModule = (uint)D_PGM_MODULE_TYPE._PGM_TYPE_LFK;
             }
 
-            // Modules 128, 256 and 512 are first handed to the main form's Rock, Wall or Draw
-            // module with the file path. The database document is then still created and opened
-            // below.
-            if (_curModule == 128)
+            // The Rock, Wall and Drafting modules are first handed to the main form's Rock,
+            // Wall or Draw module with the file path. The database document is then still
+            // created and opened below.
+            if (_curModule == (uint)D_PGM_MODULE_TYPE._PGM_TYPE_ROCK)
             {
                 FormMainBase cFormMain = GetDocPoint().CtrlManager.FormMain;
                 cFormMain.RunRockModule(strFilePathName);
             }
-            else if (_curModule == 256)
+            else if (_curModule == (uint)D_PGM_MODULE_TYPE._PGM_TYPE_WALL)
             {
                 FormMainBase cFormMain = GetDocPoint().CtrlManager.FormMain;
                 cFormMain.RunWallModule(strFilePathName);
             }
-            else if (_curModule == 512)
+            else if (_curModule == (uint)D_PGM_MODULE_TYPE._PGM_TYPE_DRAFTING)
             {
                 FormMainBase cFormMain = GetDocPoint().CtrlManager.FormMain;
                 cFormMain.RunDrawModule(strFilePathName);
