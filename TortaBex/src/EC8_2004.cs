@@ -565,41 +565,41 @@ namespace TortaBex
                 // Horizontal, Vertical - Elastic
                 //-----------------------------------------
                 double eta = Math.Max(Math.Sqrt(10.0 / (5.0 + damp)), 0.55);
-                double temp1 = 0.0;
+                double plateauFactor = 0.0;
                 // The plateau factor is 2.5 for the horizontal elastic spectrum and 3.0 for the
                 // vertical one.
                 if (type == 0) // 수평방향 응답스펙트럼
                 {
-                    temp1 = 2.5;
+                    plateauFactor = 2.5;
                 }
                 else if (type == 1) // 수직방향 응답스펙트럼
                 {
-                    temp1 = 3.0;
+                    plateauFactor = 3.0;
                 }
                 for (int i = 0; i <= numPoint; i++)
                 {
                     double time = minTime + timeTerm * i;
                     if (time >= 0.0 && time < Tb)
                     {
-                        acceleration = Ag * S * (1.0 + (time / Tb) * (eta * temp1 - 1.0));
+                        acceleration = Ag * S * (1.0 + (time / Tb) * (eta * plateauFactor - 1.0));
                     }
                     else if (time >= Tb && time < Tc)
                     {
                         // For example, Ag 0.08, S 1.2 and eta 1 give a plateau of 0.08 * 1.2 * 2.5
                         // = 0.24.
-                        acceleration = Ag * S * eta * temp1;
+                        acceleration = Ag * S * eta * plateauFactor;
                     }
                     else if (time >= Tc && time < Td)
                     {
-                        acceleration = (Ag * S * eta * temp1) * (Tc / time);
+                        acceleration = (Ag * S * eta * plateauFactor) * (Tc / time);
                     }
                     else if (time >= Td && time < 4.0)
                     {
-                        acceleration = Ag * S * eta * temp1 * (Tc * Td) / (time * time);
+                        acceleration = Ag * S * eta * plateauFactor * (Tc * Td) / (time * time);
                     }
                     else if (time >= 4.0)
                     {
-                        acceleration = Ag * S * eta * temp1 * (Tc * Td) / (16.0);
+                        acceleration = Ag * S * eta * plateauFactor * (Tc * Td) / (16.0);
                     }
 
                     // The corner point is inserted just before the first sample that passes it, so
@@ -609,22 +609,22 @@ namespace TortaBex
                     if (time > Tb + addTerm && time < Tb + timeTerm - addTerm)
                     {
                         period.Add(Tb);
-                        accel.Add(Ag * S * eta * temp1);
+                        accel.Add(Ag * S * eta * plateauFactor);
                     }
                     if (time > Tc + addTerm && time < Tc + timeTerm - addTerm)
                     {
                         period.Add(Tc);
-                        accel.Add(Ag * S * eta * temp1);
+                        accel.Add(Ag * S * eta * plateauFactor);
                     }
                     if (time > Td + addTerm && time < Td + timeTerm - addTerm)
                     {
                         period.Add(Td);
-                        accel.Add((Ag * S * eta * temp1) * (Tc / Td));
+                        accel.Add((Ag * S * eta * plateauFactor) * (Tc / Td));
                     }
                     if (time > 4.0 + addTerm && time < 4.0 + timeTerm - addTerm)
                     {
                         period.Add(4.0);
-                        accel.Add(Ag * S * eta * temp1 * (Tc * Td) / (16.0));
+                        accel.Add(Ag * S * eta * plateauFactor * (Tc * Td) / (16.0));
                     }
 
                     period.Add(time);

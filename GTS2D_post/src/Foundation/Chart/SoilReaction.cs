@@ -119,12 +119,12 @@ namespace GTS2D_post.Foundation.Chart
             // choice must stay in step with the series name picked above.
             int j = (_nCurDir == 0) ?
                 4 : 5;
-            foreach (T_FPND_CS xxx in _lstNodeD)
+            foreach (T_FPND_CS node in _lstNodeD)
             {
-                data.xValues.Add(xxx.aValue[j]);
+                data.xValues.Add(node.aValue[j]);
                 // Position goes on Y, and the designer reverses that axis, so larger positions are
                 // drawn lower.
-                data.yValues.Add(xxx.dPos);
+                data.yValues.Add(node.dPos);
             }
 
             chartDrawCtrl.Add(data);
