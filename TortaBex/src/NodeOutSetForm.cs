@@ -705,7 +705,6 @@ namespace TortaBex
         /// </summary>
         private void DeleteItem(UInt32 key)
         {
-            var itemList = lstOutset.SelectedItems;
             if (lstOutset.Items.Count < 1)
                 return;
             List<Int32> deleteList = new List<Int32>();
@@ -748,7 +747,7 @@ namespace TortaBex
                 if (deleteList[0] < lstOutset.Items.Count - 1)
                     selIndex = deleteList[0];
                 else
-                    selIndex = (Int32)lstOutset.Items.Count - 1;
+                    selIndex = lstOutset.Items.Count - 1;
             }
             if (selIndex >= 0)
             {
