@@ -56,8 +56,8 @@ namespace GarbeRex
                     aColumnSchemas = new PostColumnSchema[]{
                     new PostStepColumnSchema()                   
                     ,new PostColumnSchema("Time", _LS("IDS_TIME"), typeof(double), ".00000")
-                    ,new PostDataColumnSchema("FX", typeof(double), UPFOutputComp.UPFElemStrsX)
-                    ,new PostDataColumnSchema("FZ", typeof(double), UPFOutputComp.UPFElemStrsXY)
+                    ,new PostDataColumnSchema("FX", typeof(double), UPFOutputComp.P_PST_FORC_FX_HO)
+                    ,new PostDataColumnSchema("FZ", typeof(double), UPFOutputComp.P_PST_FORC_FZ_HO)
                 };                
             }
 
