@@ -76,7 +76,7 @@ namespace TortaBex
             this.selectButton1.Name = "selectButton1";
             this.selectButton1.OrgText = "";
             this.selectButton1.SelectMode = true;
-            this.selectButton1.SelectType = GTS2D_adp.SelectType._NODE;
+            this.selectButton1.SelectType = GTS2D_adp.SelectType._MESH;
             this.selectButton1.Size = new System.Drawing.Size(267, 22);
             this.selectButton1.TabIndex = 2;
             this.selectButton1.TabStop = true;

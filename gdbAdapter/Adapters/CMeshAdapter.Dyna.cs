@@ -31,15 +31,27 @@ namespace gdbAdapter
         }
 
         /// <summary>
-        /// Boundary springs (nFactor 0: elastic, spring factor dElastic) or viscous dampers (nFactor 1) on the nodes
-        /// <paramref name="nodeKeys"/>, in the mesh set named <paramref name="meshName"/> (made when missing). False when
-        /// the name is empty, no existing node is given or the elastic factor is not positive.
+        /// Boundary springs (nFactor 0: elastic, spring factor dElastic) or viscous dampers (nFactor 1) on the side and
+        /// bottom nodes (smallest and largest x, smallest z) of the model made of the meshes <paramref name="meshKeys"/>,
+        /// in the mesh set named <paramref name="meshName"/> (made when missing). False when the name is empty, the
+        /// meshes hold no node or the elastic factor is not positive.
         /// </summary>
-        public bool AddDynamicBoundarySpring(string meshName, List<uint> nodeKeys, int nFactor, double dElastic, bool bFixed)
+        public bool AddDynamicBoundarySpring(string meshName, List<uint> meshKeys, int nFactor, double dElastic, bool bFixed)
         {
-            if (string.IsNullOrEmpty(meshName) || nodeKeys == null || (nFactor == 0 && dElastic <= 0)) return false;
-            var nodes = nodeKeys.Distinct().Where(k => Tbl<T_NODE_CS>().Exist(k)).ToList();
-            if (nodes.Count == 0) return false;
+            if (string.IsNullOrEmpty(meshName) || meshKeys == null || (nFactor == 0 && dElastic <= 0)) return false;
+            var mesh = new T_MESH_CS();
+            var elem = new T_ELEM_CS();
+            var all = new SortedSet<uint>();
+            foreach (uint m in meshKeys)
+                if (Tbl<T_MESH_CS>().Get(m, mesh))
+                    foreach (uint e in mesh.aElemK)
+                        if (Tbl<T_ELEM_CS>().Get(e, elem)) all.UnionWith(elem.aNodeK);
+            var xyz = all.Select(k => new { k, n = Tbl<T_NODE_CS>().Get(k) }).Where(p => p.n != null).ToList();
+            if (xyz.Count == 0) return false;
+            double minX = xyz.Min(p => p.n.x), maxX = xyz.Max(p => p.n.x), minZ = xyz.Min(p => p.n.z);
+            double tol = 1e-6 * Math.Max(1.0, maxX - minX);
+            var nodes = xyz.Where(p => Math.Abs(p.n.x - minX) <= tol || Math.Abs(p.n.x - maxX) <= tol || Math.Abs(p.n.z - minZ) <= tol)
+                .Select(p => p.k).ToList();
             int type = nFactor == 0 ? T_ELEM_CS._D_ELEM_TYPE_0D : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_DAMP;
             return AddBoundaryElems(MeshByName(meshName), nodes, type, new T_DBND_CS { nFactor = nFactor, dElastic = dElastic, bFixed = bFixed }) > 0;
         }

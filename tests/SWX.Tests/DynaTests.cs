@@ -493,24 +493,27 @@ namespace SWX.Tests
         }
 
         [Fact]
-        public void BoundarySprings_OnPickedNodes_AddElementsToTheNamedMeshSet()
+        public void BoundarySprings_OnAPickedMeshSet_GoOnItsSideAndBottomNodes()
         {
             DBAdapter db = NewDoc();
-            var nodes = GdbDocument.Current.Table<T_NODE_CS>();
-            uint n1 = nodes.Add(new T_NODE_CS { x = 0, z = 0 }), n2 = nodes.Add(new T_NODE_CS { x = 0, z = -1 });
+            GdbDocument doc = GdbDocument.Current;
+            for (int i = 0; i < 9; i++) doc.Table<T_NODE_CS>().Add(new T_NODE_CS { x = i % 3, z = -(i / 3) });
+            var quads = new[] { new uint[] { 4, 5, 2, 1 }, new uint[] { 5, 6, 3, 2 }, new uint[] { 7, 8, 5, 4 }, new uint[] { 8, 9, 6, 5 } };
+            var soil = new T_MESH_CS { strName = "Soil" };
+            foreach (uint[] q in quads) soil.aElemK.Add(doc.Table<T_ELEM_CS>().Add(new T_ELEM_CS { nType = T_ELEM_CS._D_ELEM_TYPE_2D, aNodeK = q.ToList() }));
+            uint soilK = doc.Table<T_MESH_CS>().Add(soil);
             var form = new AutoBoundaryElemForm();
             form.Show();
             try
             {
-                Field<SelectButton>(form, "selectButton1").SetSelectedKeyList(new List<uint> { n1, n2 });
+                SelectButton.OnForcibleActivateForm(form);
+                Assert.True(new ViewBase().Pick(SelectType._MESH, soilK.ToString()));
                 Field<MeshSetComboBox>(form, "cmbMeshSet").Text = "Boundary";
                 Call(form, "OnClickBtnOK", null, EventArgs.Empty);
                 var mesh = new T_MESH_CS();
                 Assert.True(db.meshAdapter.GetMesh(db.meshAdapter.GetMeshKey("Boundary"), mesh));
-                Assert.Equal(2, mesh.aElemK.Count);
                 var elem = new T_ELEM_CS();
-                Assert.True(db.meshAdapter.GetElem(mesh.aElemK[1], elem));
-                Assert.Equal(new List<uint> { n2 }, elem.aNodeK);
+                Assert.Equal(new uint[] { 1, 3, 4, 6, 7, 8, 9 }, mesh.aElemK.Select(k => { db.meshAdapter.GetElem(k, elem); return elem.aNodeK.Single(); }).OrderBy(k => k));
             }
             finally { form.Close(); }
         }
