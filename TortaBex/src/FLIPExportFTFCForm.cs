@@ -183,7 +183,7 @@ namespace TortaBex
         private bool GetFRMFormatString(string frm1, ref List<string> aFormat)
         {
             // Turns a comma list of I, X and F items into one composite format per column. For
-            // example, "I8, 8X, F15.8" becomes "{0,8:D}", eight spaces, and "{0,15:G8}".
+            // example, "I8, 8X, F15.8" becomes "{0,8:D}", eight spaces, and "{0,15:F8}".
             aFormat.Clear();
             // Returning false makes the callers stop without writing a file.
             if (frm1 == string.Empty) return false;
@@ -245,7 +245,7 @@ namespace TortaBex
                     if (0 <= iIdx)
                     {
                         // Digits before 'F' are a repeat count, so "5F16.8" yields five
-                        // "{0,16:G8}" entries.
+                        // "{0,16:F8}" entries.
                         if (0 < iIdx)
                         {
                             string strLens = strTemp.Substring(0, iIdx);
@@ -288,7 +288,7 @@ namespace TortaBex
                         }
                         else
                         {
-                            string strFormat = GetReplaceStringFormat(string.Format("#0,{0}:G{1}*", strLens1, strLens2));
+                            string strFormat = GetReplaceStringFormat(string.Format("#0,{0}:F{1}*", strLens1, strLens2));
                             aFormat.Add(strFormat);
                         }
                     }

@@ -464,6 +464,41 @@ namespace SWX.Tests
             }
         }
 
+        /// <summary>Exports WAVE-B (times 0, 60, 120) from the FLIP function dialog in user format 2 with FRM2 <paramref name="frm2"/>.</summary>
+        private static bool ExportUserFormat2(string frm2, string path)
+        {
+            DBAdapter db = NewDoc(64, 1);
+            Assert.True(db.dynaAdapter.AddFtfc(new T_FTFC_CS { strName = "WAVE-B", aTime = { 0, 60, 120 }, aValue = { 0, 0.12345, -0.3 } }));
+            var form = new FLIPTHFunctionForm();
+            form.Show();
+            bool done = false;
+            try
+            {
+                Select(Ctl<ListView>(form, "lstFunction"), "WAVE-B");
+                TableTests.WithModal<FLIPExportFTFCForm>(() => Ctl<Button>(form, "btnExport").PerformClick(), dlg =>
+                {
+                    Ctl<MLib.MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey(2);
+                    Ctl<TextBox>(dlg, "txtFRM2").Text = frm2;
+                    done = (bool)Call(dlg, "ExportData", path);
+                    dlg.Close();
+                });
+            }
+            finally { form.Close(); }
+            return done;
+        }
+
+        [Fact]
+        public void SeismicFunction_ExportedInUserFormat2_WritesTheDecimalPlacesOfEachItem()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                Assert.True(ExportUserFormat2("F7.2, 2X, F11.4", path));
+                Assert.Equal(new[] { "", "   0.00       0.0000", "  60.00       0.1235", " 120.00      -0.3000" }, File.ReadAllLines(path));
+            }
+            finally { File.Delete(path); }
+        }
+
         [Fact]
         public void ResultGraph_DynamicModule_ListsTheResultFunctionsAndDrawsTheCheckedOne()
         {
