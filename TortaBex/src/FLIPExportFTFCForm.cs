@@ -373,7 +373,7 @@ namespace TortaBex
 
                 wF16.Close();
             }
-            catch (System.IO.FileNotFoundException e1)
+            catch (Exception e1)
             {
                 MessageBox.Show(e1.Message, DBAdapter.GetProductName());
                 wF16.Close();
@@ -533,7 +533,7 @@ namespace TortaBex
                 }
                 wF16.Close();
             }
-            catch (System.IO.FileNotFoundException e1)
+            catch (Exception e1)
             {
                 MessageBox.Show(e1.Message, DBAdapter.GetProductName());
                 wF16.Close();

@@ -500,6 +500,20 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void SeismicFunction_ExportWithAnIntegerTimeItem_ReportsTheBadFormat()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                bool done = true;
+                TableTests.WithModal<Form>(() => done = ExportUserFormat2("I7, 2X, F11.4", path), box => box.Close(),
+                    which: f => f.GetType().DeclaringType == typeof(MessageBox));
+                Assert.False(done);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
         public void ResultGraph_DynamicModule_ListsTheResultFunctionsAndDrawsTheCheckedOne()
         {
             NewDoc();
