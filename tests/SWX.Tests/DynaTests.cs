@@ -464,6 +464,55 @@ namespace SWX.Tests
             }
         }
 
+        /// <summary>Exports WAVE-B (times 0, 60, 120) from the FLIP function dialog in user format 2 with FRM2 <paramref name="frm2"/>.</summary>
+        private static bool ExportUserFormat2(string frm2, string path)
+        {
+            DBAdapter db = NewDoc(64, 1);
+            Assert.True(db.dynaAdapter.AddFtfc(new T_FTFC_CS { strName = "WAVE-B", aTime = { 0, 60, 120 }, aValue = { 0, 0.12345, -0.3 } }));
+            var form = new FLIPTHFunctionForm();
+            form.Show();
+            bool done = false;
+            try
+            {
+                Select(Ctl<ListView>(form, "lstFunction"), "WAVE-B");
+                TableTests.WithModal<FLIPExportFTFCForm>(() => Ctl<Button>(form, "btnExport").PerformClick(), dlg =>
+                {
+                    Ctl<MLib.MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey(2);
+                    Ctl<TextBox>(dlg, "txtFRM2").Text = frm2;
+                    done = (bool)Call(dlg, "ExportData", path);
+                    dlg.Close();
+                });
+            }
+            finally { form.Close(); }
+            return done;
+        }
+
+        [Fact]
+        public void SeismicFunction_ExportedInUserFormat2_WritesTheDecimalPlacesOfEachItem()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                Assert.True(ExportUserFormat2("F7.2, 2X, F11.4", path));
+                Assert.Equal(new[] { "", "   0.00       0.0000", "  60.00       0.1235", " 120.00      -0.3000" }, File.ReadAllLines(path));
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void SeismicFunction_ExportWithAnIntegerTimeItem_ReportsTheBadFormat()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                bool done = true;
+                TableTests.WithModal<Form>(() => done = ExportUserFormat2("I7, 2X, F11.4", path), box => box.Close(),
+                    which: f => f.GetType().DeclaringType == typeof(MessageBox));
+                Assert.False(done);
+            }
+            finally { File.Delete(path); }
+        }
+
         [Fact]
         public void ResultGraph_DynamicModule_ListsTheResultFunctionsAndDrawsTheCheckedOne()
         {
@@ -493,24 +542,27 @@ namespace SWX.Tests
         }
 
         [Fact]
-        public void BoundarySprings_OnPickedNodes_AddElementsToTheNamedMeshSet()
+        public void BoundarySprings_OnAPickedMeshSet_GoOnItsSideAndBottomNodes()
         {
             DBAdapter db = NewDoc();
-            var nodes = GdbDocument.Current.Table<T_NODE_CS>();
-            uint n1 = nodes.Add(new T_NODE_CS { x = 0, z = 0 }), n2 = nodes.Add(new T_NODE_CS { x = 0, z = -1 });
+            GdbDocument doc = GdbDocument.Current;
+            for (int i = 0; i < 9; i++) doc.Table<T_NODE_CS>().Add(new T_NODE_CS { x = i % 3, z = -(i / 3) });
+            var quads = new[] { new uint[] { 4, 5, 2, 1 }, new uint[] { 5, 6, 3, 2 }, new uint[] { 7, 8, 5, 4 }, new uint[] { 8, 9, 6, 5 } };
+            var soil = new T_MESH_CS { strName = "Soil" };
+            foreach (uint[] q in quads) soil.aElemK.Add(doc.Table<T_ELEM_CS>().Add(new T_ELEM_CS { nType = T_ELEM_CS._D_ELEM_TYPE_2D, aNodeK = q.ToList() }));
+            uint soilK = doc.Table<T_MESH_CS>().Add(soil);
             var form = new AutoBoundaryElemForm();
             form.Show();
             try
             {
-                Field<SelectButton>(form, "selectButton1").SetSelectedKeyList(new List<uint> { n1, n2 });
+                SelectButton.OnForcibleActivateForm(form);
+                Assert.True(new ViewBase().Pick(SelectType._MESH, soilK.ToString()));
                 Field<MeshSetComboBox>(form, "cmbMeshSet").Text = "Boundary";
                 Call(form, "OnClickBtnOK", null, EventArgs.Empty);
                 var mesh = new T_MESH_CS();
                 Assert.True(db.meshAdapter.GetMesh(db.meshAdapter.GetMeshKey("Boundary"), mesh));
-                Assert.Equal(2, mesh.aElemK.Count);
                 var elem = new T_ELEM_CS();
-                Assert.True(db.meshAdapter.GetElem(mesh.aElemK[1], elem));
-                Assert.Equal(new List<uint> { n2 }, elem.aNodeK);
+                Assert.Equal(new uint[] { 1, 3, 4, 6, 7, 8, 9 }, mesh.aElemK.Select(k => { db.meshAdapter.GetElem(k, elem); return elem.aNodeK.Single(); }).OrderBy(k => k));
             }
             finally { form.Close(); }
         }
