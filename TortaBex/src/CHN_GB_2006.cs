@@ -341,11 +341,11 @@ namespace TortaBex {
                 this.edtAlpha.Name = "edtAlpha";
                 this.edtAlpha.Size = new System.Drawing.Size(100, 21);
                 this.edtAlpha.TabIndex = 7;
-                this.edtAlpha.Text = "0.05";
+                this.edtAlpha.Text = "0.02";
                 this.edtAlpha.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
                 this.edtAlpha.TransValue = false;
                 this.edtAlpha.UnitType = gdbAdapter.D_UNITSYS._NONE;
-                this.edtAlpha.UnitValue = 0.05;
+                this.edtAlpha.UnitValue = 0.02;
                 this.edtAlpha.valueTypeDouble = true;
                 // 
                 // lblAlpha

@@ -295,6 +295,25 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_ChinaGB2006_DefaultFrequentIntensity6_UsesTheTableAlpha()
+        {
+            var page = new CHN_GB_2006();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau 2.25 alpha, alpha 0.02 for intensity 6 at the Frequent level
+                Assert.Equal(2.25 * 0.02, At(t, sa, 0.1), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
         public void DesignSpectrum_ChinaJTG2008_VerticalOnSoil_CornersLieOnTheCurve()
         {
             var page = new CHN_JTG_2008();
