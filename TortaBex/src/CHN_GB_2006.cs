@@ -365,6 +365,7 @@ namespace TortaBex {
                 this.chkBridge.TabIndex = 8;
                 this.chkBridge.Text = "Important Bridge";
                 this.chkBridge.UseVisualStyleBackColor = true;
+                this.chkBridge.CheckedChanged += new System.EventHandler(this.OnCalculateG);
                 // 
                 // lblMaxPeriod
                 // 
@@ -599,8 +600,6 @@ namespace TortaBex {
             }
 
             // The bridge factor applies only at the Frequent level, e.g. 0.02 × 1.40 = 0.028.
-            // chkBridge has no handler, so a change to it takes effect at the next radio-button
-            // change.
             if(rdoFreq.Checked && chkBridge.Checked) { a *= 1.40; }
 
             edtAlpha.SetValue(a);

@@ -295,7 +295,7 @@ namespace SWX.Tests
         }
 
         [Fact]
-        public void DesignSpectrum_ChinaGB2006_DefaultFrequentIntensity6_UsesTheTableAlpha()
+        public void DesignSpectrum_ChinaGB2006_DefaultFrequentIntensity6_UsesTheTableAlphaAndBridgeFactor()
         {
             var page = new CHN_GB_2006();
             var host = new Form();
@@ -309,6 +309,10 @@ namespace SWX.Tests
                 Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
                 // plateau 2.25 alpha, alpha 0.02 for intensity 6 at the Frequent level
                 Assert.Equal(2.25 * 0.02, At(t, sa, 0.1), 9);
+                // an important bridge at that level: alpha 0.02 x 1.40
+                Field<CheckBox>(page, "chkBridge").Checked = true;
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                Assert.Equal(2.25 * 0.028, At(t, sa, 0.1), 9);
             }
             finally { host.Close(); }
         }
