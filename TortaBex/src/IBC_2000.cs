@@ -80,7 +80,7 @@ namespace TortaBex
 			else
 			{
 				// Fa is interpolated between table columns at Ss = 0.25, 0.5, 0.75, 1.0 and 1.25.
-				// Site A with Ss = 0.6 gives 1.0 + 0.2·0.4 = 1.08. At an exact column value two
+				// Site D with Ss = 0.6 gives 1.4 - 0.2·0.4 = 1.32. At an exact column value two
 				// passes match, and both give the same result.
 				for(int i=0; i < 4; ++i)
 				{
@@ -143,10 +143,10 @@ namespace TortaBex
 			rfa = 0;
 			rfv = 0;
 
-			switch(SC)
+			switch(n)
 			{
-			case 0://A
-				switch(n)
+			case 0://Ss 0.25, S1 0.1
+				switch(SC)
 				{
 				case 0 :  rfa=0.8;	rfv=0.8;	break;
 				case 1 :  rfa=1.0;	rfv=1.0;	break;
@@ -155,8 +155,8 @@ namespace TortaBex
 				case 4 :  rfa=2.5;	rfv=3.5;	break;
 				}
 				break;
-			case 1://B
-				switch(n)
+			case 1://Ss 0.5, S1 0.2
+				switch(SC)
 				{
 				case 0 :  rfa=0.8;	rfv=0.8;	break;
 				case 1 :  rfa=1.0;	rfv=1.0;	break;
@@ -165,8 +165,8 @@ namespace TortaBex
 				case 4 :  rfa=1.7;	rfv=3.2;	break;
 				}
 				break;
-			case 2://C
-				switch(n)
+			case 2://Ss 0.75, S1 0.3
+				switch(SC)
 				{
 				case 0 :  rfa=0.8;	rfv=0.8;	break;
 				case 1 :  rfa=1.0;	rfv=1.0;	break;
@@ -175,8 +175,8 @@ namespace TortaBex
 				case 4 :  rfa=1.2;	rfv=2.8;	break;
 				}
 				break;
-			case 3://D
-				switch(n)
+			case 3://Ss 1.0, S1 0.4
+				switch(SC)
 				{
 				case 0 :  rfa=0.8;	rfv=0.8;	break;
 				case 1 :  rfa=1.0;	rfv=1.0;	break;
@@ -185,8 +185,8 @@ namespace TortaBex
 				case 4 :  rfa=0.9;	rfv=2.4;	break;
 				}
 				break;
-			case 4://E
-				switch(n)
+			case 4://Ss 1.25, S1 0.5
+				switch(SC)
 				{
 				case 0 :	rfa=0.8;	rfv=0.8;	break;
 				case 1 :	rfa=1.0;	rfv=1.0;	break;

@@ -275,6 +275,28 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_IBC2000_SiteA_KeepsFaAndFvAt0Point8()
+        {
+            var page = new IBC_2000();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<ComboBox>(page, "cmbSs").Text = "0.5";
+                Field<ComboBox>(page, "cmbS1").Text = "0.3";
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // site A: Fa = Fv = 0.8, so SDS = 2/3 0.8 0.5 on the plateau and SD1 / T = 2/3 0.8 0.3 / 2
+                Assert.Equal(2.0 / 3.0 * 0.8 * 0.5, At(t, sa, 0.3), 9);
+                Assert.Equal(2.0 / 3.0 * 0.8 * 0.3 / 2.0, At(t, sa, 2.0), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
         public void DesignSpectrum_ChinaGBJ11_Intensity8_DoublesTheSeismicCoefficient()
         {
             var page = new CHN_GBJ11();
