@@ -224,13 +224,13 @@ namespace TortaBex
 			// R and Ie are fixed at 1.0, so the output is the design acceleration without scaling.
 			double R = 1.0;	// 격규공식에는 없음
 			double Ie = 1.0;
-			double Ss = double.Parse(cmbSs.Text);
+			double Ss = double.Parse(cmbSs.Text, NumberStyles.Float, CultureInfo.InvariantCulture);
 			if( Ss <= 0.0 )
 			{
 				MessageBox.Show( string.Format("{0} > 0",lblSs.Text), DBAdapter.GetProductName() );
 				return false;
 			}
-			double S1 = double.Parse(cmbS1.Text);
+			double S1 = double.Parse(cmbS1.Text, NumberStyles.Float, CultureInfo.InvariantCulture);
 
 			// Site E is refused without a message when Ss > 1.0 or S1 > 0.4.
 			if(rdoE.Checked)

@@ -297,6 +297,30 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_IBC2000_CommaCulture_SiteEWithListedValuesIsGenerated()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var page = new IBC_2000();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Field<RadioButton>(page, "rdoE").Checked = true; // Ss "0.25" and S1 "0.1" are within site E's range
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void DesignSpectrum_ChinaGBJ11_Intensity8_DoublesTheSeismicCoefficient()
         {
             var page = new CHN_GBJ11();
