@@ -275,6 +275,52 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void DesignSpectrum_IBC2000_SiteA_KeepsFaAndFvAt0Point8()
+        {
+            var page = new IBC_2000();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                Field<ComboBox>(page, "cmbSs").Text = "0.5";
+                Field<ComboBox>(page, "cmbS1").Text = "0.3";
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // site A: Fa = Fv = 0.8, so SDS = 2/3 0.8 0.5 on the plateau and SD1 / T = 2/3 0.8 0.3 / 2
+                Assert.Equal(2.0 / 3.0 * 0.8 * 0.5, At(t, sa, 0.3), 9);
+                Assert.Equal(2.0 / 3.0 * 0.8 * 0.3 / 2.0, At(t, sa, 2.0), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_IBC2000_CommaCulture_SiteEWithListedValuesIsGenerated()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var page = new IBC_2000();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Field<RadioButton>(page, "rdoE").Checked = true; // Ss "0.25" and S1 "0.1" are within site E's range
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void DesignSpectrum_ChinaGBJ11_Intensity8_DoublesTheSeismicCoefficient()
         {
             var page = new CHN_GBJ11();
@@ -290,6 +336,29 @@ namespace SWX.Tests
                 Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
                 // plateau 2.25 Cz Kh with Cz 0.2 and Kh 0.2 for intensity 8
                 Assert.Equal(2.25 * 0.2 * 0.2, At(t, sa, 0.1), 9);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
+        public void DesignSpectrum_ChinaGB2006_DefaultFrequentIntensity6_UsesTheTableAlphaAndBridgeFactor()
+        {
+            var page = new CHN_GB_2006();
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            try
+            {
+                string name = "", desc = "";
+                var t = new List<double>();
+                var sa = new List<double>();
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                // plateau 2.25 alpha, alpha 0.02 for intensity 6 at the Frequent level
+                Assert.Equal(2.25 * 0.02, At(t, sa, 0.1), 9);
+                // an important bridge at that level: alpha 0.02 x 1.40
+                Field<CheckBox>(page, "chkBridge").Checked = true;
+                Assert.True(page.MakeSpectrumData(ref name, ref desc, ref t, ref sa));
+                Assert.Equal(2.25 * 0.028, At(t, sa, 0.1), 9);
             }
             finally { host.Close(); }
         }
