@@ -657,11 +657,30 @@ namespace GTS2D_dgn
 
 			lstResult.SelectedItems[0].SubItems.Add(strbItem.ToString());
 
-			// The graph of the row takes the types its new label names.
+			// The graph of the row takes the types its new label names and the targets shown, as
+			// btnAddResult_Click sets them.
 			T_CAOP_GRAPH_CS graphData = _caopSubData.arGraph[lstResult.SelectedItems[0].Index];
 			graphData.nDataType_X = (int)cmbXAxis.GetCurSelKey();
 			graphData.nDataType_Y = (int)cmbYAxis.GetCurSelKey();
 			graphData.nDataType_Legend = (int)cmbExample.GetCurSelKey();
+			graphData.nSubType_X = (int)cmbTargetX.GetCurSelKey();
+			graphData.nSubType_Y = (int)cmbTargetY.GetCurSelKey();
+			if ((uint)SubType._TargetConsolidationDegree == cmbTargetX.GetCurSelKey())
+			{
+				graphData.dConsolidationR_X = utxtMeasureX.GetValue();
+			}
+			else
+			{
+				graphData.dResidualSettle_X = utxtMeasureX.GetValue();
+			}
+			if ((uint)SubType._TargetConsolidationDegree == cmbTargetY.GetCurSelKey())
+			{
+				graphData.dConsolidationR_Y = utxtMeasureY.GetValue();
+			}
+			else
+			{
+				graphData.dResidualSettle_Y = utxtMeasureY.GetValue();
+			}
 		}
 		public void btnDeleteResult_Click( object sender, EventArgs e )
 		{

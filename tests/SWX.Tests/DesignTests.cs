@@ -238,5 +238,29 @@ namespace SWX.Tests
             Assert.Equal("90%", Ctl<ListView>(preloading, "lstCheckConsolidation").Items.Cast<ListViewItem>().Single().Text);
             dlg.Close();
         }
+
+        [Fact]
+        public void ConsolidationResultGraph_Modified_StoresItsNewTarget()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            var dlg = (DesignDialog)Open("DESIGNOPTION", D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            dlg.Show();
+            dlg.Tabs.SelectedIndex = 1;
+            Control page = Ctl<TabPage>(dlg, "tabPagePreLoading");
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbXAxis").SetCurrentSelByKey(1);
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbYAxis").SetCurrentSelByKey(4);
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbTargetY").SetCurrentSelByKey(2);
+            Ctl<UnitText>(page, "utxtMeasureY").SetValue(0.2);
+            Ctl<Button>(page, "btnAddResult").PerformClick();
+            Ctl<ListView>(page, "lstResult").Items[0].Selected = true;
+            Ctl<UnitText>(page, "utxtMeasureY").SetValue(0.3);
+            Ctl<Button>(page, "btnModifyResult").PerformClick();
+            Assert.True(dlg.OnOK());
+            dlg.Close();
+
+            var caop = new T_CAOP_CS();
+            Assert.True(db.dgnAdapter.GetCaop(caop));
+            Assert.Equal(0.3, caop.Preloading.arGraph.Single().dResidualSettle_Y);
+        }
     }
 }
