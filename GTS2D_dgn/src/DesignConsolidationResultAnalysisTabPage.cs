@@ -290,8 +290,9 @@ namespace GTS2D_dgn
 			// The label goes into a subitem so it appears under columnHName, leaving the first
 			// column for the check box.
 			resultItem.SubItems.Add(strbItem.ToString());
-			// New rows start checked; Dlg2Data copies this state into bUse.
-			resultItem.Checked = true;
+			// The row is checked as its graph is used (a new graph is); Dlg2Data copies this state
+			// back into bUse.
+			resultItem.Checked = graphData.bUse;
 			lstResult.Items.Add(resultItem);
 		}
 		string GetDataTypeStr(DataType dataType)

@@ -262,5 +262,23 @@ namespace SWX.Tests
             Assert.True(db.dgnAdapter.GetCaop(caop));
             Assert.Equal(0.3, caop.Preloading.arGraph.Single().dResidualSettle_Y);
         }
+
+        [Fact]
+        public void ConsolidationResultGraph_StoredAsNotUsed_IsShownUncheckedAndStaysUnused()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            var caop = new T_CAOP_CS();
+            caop.Preloading.arGraph.Add(new T_CAOP_GRAPH_CS { bUse = false, nDataType_X = 1, nDataType_Y = 2, nDataType_Legend = 1 });
+            Assert.True(db.dgnAdapter.AddCaop(caop));
+            var dlg = (DesignDialog)Open("DESIGNOPTION", D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            dlg.Show();
+            dlg.Tabs.SelectedIndex = 1;
+            Assert.False(Ctl<ListView>(Ctl<TabPage>(dlg, "tabPagePreLoading"), "lstResult").Items.Cast<ListViewItem>().Single().Checked);
+            Assert.True(dlg.OnOK());
+            dlg.Close();
+
+            Assert.True(db.dgnAdapter.GetCaop(caop));
+            Assert.False(caop.Preloading.arGraph.Single().bUse);
+        }
     }
 }
