@@ -38,7 +38,7 @@ namespace GTS2D_dgn
             chkStress_Shear.Text = GTS2D_adp.TM._LS("IDS_DGN_TUNNEL_TIP_STRESS");
             chkStress_Bending.Text = GTS2D_adp.TM._LS("IDS_DGN_TUNNEL_BENDING_STRESS");
             chkDisp_Horizontal.Text = GTS2D_adp.TM._LS("IDS_SWX_COMM_HORIZONTAL");
-            chkDisp_Vertical.Text = GTS2D_adp.TM._LS("IDS_SWX_COMM_HORIZONTAL_DISPL");
+            chkDisp_Vertical.Text = GTS2D_adp.TM._LS("IDS_SWX_COMM_VERTICAL_DISPL");
             
             groupBox1.ResumeLayout(false);
             groupBox1.PerformLayout();

@@ -150,6 +150,24 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void TunnelMember_VerticalDisplacementBox_IsLabelledVertical()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
+            Control page;
+            DesignDialog dlg = OpenTunnelMembers(db, out page);
+            try
+            {
+                string text = Ctl<CheckBox>(page, "chkDisp_Vertical").Text.ToUpperInvariant();
+                Assert.Contains("VERTICAL", text);
+                Assert.DoesNotContain("HORIZONTAL", text);
+            }
+            finally
+            {
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void AdjacentBuilding_WithItsNodesAndLimit_IsStoredAndListed()
         {
             DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
