@@ -150,6 +150,24 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void TunnelMember_VerticalDisplacementBox_IsLabelledVertical()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
+            Control page;
+            DesignDialog dlg = OpenTunnelMembers(db, out page);
+            try
+            {
+                string text = Ctl<CheckBox>(page, "chkDisp_Vertical").Text.ToUpperInvariant();
+                Assert.Contains("VERTICAL", text);
+                Assert.DoesNotContain("HORIZONTAL", text);
+            }
+            finally
+            {
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void AdjacentBuilding_WithItsNodesAndLimit_IsStoredAndListed()
         {
             DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_LD_LD);
@@ -237,6 +255,48 @@ namespace SWX.Tests
             preloading = Ctl<TabPage>(dlg, "tabPagePreLoading");
             Assert.Equal("90%", Ctl<ListView>(preloading, "lstCheckConsolidation").Items.Cast<ListViewItem>().Single().Text);
             dlg.Close();
+        }
+
+        [Fact]
+        public void ConsolidationResultGraph_Modified_StoresItsNewTarget()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            var dlg = (DesignDialog)Open("DESIGNOPTION", D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            dlg.Show();
+            dlg.Tabs.SelectedIndex = 1;
+            Control page = Ctl<TabPage>(dlg, "tabPagePreLoading");
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbXAxis").SetCurrentSelByKey(1);
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbYAxis").SetCurrentSelByKey(4);
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbTargetY").SetCurrentSelByKey(2);
+            Ctl<UnitText>(page, "utxtMeasureY").SetValue(0.2);
+            Ctl<Button>(page, "btnAddResult").PerformClick();
+            Ctl<ListView>(page, "lstResult").Items[0].Selected = true;
+            Ctl<UnitText>(page, "utxtMeasureY").SetValue(0.3);
+            Ctl<Button>(page, "btnModifyResult").PerformClick();
+            Assert.True(dlg.OnOK());
+            dlg.Close();
+
+            var caop = new T_CAOP_CS();
+            Assert.True(db.dgnAdapter.GetCaop(caop));
+            Assert.Equal(0.3, caop.Preloading.arGraph.Single().dResidualSettle_Y);
+        }
+
+        [Fact]
+        public void ConsolidationResultGraph_StoredAsNotUsed_IsShownUncheckedAndStaysUnused()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            var caop = new T_CAOP_CS();
+            caop.Preloading.arGraph.Add(new T_CAOP_GRAPH_CS { bUse = false, nDataType_X = 1, nDataType_Y = 2, nDataType_Legend = 1 });
+            Assert.True(db.dgnAdapter.AddCaop(caop));
+            var dlg = (DesignDialog)Open("DESIGNOPTION", D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            dlg.Show();
+            dlg.Tabs.SelectedIndex = 1;
+            Assert.False(Ctl<ListView>(Ctl<TabPage>(dlg, "tabPagePreLoading"), "lstResult").Items.Cast<ListViewItem>().Single().Checked);
+            Assert.True(dlg.OnOK());
+            dlg.Close();
+
+            Assert.True(db.dgnAdapter.GetCaop(caop));
+            Assert.False(caop.Preloading.arGraph.Single().bUse);
         }
     }
 }
