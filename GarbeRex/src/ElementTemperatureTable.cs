@@ -169,13 +169,11 @@ namespace GarbeRex
 				throw new Exception( "DB is not connected" );
 			}
 			uint[] curSelectKeyArray = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._ELEMENT );
-			uint[] curSelectKeyArray2 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._NODE );
-			uint[] curSelectKeyArray3 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._ELEMENT );
+			uint[] curSelectKeyArray2 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._CURVE );
+			uint[] curSelectKeyArray3 = dBAdapter.SelectControl.GetCurSelectKeyArray( SelectType._SURFACE );
 
 			List<uint> list = new List<uint>();
 
-			// Keys picked up by a node or element selection both go to the geometry group, so a
-			// key found twice appears twice there.
 			foreach ( uint key in curSelectKeyArray )
 			{
 				uint[] keylist;
@@ -196,7 +194,7 @@ namespace GarbeRex
 			foreach ( uint key in curSelectKeyArray3 )
 			{
 				uint[] keylist;
-				dBAdapter.loadAdapter.GetEltpKeyListOnCurv( key, out keylist );
+				dBAdapter.loadAdapter.GetEltpKeyListOnSurf( key, out keylist );
 				list3.AddRange( keylist );
 			}
 

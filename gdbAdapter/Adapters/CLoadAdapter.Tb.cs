@@ -37,6 +37,7 @@ namespace gdbAdapter
         public int GetEltpKeyList(out uint[] keys) => Tbl<T_ELTP_CS>().KeyList(out keys);
         public int GetEltpKeyListOnElem(uint geomK, out uint[] keys) => KeysWhere<T_ELTP_CS>(d => d.nObjectType == 0 && d.nGeomID == geomK, out keys);
         public int GetEltpKeyListOnCurv(uint geomK, out uint[] keys) => KeysWhere<T_ELTP_CS>(d => d.nObjectType == 1 && d.nGeomID == geomK, out keys);
+        public int GetEltpKeyListOnSurf(uint geomK, out uint[] keys) => KeysWhere<T_ELTP_CS>(d => d.nObjectType == 2 && d.nGeomID == geomK, out keys);
         public bool AddEltp(T_ELTP_CS data, out uint key) => AddRecord(data, out key);
         public bool AddEltp(T_ELTP_CS[] data, ref uint[] keys) => AddRecords(data, ref keys);
         public bool ModifyEltp(uint key, T_ELTP_CS data) => InSet(data) && Tbl<T_ELTP_CS>().Modify(key, data);
