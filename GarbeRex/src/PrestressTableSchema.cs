@@ -102,7 +102,7 @@ namespace GarbeRex
 
         /// <summary>
         /// Returns two key arrays in a fixed order. Index 0 holds prestress keys on the selected
-        /// nodes or elements, and index 1 holds keys on the selected curves and then surfaces. This
+        /// elements, and index 1 holds keys on the selected curves and then surfaces. This
         /// matches ID_FE and ID_GEOM, so the two lists must not be swapped. An empty selection
         /// gives two empty arrays. A load found through more than one selected object is added once
         /// for each.
@@ -114,9 +114,7 @@ namespace GarbeRex
             if (db.isConnectDB() == false)
                 throw new System.Exception("DB is not connected");
 
-            // Nodes and elements are requested together, and every key that comes back is looked
-            // up as an element.
-            var elems = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._NODE | GTS2D_adp.SelectType._ELEMENT);
+            var elems = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._ELEMENT);
             var curves = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._CURVE);
             var surfs = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType._SURFACE);
 
