@@ -226,22 +226,30 @@ namespace GarbeRex
 				throw new Exception("DB is not connected");
 			}
 
-			// The selection covers both elements and nodes, and each selected key is asked for the
-			// initial stress records attached to it. A key with no records adds nothing.
-			uint[] KeyArray = adapter.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT | SelectType._NODE);
+			// Each selected element is asked for the initial stress records attached to it. A key
+			// with no records adds nothing.
+			uint[] KeyArray = adapter.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
 			uint[] selectKey;
-			List<uint> Temp = new List<uint>();
+			List<uint>[] Temp = { new List<uint>(), new List<uint>(), new List<uint>(), new List<uint>() };
+			T_LINS_CS LinsData = new T_LINS_CS();
 			foreach (uint key in KeyArray)
 			{
 				adapter.loadAdapter.GetLinsKeyListOnElem(key, out selectKey);
-				// selectKey is assumed non-null after the call; a null array would make AddRange
-				// throw ArgumentNullException.
-				Temp.AddRange(selectKey);
+				// selectKey is assumed non-null after the call; a null array would make the loop
+				// throw NullReferenceException.
+				foreach (uint linsKey in selectKey)
+				{
+					// A record goes to the tab of its nType, as UpdateTable sends it; other types
+					// go nowhere.
+					adapter.loadAdapter.GetLins(linsKey, LinsData);
+					if (LinsData.nType >= 0 && LinsData.nType < Temp.Length)
+						Temp[LinsData.nType].Add(linsKey);
+				}
 			}
-			// The base class takes a list of key arrays; all matches go into one array here, so a
-			// record found through two selected keys can appear twice.
-			List<uint[]> RetList = new List<uint[]>(1);
-			RetList.Add(Temp.ToArray());
+			// The base class takes one key array per tab, in tab order.
+			List<uint[]> RetList = new List<uint[]>(Temp.Length);
+			foreach (List<uint> tabKeys in Temp)
+				RetList.Add(tabKeys.ToArray());
 			return RetList;
 		}
 
