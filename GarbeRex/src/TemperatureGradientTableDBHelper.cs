@@ -48,8 +48,8 @@ namespace GarbeRex
         }
 
         /// <summary>
-        /// The result has two entries, in tab order: keys on the selected nodes and elements first,
-        /// then keys on the selected curves.
+        /// The result has two entries, in tab order: keys on the selected elements first, then keys
+        /// on the selected curves.
         /// </summary>
         protected override List<uint[]> GetSelectedKeyList()
         {
@@ -57,7 +57,7 @@ namespace GarbeRex
             if (!dbAdapter.isConnectDB())
                 throw new Exception("DB is not connected");
 
-            uint[] objs = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._NODE | SelectType._ELEMENT);
+            uint[] objs = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._ELEMENT);
             uint[] tpGrads = dbAdapter.SelectControl.GetCurSelectKeyArray(SelectType._CURVE);
 
             List<uint> feKeyList = new List<uint>();
