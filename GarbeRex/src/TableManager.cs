@@ -427,7 +427,7 @@ namespace GarbeRex
             else
             {
                 control = new NORBEVIAGridPreComponent();
-                control.Name = schema.Name;
+                control.Name = (nKey > 0) ? schema.Name + nKey : schema.Name;
                 control.Text = schema.DisplayName;
 
                 tableCtrl = PreTableCtrl.GetInstance(schema, control);
