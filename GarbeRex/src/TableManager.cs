@@ -8,9 +8,9 @@ namespace GarbeRex
 {
     /// <summary>
     /// Singleton that owns every input-table and result-table pane. Each pane is keyed by schema
-    /// name, plus a suffix when a mesh key or PVtifK is given, and the same key indexes both the
-    /// pane dictionary and the controller dictionary. Removal relies on that key being equal to the
-    /// pane's Name.
+    /// name, plus a suffix when a mesh key or a calculated result's PVtifK is given, and the same
+    /// key indexes both the pane dictionary and the controller dictionary. Removal relies on that
+    /// key being equal to the pane's Name.
     /// </summary>
     public class TableManager : GTS2D_adp.DBUpdateConnector, GTS2D_adp.ObserverLanguage
     {
@@ -330,8 +330,9 @@ namespace GarbeRex
         }
 
         /// <summary>
-        /// Result tables use PVtifK as the key suffix. ResultCalculationTableSchema is cloned so
-        /// that each PVtifK carries its own value without changing the shared singleton schema.
+        /// The result-calculation table uses PVtifK as the key suffix. ResultCalculationTableSchema
+        /// is cloned so that each PVtifK carries its own value without changing the shared
+        /// singleton schema.
         /// </summary>
         public void ShowPostTable(string strCommandName, uint PVtifK, int nTableID)
         {
@@ -344,12 +345,11 @@ namespace GarbeRex
             string key = schema.Name;
             if (PVtifK > 0)
             {
-                key += PVtifK;
-
-                // Only this schema type is cloned. Other schemas keep the shared instance, and
-                // their own PVtifK stays as it was.
+                // Only this schema type is cloned and keyed by PVtifK. Other schemas keep the
+                // shared instance and its one pane, and their own PVtifK stays as it was.
                 if (schema is ResultCalculationTableSchema)
                 {
+                    key += PVtifK;
                     schema = schema.Clone() as ResultCalculationTableSchema;
                     schema.SetPVtifK(PVtifK);
                 }
