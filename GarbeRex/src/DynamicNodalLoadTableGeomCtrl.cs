@@ -20,10 +20,12 @@ namespace GarbeRex
         protected override object DataRowToDBdata(DataRow dr)
         {
             T_THNL_CS dycase = new T_THNL_CS();
+            // The row has no geometry column, so nGeomID (the curve) comes from the stored record
+            // of the row's key.
+            GTS2D_adp.DBAdapter.GetDocPoint().dynaAdapter.GetThnl((UInt32)dr[DynamicNodalLoadGeomTableSchema.STR_KEY], dycase);
 
             dycase.ThlcK = (UInt32)dr[DynamicNodalLoadGeomTableSchema.STR_THLC];
-            // The object type is taken from the cell, unlike the FE tab. nGeomID is never set from
-            // the row, so the new record keeps the T_THNL_CS default.
+            // The object type is taken from the cell, unlike the FE tab.
             dycase.nObjectType = (int)dr[DynamicNodalLoadGeomTableSchema.STR_OBJECT_TYPE];
             dycase.ThfcK = (UInt32)dr[DynamicNodalLoadGeomTableSchema.STR_THFC];
             dycase.nDirection = (int)dr[DynamicNodalLoadGeomTableSchema.STR_DIRECTION];
