@@ -43,7 +43,13 @@ namespace GarbeRex
 			// The main node is placed first so DBDataToDataRow can read it back from index 0.
 			List<uint> aNodeK = new List<uint>();
 			aNodeK.Add( (uint) dr[ FElementMPCTableSchema.STR_NODE ] );
-			aNodeK.AddRange( StringToNodeKList( (string) dr[ FElementMPCTableSchema.STR_NODE_LIST ] ) );
+			// A list with an unparsable item refuses the row (null) instead of dropping its nodes.
+			List<uint> aListedNodeK = StringToNodeKList( (string) dr[ FElementMPCTableSchema.STR_NODE_LIST ] );
+			if ( aListedNodeK == null )
+			{
+				return null;
+			}
+			aNodeK.AddRange( aListedNodeK );
 			// Duplicates are dropped keeping first occurrence, e.g. main 5 and list "5,7,7" store
 			// 5,7.
 			dbWork.aNodeK = aNodeK.Distinct().ToList();
@@ -99,12 +105,12 @@ namespace GarbeRex
 			return sb.ToString();
 		}
 		/// <summary>
-		/// Any unparsable item, including an empty string, makes the whole list empty rather than
-		/// partial.
+		/// Empty items are skipped, so an empty string gives an empty list; any unparsable item
+		/// gives null rather than a partial list.
 		/// </summary>
 		private List<uint> StringToNodeKList( string strNodeList )
 		{
-			string[] aItem = strNodeList.Split( delemeter );
+			string[] aItem = strNodeList.Split( delemeter, StringSplitOptions.RemoveEmptyEntries );
 			List<uint> nodeKList = new List<uint>();
 			try
 			{
@@ -115,7 +121,7 @@ namespace GarbeRex
 			}
 			catch ( Exception )
 			{
-				nodeKList.Clear();
+				nodeKList = null;
 			}
 			return nodeKList;
 		}

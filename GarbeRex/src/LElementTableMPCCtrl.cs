@@ -39,7 +39,11 @@ namespace GarbeRex
 			// The first node key goes in first, then the listed keys, which matches how
 			// DBDataToDataRow splits them back.
 			elemCS.aNodeK.Add((uint)dr[LElementMPCTableSchema.STR_NODE]);
-			elemCS.aNodeK.AddRange(StringToNodeKList((string)dr[LElementMPCTableSchema.STR_NODE_LIST]));
+			// A list with an unparsable item refuses the row (null) instead of dropping its nodes.
+			List<uint> aListedNodeK = StringToNodeKList((string)dr[LElementMPCTableSchema.STR_NODE_LIST]);
+			if(aListedNodeK == null)
+				return null;
+			elemCS.aNodeK.AddRange(aListedNodeK);
 
 			return elemCS;
 		}
@@ -96,12 +100,12 @@ namespace GarbeRex
 		}
 
 		/// <summary>
-		/// All or nothing: one bad entry, including the blank entry from an empty string, clears
-		/// the whole list, so "7,x" and "" both give no keys.
+		/// All or nothing: one bad entry gives null, so "7,x" gives no list; empty entries are
+		/// skipped, so "" gives no keys.
 		/// </summary>
 		private List<uint> StringToNodeKList(string strNodeList)
 		{
-			string[] aNodeK = strNodeList.Split(delemeter);
+			string[] aNodeK = strNodeList.Split(delemeter, StringSplitOptions.RemoveEmptyEntries);
 			List<uint> nodeKList = new List<uint>();
 			try
 			{
@@ -112,7 +116,7 @@ namespace GarbeRex
 			}
 			catch(Exception)
 			{
-				nodeKList.Clear();
+				nodeKList = null;
 			}
 			return nodeKList;
 		}
