@@ -61,7 +61,7 @@ namespace GarbeRex
             PostColumnSchema[] tmp = new PostColumnSchema[]   
                   {
                       cols[0], cols[1], cols[2],
-                      new PostPartColumnSchema((int)ElemInfo.ElemType.ET_FLIP_JOINT)
+                      new PostPartColumnSchema(2)
                   };
 
             return tmp;

@@ -68,7 +68,7 @@ namespace GarbeRex
             PostColumnSchema[] tmp = new PostColumnSchema[]   
                   {
                       cols[0], cols[1], cols[2],
-                      new PostPartColumnSchema((int)ElemInfo.ElemType.ET_LIQC_JOINT_NSPR)
+                      new PostPartColumnSchema(2)
                   };
 
             return tmp;
