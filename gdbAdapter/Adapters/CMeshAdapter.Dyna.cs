@@ -39,19 +39,8 @@ namespace gdbAdapter
         public bool AddDynamicBoundarySpring(string meshName, List<uint> meshKeys, int nFactor, double dElastic, bool bFixed)
         {
             if (string.IsNullOrEmpty(meshName) || meshKeys == null || (nFactor == 0 && dElastic <= 0)) return false;
-            var mesh = new T_MESH_CS();
-            var elem = new T_ELEM_CS();
-            var all = new SortedSet<uint>();
-            foreach (uint m in meshKeys)
-                if (Tbl<T_MESH_CS>().Get(m, mesh))
-                    foreach (uint e in mesh.aElemK)
-                        if (Tbl<T_ELEM_CS>().Get(e, elem)) all.UnionWith(elem.aNodeK);
-            var xyz = all.Select(k => new { k, n = Tbl<T_NODE_CS>().Get(k) }).Where(p => p.n != null).ToList();
-            if (xyz.Count == 0) return false;
-            double minX = xyz.Min(p => p.n.x), maxX = xyz.Max(p => p.n.x), minZ = xyz.Min(p => p.n.z);
-            double tol = 1e-6 * Math.Max(1.0, maxX - minX);
-            var nodes = xyz.Where(p => Math.Abs(p.n.x - minX) <= tol || Math.Abs(p.n.x - maxX) <= tol || Math.Abs(p.n.z - minZ) <= tol)
-                .Select(p => p.k).ToList();
+            if (!EdgeNodes(meshKeys, out var left, out var right, out var bottom)) return false;
+            var nodes = left.Concat(right).Concat(bottom).Distinct().OrderBy(k => k).ToList();
             int type = nFactor == 0 ? T_ELEM_CS._D_ELEM_TYPE_0D : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_DAMP;
             return AddBoundaryElems(MeshByName(meshName), nodes, type, new T_DBND_CS { nFactor = nFactor, dElastic = dElastic, bFixed = bFixed }) > 0;
         }
@@ -66,20 +55,7 @@ namespace gdbAdapter
             bool freeSoilDamper, bool isDampX, bool isDampZ, bool viscBndr)
         {
             if (string.IsNullOrEmpty(meshName) || meshKeys == null) return false;
-            var mesh = new T_MESH_CS();
-            var elem = new T_ELEM_CS();
-            var nodes = new SortedSet<uint>();
-            foreach (uint m in meshKeys)
-                if (Tbl<T_MESH_CS>().Get(m, mesh))
-                    foreach (uint e in mesh.aElemK)
-                        if (Tbl<T_ELEM_CS>().Get(e, elem)) nodes.UnionWith(elem.aNodeK);
-            var xyz = nodes.Select(k => new { k, n = Tbl<T_NODE_CS>().Get(k) }).Where(p => p.n != null).ToList();
-            if (xyz.Count == 0) return false;
-            double minX = xyz.Min(p => p.n.x), maxX = xyz.Max(p => p.n.x), minZ = xyz.Min(p => p.n.z);
-            double tol = 1e-6 * Math.Max(1.0, maxX - minX);
-            var left = xyz.Where(p => Math.Abs(p.n.x - minX) <= tol).Select(p => p.k).ToList();
-            var right = xyz.Where(p => Math.Abs(p.n.x - maxX) <= tol).Select(p => p.k).ToList();
-            var bottom = xyz.Where(p => Math.Abs(p.n.z - minZ) <= tol).Select(p => p.k).ToList();
+            if (!EdgeNodes(meshKeys, out var left, out var right, out var bottom)) return false;
 
             uint meshK = 0;
             int added = 0;
@@ -97,6 +73,30 @@ namespace gdbAdapter
             if (viscBndr)
                 added += AddBoundaryElems(target(), bottom, T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_VBOUND, new T_DBND_CS { nFactor = 1 });
             return added > 0;
+        }
+
+        /// <summary>
+        /// The left and right edge nodes (smallest and largest x) and the bottom nodes (smallest z) of the model made
+        /// of the meshes <paramref name="meshKeys"/>, each in key order. False when the meshes hold no node.
+        /// </summary>
+        private bool EdgeNodes(List<uint> meshKeys, out List<uint> left, out List<uint> right, out List<uint> bottom)
+        {
+            var mesh = new T_MESH_CS();
+            var elem = new T_ELEM_CS();
+            var nodes = new SortedSet<uint>();
+            foreach (uint m in meshKeys)
+                if (Tbl<T_MESH_CS>().Get(m, mesh))
+                    foreach (uint e in mesh.aElemK)
+                        if (Tbl<T_ELEM_CS>().Get(e, elem)) nodes.UnionWith(elem.aNodeK);
+            var xyz = nodes.Select(k => new { k, n = Tbl<T_NODE_CS>().Get(k) }).Where(p => p.n != null).ToList();
+            left = right = bottom = null;
+            if (xyz.Count == 0) return false;
+            double minX = xyz.Min(p => p.n.x), maxX = xyz.Max(p => p.n.x), minZ = xyz.Min(p => p.n.z);
+            double tol = 1e-6 * Math.Max(1.0, maxX - minX);
+            left = xyz.Where(p => Math.Abs(p.n.x - minX) <= tol).Select(p => p.k).ToList();
+            right = xyz.Where(p => Math.Abs(p.n.x - maxX) <= tol).Select(p => p.k).ToList();
+            bottom = xyz.Where(p => Math.Abs(p.n.z - minZ) <= tol).Select(p => p.k).ToList();
+            return true;
         }
     }
 }
