@@ -604,10 +604,11 @@ namespace GTS2D_dgn
 			T_CAOP_GRAPH_CS graphData = new T_CAOP_GRAPH_CS();
 
 			//대상(적용압밀도 or 잔대침하량 : X)
-			if ((uint)SubType._TargetConsolidationDegree == cmbTargetX.GetCurSelKey())
+			if ((uint)DataType._ConsolidationDegree == cmbXAxis.GetCurSelKey() || (uint)SubType._TargetConsolidationDegree == cmbTargetX.GetCurSelKey())
 			{
-				// Only key _TargetConsolidationDegree sends the value to dConsolidationR_X; every
-				// other key, including no selection, sends it to dResidualSettle_X.
+				// A consolidation degree axis (whose cmbTargetX is hidden) or key
+				// _TargetConsolidationDegree sends the value to dConsolidationR_X; every other case,
+				// including no selection, sends it to dResidualSettle_X.
 				graphData.dConsolidationR_X = utxtMeasureX.GetValue();
 			}
 			else
@@ -616,7 +617,7 @@ namespace GTS2D_dgn
 			}
 
 			//대상(적용압밀도 or 잔대침하량 : Y)
-			if ((uint)SubType._TargetConsolidationDegree == cmbTargetY.GetCurSelKey())
+			if ((uint)DataType._ConsolidationDegree == cmbYAxis.GetCurSelKey() || (uint)SubType._TargetConsolidationDegree == cmbTargetY.GetCurSelKey())
 			{
 				graphData.dConsolidationR_Y = utxtMeasureY.GetValue();
 			}
@@ -666,7 +667,7 @@ namespace GTS2D_dgn
 			graphData.nDataType_Legend = (int)cmbExample.GetCurSelKey();
 			graphData.nSubType_X = (int)cmbTargetX.GetCurSelKey();
 			graphData.nSubType_Y = (int)cmbTargetY.GetCurSelKey();
-			if ((uint)SubType._TargetConsolidationDegree == cmbTargetX.GetCurSelKey())
+			if ((uint)DataType._ConsolidationDegree == cmbXAxis.GetCurSelKey() || (uint)SubType._TargetConsolidationDegree == cmbTargetX.GetCurSelKey())
 			{
 				graphData.dConsolidationR_X = utxtMeasureX.GetValue();
 			}
@@ -674,7 +675,7 @@ namespace GTS2D_dgn
 			{
 				graphData.dResidualSettle_X = utxtMeasureX.GetValue();
 			}
-			if ((uint)SubType._TargetConsolidationDegree == cmbTargetY.GetCurSelKey())
+			if ((uint)DataType._ConsolidationDegree == cmbYAxis.GetCurSelKey() || (uint)SubType._TargetConsolidationDegree == cmbTargetY.GetCurSelKey())
 			{
 				graphData.dConsolidationR_Y = utxtMeasureY.GetValue();
 			}

@@ -282,6 +282,30 @@ namespace SWX.Tests
         }
 
         [Fact]
+        public void ConsolidationResultGraph_OnDegreeAxis_StoresItsTargetAsDegree()
+        {
+            DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            var dlg = (DesignDialog)Open("DESIGNOPTION", D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
+            dlg.Show();
+            dlg.Tabs.SelectedIndex = 1;
+            Control page = Ctl<TabPage>(dlg, "tabPagePreLoading");
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbXAxis").SetCurrentSelByKey(2);
+            Ctl<MLib.MComboBoxStrNData>(page, "cmbYAxis").SetCurrentSelByKey(2);
+            Ctl<UnitText>(page, "utxtMeasureX").SetValue(90);
+            Ctl<Button>(page, "btnAddResult").PerformClick();
+            Ctl<ListView>(page, "lstResult").Items[0].Selected = true;
+            Ctl<UnitText>(page, "utxtMeasureY").SetValue(80);
+            Ctl<Button>(page, "btnModifyResult").PerformClick();
+            Assert.True(dlg.OnOK());
+            dlg.Close();
+
+            var caop = new T_CAOP_CS();
+            Assert.True(db.dgnAdapter.GetCaop(caop));
+            T_CAOP_GRAPH_CS graph = caop.Preloading.arGraph.Single();
+            Assert.Equal(new[] { 90.0, 80.0, 0, 0 }, new[] { graph.dConsolidationR_X, graph.dConsolidationR_Y, graph.dResidualSettle_X, graph.dResidualSettle_Y });
+        }
+
+        [Fact]
         public void ConsolidationResultGraph_StoredAsNotUsed_IsShownUncheckedAndStaysUnused()
         {
             DBAdapter db = NewDoc(D_PGM_MODULE_TYPE._PGM_TYPE_CONSTRUCTION);
